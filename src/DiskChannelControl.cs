@@ -11,7 +11,7 @@ namespace Safeguard {
         public DiskChannelControl() {
             InitializeComponent();
 
-            // Entries are handed to Utilities.getSelection and setSelection in this order, so
+            // Entries are handed to GetSelection and SetSelection in this order, so
             // reordering either array changes which control a stored TransferAction or
             // TransferMethod number selects.
             this.postBackupAction = new DevExpress.XtraEditors.CheckEdit[] {
@@ -37,13 +37,13 @@ namespace Safeguard {
         }
 
         public int TransferAction {
-            get { return Utilities.getSelection(postBackupAction); }
-            set { Utilities.setSelection(postBackupAction, value); }
+            get { return postBackupAction.GetSelection(); }
+            set { postBackupAction.SetSelection(value); }
         }
 
         public int TransferMethod {
-            get { return Utilities.getSelection(postBackupTransferMethod); }
-            set { Utilities.setSelection(postBackupTransferMethod, value); }
+            get { return postBackupTransferMethod.GetSelection(); }
+            set { postBackupTransferMethod.SetSelection(value); }
         }
 
         public void LoadFrom(RemoteJob remoteJob) {

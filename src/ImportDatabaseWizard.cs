@@ -5,7 +5,6 @@ using System.Data;
 using Powder.Utilities;
 using DevExpress.XtraWizard;
 using DevExpress.XtraEditors;
-using Safeguard.Database;
 using Safeguard.Datasets;
 
 namespace Safeguard

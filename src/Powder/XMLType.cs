@@ -34,11 +34,6 @@ namespace Powder.Utilities
                 return new XmlSerializer(type).Deserialize(reader);
         }
 
-        public static object FromXML(Type type, byte[] bytes)
-        {
-            return FromXML(type, bytes.AsString());
-        }
-
         /// <summary>Finds the type named by the root element in the given assembly and namespace.</summary>
         public static object FromXML(Assembly assembly, string nameSpace, string xml)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Quartz;
 using Quartz.Impl;
 
@@ -14,21 +15,21 @@ namespace Safeguard
         /// </summary>
         public static DateTime[] ForecastCron(string cron, DateTime until)
         {
-            JobDetail jobDetail = new JobDetail("JobName", "JobGroup", typeof(DummyJob));
+            IJobDetail jobDetail = JobBuilder.Create<DummyJob>().WithIdentity("JobName", "JobGroup").StoreDurably().Build();
 
-            Trigger trigger = new CronTrigger("TriggerName", "TriggerGroup", "JobName", "JobGroup",
-                                               cron);
-            IScheduler scheduler = StdSchedulerFactory.DefaultScheduler;
+            ITrigger trigger = TriggerBuilder.Create().WithIdentity("TriggerName", "TriggerGroup").ForJob("JobName", "JobGroup")
+                                               .WithCronSchedule(cron).Build();
+            IScheduler scheduler = StdSchedulerFactory.GetDefaultScheduler().Result;
             // Replacing an existing job lets repeated calls reuse the same fixed names without a
             // duplicate-name error.
-            scheduler.AddJob(jobDetail, true);
-            scheduler.ScheduleJob(trigger);
+            scheduler.AddJob(jobDetail, true).Wait();
+            scheduler.ScheduleJob(trigger).Wait();
 
-            DateTime? nextFireDate = trigger.GetNextFireTimeUtc();
+            DateTimeOffset? nextFireDate = trigger.GetNextFireTimeUtc();
             List<DateTime> fireDates = new List<DateTime>();
             while (nextFireDate.HasValue && nextFireDate.Value < until)
             {
-                fireDates.Add(nextFireDate.Value.ToLocalTime());
+                fireDates.Add(nextFireDate.Value.LocalDateTime);
                 try
                 {
                     nextFireDate = trigger.GetFireTimeAfter(nextFireDate);
@@ -42,22 +43,23 @@ namespace Safeguard
             }
             // Deleting the job also removes its trigger, so the next call can schedule the same
             // names again.
-            scheduler.DeleteJob("JobName", "JobGroup");
+            scheduler.DeleteJob(new JobKey("JobName", "JobGroup")).Wait();
 
             return fireDates.ToArray();
         }
 
         public static void ShutdownScheduler()
         {
-            IScheduler scheduler = StdSchedulerFactory.DefaultScheduler;
-            scheduler.Shutdown();
+            IScheduler scheduler = StdSchedulerFactory.GetDefaultScheduler().Result;
+            scheduler.Shutdown().Wait();
         }
     }
 
     internal class DummyJob : IJob
     {
-        public void Execute(JobExecutionContext context)
+        public Task Execute(IJobExecutionContext context)
         {
+            return Task.CompletedTask;
         }
     }
 }

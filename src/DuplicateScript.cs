@@ -18,6 +18,7 @@ namespace Safeguard
             // method.
             template.SetAttribute("auxiliary_tns", Auxiliary.Database.SERVER_TNS);
             template.SetAttribute("auxiliary_password", Auxiliary.Database.SYS_PASSWORD.Decrypt());
+            template.SetAttribute("auxiliary_service", Auxiliary.Database.SERVICE);
             
             template.SetAttribute("channels", Channels);
 

@@ -6,6 +6,7 @@ using Antlr.Runtime;
 using System.Collections.Generic;
 using Antlr.Runtime.Tree;
 using System.Linq;
+using Safeguard.Oracle.OracleNetworking.NetServices.Parser.ANTLR;
 
 namespace Safeguard
 {

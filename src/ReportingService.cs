@@ -9,6 +9,7 @@ using Safeguard.Datasets;
 using System.Data.SqlClient;
 using System.Net.Mail;
 using System.IO;
+using System.Threading.Tasks;
 using BitFactory.Logging;
 using Powder.Utilities;
 namespace Safeguard
@@ -124,13 +125,13 @@ namespace Safeguard
                     {
                         // Job name and group are the same constant, so scheduling a second time
                         // under one scheduler would clash with the existing job.
-                        JobDetail jobDetail = new JobDetail(DAILY_REPORT_JOB, DAILY_REPORT_JOB, typeof(ReportJob));
-                        CronTrigger trigger = new CronTrigger(DAILY_REPORT_JOB, DAILY_REPORT_JOB, catalogProperties.ReportingOptions.DailyCronString);
+                        IJobDetail jobDetail = JobBuilder.Create<ReportJob>().WithIdentity(DAILY_REPORT_JOB, DAILY_REPORT_JOB).Build();
+                        ITrigger trigger = TriggerBuilder.Create().WithIdentity(DAILY_REPORT_JOB, DAILY_REPORT_JOB).WithCronSchedule(catalogProperties.ReportingOptions.DailyCronString).Build();
                         // DefaultScheduler is shared across the process; the daily job is the only
                         // thing this class schedules on it.
-                        scheduler = StdSchedulerFactory.DefaultScheduler;
-                        scheduler.ScheduleJob(jobDetail, trigger);
-                        scheduler.Start();
+                        scheduler = StdSchedulerFactory.GetDefaultScheduler().Result;
+                        scheduler.ScheduleJob(jobDetail, trigger).Wait();
+                        scheduler.Start().Wait();
                     }
                    
                     logger.LogInfo("Reporting service started");
@@ -169,7 +170,7 @@ namespace Safeguard
                     // down if it was created.
                     if (scheduler != null)
                     {
-                        scheduler.Shutdown();
+                        scheduler.Shutdown().Wait();
                         scheduler = null;
                     }
 
@@ -243,13 +244,14 @@ namespace Safeguard
     /// <summary>
     /// A job to perform the daily batch report
     /// </summary>
-    public class ReportJob : IStatefulJob
+    [DisallowConcurrentExecution]
+    public class ReportJob : IJob
     {
         /// <summary>
         /// Send the operations report for the last day
         /// </summary>
         /// <param name="context"></param>
-        public void Execute(JobExecutionContext context)
+        public Task Execute(IJobExecutionContext context)
         {
             Catalog catalog = new Catalog();
             try
@@ -313,6 +315,7 @@ namespace Safeguard
             {
                 catalog.Disconnect();
             }
+            return Task.CompletedTask;
         }
     }
 }

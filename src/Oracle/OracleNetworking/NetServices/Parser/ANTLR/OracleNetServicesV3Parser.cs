@@ -94,10 +94,10 @@ public class OracleNetServicesV3Parser : Parser
     /// The Tree property returns the root built by the rule. It is meant to be read after the rule
     /// method returns.
     /// </summary>
-    public class configuration_file_return : ParserRuleReturnScope
+    public class configuration_file_return : ParserRuleReturnScope<IToken>
     {
         internal object tree;
-		override public object Tree
+		public object Tree
 		{
 			get { return tree; }
 		}
@@ -108,7 +108,7 @@ public class OracleNetServicesV3Parser : Parser
     public OracleNetServicesV3Parser.configuration_file_return configuration_file() // throws RecognitionException [1]
     {   
         OracleNetServicesV3Parser.configuration_file_return retval = new OracleNetServicesV3Parser.configuration_file_return();
-        retval.start = input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         OracleNetServicesV3Parser.parameter_return parameter1 = default(OracleNetServicesV3Parser.parameter_return);
@@ -118,7 +118,7 @@ public class OracleNetServicesV3Parser : Parser
             {
             	// The nil root lets several top-level parameters sit side by side as siblings.
             	// Input with no parameters returns a tree with no children.
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = (object)adaptor.Nil();
 
             	do 
             	{
@@ -141,7 +141,7 @@ public class OracleNetServicesV3Parser : Parser
             			    {
             			    	PushFollow(FOLLOW_parameter_in_configuration_file78);
             			    	parameter1 = parameter();
-            			    	followingStackPointer_--;
+            			    	state._fsp--;
             			    	adaptor.AddChild(root_0, parameter1.Tree);
 
             			    }
@@ -160,10 +160,10 @@ public class OracleNetServicesV3Parser : Parser
 
             // LT(-1) is the last token consumed, so start..stop spans exactly the tokens this rule
             // used. If nothing was consumed, stop comes before start.
-            retval.stop = input.LT(-1);
+            retval.Stop = input.LT(-1);
 
             retval.tree = adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries(retval.Tree, retval.start, retval.stop);
+            adaptor.SetTokenBoundaries(retval.Tree, retval.Start, retval.Stop);
         }
 
           catch (RecognitionException e)
@@ -177,10 +177,10 @@ public class OracleNetServicesV3Parser : Parser
         return retval;
     }
 
-    public class parameter_return : ParserRuleReturnScope
+    public class parameter_return : ParserRuleReturnScope<IToken>
     {
         internal object tree;
-		override public object Tree
+		public object Tree
 		{
 			get { return tree; }
 		}
@@ -191,7 +191,7 @@ public class OracleNetServicesV3Parser : Parser
     public OracleNetServicesV3Parser.parameter_return parameter() // throws RecognitionException [1]
     {   
         OracleNetServicesV3Parser.parameter_return retval = new OracleNetServicesV3Parser.parameter_return();
-        retval.start = input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         IToken EQUALS3 = default(IToken);
@@ -220,7 +220,7 @@ public class OracleNetServicesV3Parser : Parser
             {
             	PushFollow(FOLLOW_keyword_in_parameter98);
             	keyword2 = keyword();
-            	followingStackPointer_--;
+            	state._fsp--;
             	stream_keyword.Add(keyword2.Tree);
             	// The token is read before Match consumes it, so the EQUALS token itself can be
             	// kept for the rewrite.
@@ -294,7 +294,7 @@ public class OracleNetServicesV3Parser : Parser
             	        {
             	        	PushFollow(FOLLOW_value_in_parameter104);
             	        	value4 = value();
-            	        	followingStackPointer_--;
+            	        	state._fsp--;
             	        	stream_value.Add(value4.Tree);
 
             	        }
@@ -308,7 +308,7 @@ public class OracleNetServicesV3Parser : Parser
 
             	        	PushFollow(FOLLOW_value_list_in_parameter131);
             	        	value_list6 = value_list();
-            	        	followingStackPointer_--;
+            	        	state._fsp--;
             	        	stream_value_list.Add(value_list6.Tree);
             	        	RIGHT_PAREN7 = input.LT(1);
             	        	Match(input,RIGHT_PAREN,FOLLOW_RIGHT_PAREN_in_parameter133); 
@@ -345,7 +345,7 @@ public class OracleNetServicesV3Parser : Parser
 
             	        			    	PushFollow(FOLLOW_parameter_in_parameter162);
             	        			    	parameter9 = parameter();
-            	        			    	followingStackPointer_--;
+            	        			    	state._fsp--;
             	        			    	stream_parameter.Add(parameter9.Tree);
             	        			    	RIGHT_PAREN10 = input.LT(1);
             	        			    	Match(input,RIGHT_PAREN,FOLLOW_RIGHT_PAREN_in_parameter164); 
@@ -387,11 +387,11 @@ public class OracleNetServicesV3Parser : Parser
             	// The tree built while matching is set aside and replaced by a fresh nil root. The
             	// result holds only the PARAMETER subtree; the EQUALS and paren tokens are
             	// dropped.
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = (object)adaptor.Nil();
             	// -> ^( PARAMETER keyword ( value )* ( value_list )* ( parameter )* )
             	{
             	    {
-            	    object root_1 = (object)adaptor.GetNilNode();
+            	    object root_1 = (object)adaptor.Nil();
             	    // The rebuilt node always has the same child order: the keyword, then any
             	    // value, then any value list, then any nested parameters. Only one of the last
             	    // three groups can be non-empty, because only one alternative ran.
@@ -399,27 +399,27 @@ public class OracleNetServicesV3Parser : Parser
 
             	    // Exactly one keyword is always present, because keyword() runs before any
             	    // branch and nothing here adds a second.
-            	    adaptor.AddChild(root_1, stream_keyword.Next());
+            	    adaptor.AddChild(root_1, stream_keyword.NextTree());
             	    // ( value )*
-            	    while ( stream_value.HasNext() )
+            	    while ( stream_value.HasNext )
             	    {
-            	        adaptor.AddChild(root_1, stream_value.Next());
+            	        adaptor.AddChild(root_1, stream_value.NextTree());
 
             	    }
             	    // The streams are reset after they are drained. This leaves them in their
             	    // starting state if the same streams are read again.
             	    stream_value.Reset();
             	    // ( value_list )*
-            	    while ( stream_value_list.HasNext() )
+            	    while ( stream_value_list.HasNext )
             	    {
-            	        adaptor.AddChild(root_1, stream_value_list.Next());
+            	        adaptor.AddChild(root_1, stream_value_list.NextTree());
 
             	    }
             	    stream_value_list.Reset();
             	    // ( parameter )*
-            	    while ( stream_parameter.HasNext() )
+            	    while ( stream_parameter.HasNext )
             	    {
-            	        adaptor.AddChild(root_1, stream_parameter.Next());
+            	        adaptor.AddChild(root_1, stream_parameter.NextTree());
 
             	    }
             	    stream_parameter.Reset();
@@ -433,10 +433,10 @@ public class OracleNetServicesV3Parser : Parser
 
             }
 
-            retval.stop = input.LT(-1);
+            retval.Stop = input.LT(-1);
 
             retval.tree = adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries(retval.Tree, retval.start, retval.stop);
+            adaptor.SetTokenBoundaries(retval.Tree, retval.Start, retval.Stop);
         }
 
           catch (RecognitionException e)
@@ -449,10 +449,10 @@ public class OracleNetServicesV3Parser : Parser
         return retval;
     }
 
-    public class keyword_return : ParserRuleReturnScope
+    public class keyword_return : ParserRuleReturnScope<IToken>
     {
         internal object tree;
-		override public object Tree
+		public object Tree
 		{
 			get { return tree; }
 		}
@@ -463,7 +463,7 @@ public class OracleNetServicesV3Parser : Parser
     public OracleNetServicesV3Parser.keyword_return keyword() // throws RecognitionException [1]
     {   
         OracleNetServicesV3Parser.keyword_return retval = new OracleNetServicesV3Parser.keyword_return();
-        retval.start = input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         IToken WORD11 = default(IToken);
@@ -473,7 +473,7 @@ public class OracleNetServicesV3Parser : Parser
         try 
     	{
             {
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = (object)adaptor.Nil();
 
             	WORD11 = input.LT(1);
             	Match(input,WORD,FOLLOW_WORD_in_keyword281);
@@ -484,10 +484,10 @@ public class OracleNetServicesV3Parser : Parser
 
             }
 
-            retval.stop = input.LT(-1);
+            retval.Stop = input.LT(-1);
 
             retval.tree = adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries(retval.Tree, retval.start, retval.stop);
+            adaptor.SetTokenBoundaries(retval.Tree, retval.Start, retval.Stop);
         }
 
           catch (RecognitionException e)
@@ -498,10 +498,10 @@ public class OracleNetServicesV3Parser : Parser
         return retval;
     }
 
-    public class value_return : ParserRuleReturnScope
+    public class value_return : ParserRuleReturnScope<IToken>
     {
         internal object tree;
-		override public object Tree
+		public object Tree
 		{
 			get { return tree; }
 		}
@@ -512,7 +512,7 @@ public class OracleNetServicesV3Parser : Parser
     public OracleNetServicesV3Parser.value_return value() // throws RecognitionException [1]
     {   
         OracleNetServicesV3Parser.value_return retval = new OracleNetServicesV3Parser.value_return();
-        retval.start = input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         IToken set12 = default(IToken);
@@ -520,7 +520,7 @@ public class OracleNetServicesV3Parser : Parser
         try 
     	{
             {
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = (object)adaptor.Nil();
 
             	set12 = input.LT(1);
             	// This single range test accepts WORD (11) and QUOTED_STRING (12) only because the
@@ -532,7 +532,7 @@ public class OracleNetServicesV3Parser : Parser
             	    adaptor.AddChild(root_0, (object)adaptor.Create(set12));
             	    // A successful match clears the recovery flag. Errors after this point are
             	    // reported again instead of being suppressed.
-            	    errorRecovery = false;
+            	    state.errorRecovery = false;
             	}
             	else 
             	{
@@ -544,10 +544,10 @@ public class OracleNetServicesV3Parser : Parser
 
             }
 
-            retval.stop = input.LT(-1);
+            retval.Stop = input.LT(-1);
 
             retval.tree = adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries(retval.Tree, retval.start, retval.stop);
+            adaptor.SetTokenBoundaries(retval.Tree, retval.Start, retval.Stop);
         }
 
           catch (RecognitionException e)
@@ -558,10 +558,10 @@ public class OracleNetServicesV3Parser : Parser
         return retval;
     }
 
-    public class value_list_return : ParserRuleReturnScope
+    public class value_list_return : ParserRuleReturnScope<IToken>
     {
         internal object tree;
-		override public object Tree
+		public object Tree
 		{
 			get { return tree; }
 		}
@@ -572,7 +572,7 @@ public class OracleNetServicesV3Parser : Parser
     public OracleNetServicesV3Parser.value_list_return value_list() // throws RecognitionException [1]
     {   
         OracleNetServicesV3Parser.value_list_return retval = new OracleNetServicesV3Parser.value_list_return();
-        retval.start = input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         IToken COMMA14 = default(IToken);
@@ -586,11 +586,11 @@ public class OracleNetServicesV3Parser : Parser
         try 
     	{
             {
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = (object)adaptor.Nil();
 
             	PushFollow(FOLLOW_value_in_value_list323);
             	value13 = value();
-            	followingStackPointer_--;
+            	state._fsp--;
             	adaptor.AddChild(root_0, value13.Tree);
             	// ( COMMA value )*
 
@@ -619,7 +619,7 @@ public class OracleNetServicesV3Parser : Parser
             			    	adaptor.AddChild(root_0, COMMA14_tree);
             			    	PushFollow(FOLLOW_value_in_value_list329);
             			    	value15 = value();
-            			    	followingStackPointer_--;
+            			    	state._fsp--;
             			    	adaptor.AddChild(root_0, value15.Tree);
 
             			    }
@@ -636,10 +636,10 @@ public class OracleNetServicesV3Parser : Parser
 
             }
 
-            retval.stop = input.LT(-1);
+            retval.Stop = input.LT(-1);
 
             retval.tree = adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries(retval.Tree, retval.start, retval.stop);
+            adaptor.SetTokenBoundaries(retval.Tree, retval.Start, retval.Stop);
         }
 
           catch (RecognitionException e)

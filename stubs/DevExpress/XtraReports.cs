@@ -273,19 +273,22 @@ namespace DevExpress.XtraReports.UI
         public object GetCurrentRow() { return currentRow; }
         public object GetCurrentColumnValue(string columnName) { return Data.Value(currentRow, columnName); }
 
-        /// <summary>The rows this report prints over, or null when it has no data source.</summary>
+        /// <summary>The rows this report prints over, or null when it has no data source. A detail report
+        /// without its own data source uses its master's; "Master.Relation" gives the master row's children.</summary>
         internal List<object> Rows()
         {
             var master = Parent as XtraReportBase;
             string member = DataMember ?? "";
-            if (master != null && master.currentRow != null && DataSource == master.DataSource
+            var source = DataSource ?? (master == null ? null : master.DataSource);
+            if (master != null && master.currentRow != null && source == master.DataSource
                 && master.DataMember != "" && member.StartsWith(master.DataMember + ".", StringComparison.OrdinalIgnoreCase))
                 return Data.Children(master.currentRow, member.Substring(master.DataMember.Length + 1));
-            return Data.List(DataSource, member);
+            return Data.List(source, member);
         }
 
         internal void PrintRows(List<string> output)
         {
+            if (!Visible || !RaiseBeforePrint()) return;
             var rows = Rows();
             if (rows != null && rows.Count == 0 && this is DetailReportBand && !((DetailReportBand)this).PrintOnEmptyDataSource) return;
             var detail = Bands.OfType<DetailBand>().FirstOrDefault();

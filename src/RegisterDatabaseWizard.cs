@@ -207,7 +207,7 @@ namespace Safeguard
 			} else if (!skipConfirmation.Checked) {
 				// Only the SYSDBA test reads the version, so ORACLE_VERSION is set even when the
 				// SYSTEM test that follows fails.
-				testConnection("sys", sysPassword, OracleConnectMode.SYSDBA, true);
+				testConnection("sys", sysPassword, OracleConnectMode.SysDba, true);
 				testConnection("system", systemPassword, OracleConnectMode.Normal, false);
 			}
 			if (errorProvider.HasErrors) {

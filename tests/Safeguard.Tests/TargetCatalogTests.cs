@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using System.Linq;
+using Mono.Data.Sqlite;
+using Powder.Utilities;
+using Safeguard;
+using Safeguard.Datasets;
+using Xunit;
+
+namespace Safeguard.Tests
+{
+    /// <summary>
+    /// The catalog's Target-side jobs against stand-in files: a stand-in target database made from
+    /// stubs/targetdb.sql and an empty catalog.
+    /// </summary>
+    public class TargetCatalogTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-target-" + Guid.NewGuid().ToString("N"));
+        readonly Catalog catalog = new Catalog();
+        readonly Target target;
+
+        public TargetCatalogTests()
+        {
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "CATALOG.db"), new byte[0]);
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, "ORCL.db")))
+            {
+                connection.Open();
+                new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")), connection).ExecuteNonQuery();
+            }
+            Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
+            catalog.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
+            Catalog.DATABASESRow row = catalog.DATABASES.NewDATABASESRow();
+            row.DATABASE_UID = Guid.NewGuid().ToString();
+            row.AGENT_HOST_NAME = "localhost";
+            row.AGENT_USER_NAME = "agent";
+            row.AGENT_PASSWORD = "agent".Encrypt();
+            row.AGENT_PORT_NUMBER = 40000;
+            row.OPERATING_SYSTEM = "Linux";
+            row.SEPARATOR = "/";
+            row.ORACLE_HOME = "/u01/app/oracle";
+            row.CLIENT_TNS = "ORCL";
+            row.SERVICE = "ORCL";
+            row.CONNECTION_METHOD = 0;
+            row.SYS_PASSWORD = "sys".Encrypt();
+            row.SYSTEM_PASSWORD = "system".Encrypt();
+            row.THIN_CLIENT = 0;
+            row.LISTENER_PORT_NUMBER = 1521;
+            row.LAST_MODIFY_DT_TM = DateTime.Now;
+            catalog.DATABASES.AddDATABASESRow(row);
+            catalog.Commit();
+            target = catalog.GetTarget(row.DATABASE_UID);
+        }
+
+        public void Dispose()
+        {
+            catalog.Disconnect();
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void ScheduledJobIsFoundByAgentHost()
+        {
+            RemoteJob job = target.NewRMANJob();
+            target.Schedule(job, true);
+            Catalog.SCHEDULESRow schedule = Assert.Single(catalog.NewSchedulesTableAdapter().GetAgentSchedules("localhost", 1));
+            Assert.Equal(job.ScheduleUID, schedule.SCHEDULE_UID);
+            Assert.Equal(job.Command, RemoteJob.FromXML(schedule.XML).Command);
+            Assert.Empty(catalog.NewSchedulesTableAdapter().GetAgentSchedules("elsewhere", 1));
+        }
+
+        [Fact]
+        public void LoggedJobIsInTheSummaryForItsDates()
+        {
+            RemoteJob job = target.NewOracleJob("lsnrctl stop");
+            job.XMLScript = new StopListenerScript();
+            job.ExecutionUID = Guid.NewGuid().ToString();
+            job.ScheduleUID = Guid.NewGuid().ToString();
+            long started = (long)(new DateTime(2026, 12, 13, 22, 0, 0, DateTimeKind.Utc) - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
+            job.Started = started;
+            job.Completed = started + 600000;
+            job.FileTransferCommands.Add(new FileTransferCommand { TransferAction = FileTransferCommand.FILE_SIZE_REQUEST, FileTransfers = new FileTransfers { new FileTransfer { Source = "/b/1-ORCL-HOT-BACKUPSET-DATA-DBID-1-01.BKP", Size = 3145728 } } });
+            catalog.LogRemoteJob(job);
+
+            Catalog.SummaryRow row = Assert.Single(catalog.NewSummaryTableAdapter().GetCatalogSummary(new DateTime(2026, 12, 13), new DateTime(2026, 12, 14, 12, 0, 0)));
+            Assert.Equal(job.ExecutionUID, row.EXECUTION_UID);
+            Assert.Equal("Stop Listener", row["DESCRIPTION"]);
+            Assert.Equal(3145728m, row["DATA_BYTES"]);
+            Assert.Equal("Success", row["STATUS"]);
+            Assert.Empty(catalog.NewSummaryTableAdapter().GetCatalogSummary(new DateTime(2026, 12, 15), new DateTime(2026, 12, 16)));
+        }
+
+        [Fact]
+        public void DataDictionaryIsReadFromTheTargetDatabase()
+        {
+            target.Connect(true, false);
+            Assert.Equal("10.2.0.4.0", target.DataDictionary.Version);
+            Assert.True(target.DataDictionary.ArchiveLogMode);
+            Assert.Equal(new[] { "/u01/app/oracle/oradata/ORCL/control01.ctl", "/u01/app/oracle/oradata/ORCL/control02.ctl" }, target.ControlFileNames);
+            OracleParameters parameters = target.DataDictionary.GetNonDefaultParameters();
+            Assert.Equal("8192", parameters["db_block_size"]);
+            Assert.False(parameters.ContainsKey("processes"));
+            Assert.False(parameters.ContainsKey("log_archive_start"));
+            Assert.False(parameters.ContainsKey("spfile"));
+        }
+    }
+}

@@ -21,8 +21,8 @@ namespace Devart.Data.Oracle
 
     public class OracleException : DbException
     {
-        public OracleException(int code, string message) : base(string.Format("ORA-{0:00000}: {1}", code, message)) { Code = code; }
-        public int Code { get; private set; }
+        public OracleException(int code, string message) : base(string.Format("ORA-{0:00000}: {1}", code, message)) { }
+        public OracleException(string message) : base(message) { }
     }
 
     public class OracleConnectionStringBuilder : DbConnectionStringBuilder
@@ -77,7 +77,9 @@ namespace Devart.Data.Oracle
             string file = string.IsNullOrEmpty(name) ? null : Path.Combine(folder, name + ".db");
             if (file == null || !File.Exists(file))
             {
-                if (builder.Direct) throw new OracleException(12514, "TNS:listener does not currently know of service requested in connect descriptor");
+                // A direct connection names the SID itself, so an unknown one is reported without an
+                // ORA- code, as Diagnostics expects ("Invalid SID").
+                if (builder.Direct) throw new OracleException(string.Format("Invalid SID {0} on {1}:{2}", name, builder.Server, builder.Port));
                 throw new OracleException(12154, "TNS:could not resolve the connect identifier specified");
             }
             Sqlite = new SqliteConnection("Data Source=" + file);

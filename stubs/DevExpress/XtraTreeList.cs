@@ -1,0 +1,372 @@
+// Stand-in for the DevExpress XtraTreeList on Windows Forms: unbound nodes (values per column, Tag,
+// state image) shown on a details ListView, children indented under their parent. Focus and
+// (multi-)selection are kept by the tree and mirrored to the list; FocusedNodeChanged is real.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace DevExpress.XtraTreeList
+{
+    public class FocusedNodeChangedEventArgs : EventArgs
+    {
+        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
+        public TreeListNode OldNode { get; private set; }
+        public TreeListNode Node { get; private set; }
+    }
+    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
+    public class NodeEventArgs : EventArgs { public NodeEventArgs(TreeListNode node) { Node = node; } public TreeListNode Node { get; private set; } }
+    public delegate void NodeEventHandler(object sender, NodeEventArgs e);
+
+    public class TreeListOptionsBehavior { public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool AutoChangeParent { get; set; } = true; }
+    public class TreeListOptionsSelection
+    {
+        internal TreeList Owner;
+        bool multi;
+        public bool MultiSelect { get { return multi; } set { multi = value; if (Owner != null) Owner.List.MultiSelect = value; } }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool InvertSelection { get; set; }
+    }
+    public class TreeListOptionsView
+    {
+        public bool ShowHorzLines { get; set; } = true;
+        public bool ShowVertLines { get; set; } = true;
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowRoot { get; set; } = true;
+        public bool ShowColumns { get; set; } = true;
+        public bool ShowButtons { get; set; } = true;
+        public bool AutoWidth { get; set; } = true;
+    }
+
+    public enum HitInfoType { None, Cell, Column, Empty, Row, StateImage, SelectImage, Button }
+
+    public class TreeListHitInfo
+    {
+        public TreeListNode Node { get; internal set; }
+        public TreeListColumn Column { get; internal set; }
+        public HitInfoType HitInfoType { get; internal set; }
+        public Point MousePoint { get; internal set; }
+    }
+
+    public class TreeList : UserControl, ISupportInitialize
+    {
+        internal readonly ListView List = new ListView
+        {
+            Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false,
+            HeaderStyle = ColumnHeaderStyle.Nonclickable
+        };
+        readonly List<TreeListNode> selection = new List<TreeListNode>();
+        TreeListNode focused;
+        int loads;
+        bool syncing;
+        int nextId;
+
+        public TreeList()
+        {
+            Columns = new TreeListColumnCollection(this);
+            Nodes = new TreeListNodes(this, null);
+            Selection = new TreeListMultiSelection(selection);
+            OptionsSelection.Owner = this;
+            Controls.Add(List);
+            List.MouseClick += (s, e) => OnMouseClick(e);
+            List.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
+            List.MouseDown += (s, e) => OnMouseDown(e);
+            List.MouseUp += (s, e) => OnMouseUp(e);
+            List.DoubleClick += (s, e) => OnDoubleClick(e);
+            List.Click += (s, e) => OnClick(e);
+            List.KeyDown += (s, e) => OnKeyDown(e);
+            List.KeyUp += (s, e) => OnKeyUp(e);
+            List.SelectedIndexChanged += (s, e) =>
+            {
+                if (syncing) return;
+                selection.Clear();
+                foreach (ListViewItem i in List.SelectedItems) selection.Add((TreeListNode)i.Tag);
+                var f = List.FocusedItem != null && List.FocusedItem.Selected ? (TreeListNode)List.FocusedItem.Tag : selection.LastOrDefault();
+                if (f != null) ChangeFocus(f);
+                if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
+            };
+        }
+
+        public TreeListColumnCollection Columns { get; private set; }
+        public TreeListNodes Nodes { get; private set; }
+        public TreeListMultiSelection Selection { get; private set; }
+        public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
+        public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
+        public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
+        public List<object> RepositoryItems { get; } = new List<object>();
+        public object StateImageList { get { return List.SmallImageList; } set { List.SmallImageList = value as ImageList; } }
+        public object SelectImageList { get; set; }
+        public object DataSource { get; set; }
+        public string KeyFieldName { get; set; }
+        public string ParentFieldName { get; set; }
+        public int FocusedNodeIndex { get { return AllNodes().IndexOf(focused); } }
+
+        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+        public event EventHandler SelectionChanged;
+        public event NodeEventHandler NodeChanged;
+
+        public TreeListNode FocusedNode
+        {
+            get { return focused; }
+            set
+            {
+                ChangeFocus(value);
+                selection.Clear();
+                if (value != null) selection.Add(value);
+                Mirror();
+            }
+        }
+        public TreeListColumn FocusedColumn { get { return Columns.FirstOrDefault(c => c.Visible); } set { } }
+
+        void ChangeFocus(TreeListNode node)
+        {
+            if (node == focused) return;
+            var old = focused;
+            focused = node;
+            if (FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(old, node));
+        }
+
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
+        {
+            var node = new TreeListNode(this, nextId++, parentNode);
+            var values = nodeData as object[];
+            if (values != null) for (int i = 0; i < values.Length; i++) node.Values[i] = values[i];
+            (parentNode == null ? Nodes : parentNode.Nodes).Add(node);
+            return node;
+        }
+        public TreeListNode AppendNode(object nodeData, int parentNodeId) { return AppendNode(nodeData, FindNodeByID(parentNodeId)); }
+        public TreeListNode FindNodeByID(int id) { return AllNodes().FirstOrDefault(n => n.Id == id); }
+        public TreeListNode FindNodeByFieldValue(string fieldName, object value) { var c = Columns[fieldName]; return c == null ? null : AllNodes().FirstOrDefault(n => Equals(n.GetValue(c), value)); }
+        public void DeleteNode(TreeListNode node) { if (node != null) (node.ParentNode == null ? Nodes : node.ParentNode.Nodes).Remove(node); }
+        public void ClearNodes() { Nodes.Clear(); }
+        public void BeginUnboundLoad() { loads++; }
+        public void EndUnboundLoad() { if (loads > 0 && --loads == 0) Changed(); }
+        public void BeginUpdate() { BeginUnboundLoad(); }
+        public void EndUpdate() { EndUnboundLoad(); }
+        public void ForceInitialize() { Changed(); }
+        public void RefreshDataSource() { Changed(); }
+        void ISupportInitialize.BeginInit() { BeginUnboundLoad(); }
+        void ISupportInitialize.EndInit() { EndUnboundLoad(); }
+        public void ExpandAll() { foreach (var n in AllNodes()) n.Expanded = true; Changed(); }
+        public void CollapseAll() { foreach (var n in AllNodes()) n.Expanded = false; Changed(); }
+        public void BestFitColumns() { try { List.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent); } catch (Exception) { } }
+        public void MoveFirst() { FocusedNode = Visible().FirstOrDefault(); }
+        public void MoveLast() { FocusedNode = Visible().LastOrDefault(); }
+        public void MoveNext() { var v = Visible(); int i = v.IndexOf(focused); if (i + 1 < v.Count) FocusedNode = v[i + 1]; }
+        public void MovePrev() { var v = Visible(); int i = v.IndexOf(focused); if (i > 0) FocusedNode = v[i - 1]; }
+        public void SelectAll() { if (!OptionsSelection.MultiSelect) return; selection.Clear(); selection.AddRange(Visible()); Mirror(); }
+        public string GetNodeDisplayText(TreeListNode node, TreeListColumn column) { return node == null ? "" : node.GetDisplayText(column); }
+
+        public TreeListHitInfo CalcHitInfo(Point point)
+        {
+            var hit = new TreeListHitInfo { MousePoint = point };
+            try
+            {
+                var h = List.HitTest(point);
+                if (h.Item != null) { hit.Node = (TreeListNode)h.Item.Tag; hit.HitInfoType = HitInfoType.Cell; }
+                if (h.SubItem != null && h.Item != null) { int i = h.Item.SubItems.IndexOf(h.SubItem); hit.Column = OrderedColumns().ElementAtOrDefault(i); }
+            }
+            catch (Exception) { }
+            return hit;
+        }
+
+        internal List<TreeListNode> AllNodes() { var all = new List<TreeListNode>(); Walk(Nodes, all, false); return all; }
+        List<TreeListNode> Visible() { var all = new List<TreeListNode>(); Walk(Nodes, all, true); return all; }
+        void Walk(IEnumerable<TreeListNode> nodes, List<TreeListNode> into, bool visibleOnly)
+        {
+            var sort = Columns.FirstOrDefault(c => c.SortOrder != SortOrder.None);
+            IEnumerable<TreeListNode> ordered = nodes;
+            if (sort != null)
+                ordered = sort.SortOrder == SortOrder.Ascending ? nodes.OrderBy(n => n.GetValue(sort), Comparer<object>.Default) : nodes.OrderByDescending(n => n.GetValue(sort), Comparer<object>.Default);
+            foreach (var n in ordered.ToList())
+            {
+                if (visibleOnly && !n.Visible) continue;
+                into.Add(n);
+                if (!visibleOnly || n.Expanded) Walk(n.Nodes, into, visibleOnly);
+            }
+        }
+        IEnumerable<TreeListColumn> OrderedColumns() { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => c.AbsoluteIndex); }
+
+        internal void Changed()
+        {
+            if (loads > 0) return;
+            var all = AllNodes();
+            selection.RemoveAll(n => !all.Contains(n));
+            if (focused != null && !all.Contains(focused)) ChangeFocus(null);
+            List.BeginUpdate();
+            try
+            {
+                List.Columns.Clear();
+                foreach (var c in OrderedColumns()) List.Columns.Add(c.Caption, c.Width > 0 ? c.Width : 100);
+                List.HeaderStyle = OptionsView.ShowColumns ? ColumnHeaderStyle.Nonclickable : ColumnHeaderStyle.None;
+                List.Items.Clear();
+                foreach (var n in Visible())
+                {
+                    var cols = OrderedColumns().ToList();
+                    var item = new ListViewItem(new string(' ', 3 * n.Level) + (cols.Count > 0 ? n.GetDisplayText(cols[0]) : "")) { Tag = n, ImageIndex = n.StateImageIndex };
+                    foreach (var c in cols.Skip(1)) item.SubItems.Add(n.GetDisplayText(c));
+                    List.Items.Add(item);
+                }
+            }
+            finally { List.EndUpdate(); }
+            Mirror();
+        }
+
+        void Mirror()
+        {
+            syncing = true;
+            try
+            {
+                foreach (ListViewItem i in List.Items)
+                {
+                    i.Selected = selection.Contains((TreeListNode)i.Tag);
+                    if (i.Tag == focused) { i.Focused = true; i.EnsureVisible(); }
+                }
+            }
+            catch (Exception) { }
+            finally { syncing = false; }
+        }
+
+        internal void RaiseNodeChanged(TreeListNode node) { if (NodeChanged != null) NodeChanged(this, new NodeEventArgs(node)); Changed(); }
+    }
+}
+
+namespace DevExpress.XtraTreeList.Nodes
+{
+    public class TreeListNode
+    {
+        internal readonly Dictionary<int, object> Values = new Dictionary<int, object>();
+        int stateImage = -1;
+        bool expanded = true;
+
+        internal TreeListNode(TreeList owner, int id, TreeListNode parent)
+        {
+            TreeList = owner; Id = id; ParentNode = parent;
+            Nodes = new TreeListNodes(owner, this);
+        }
+        public TreeList TreeList { get; private set; }
+        public int Id { get; private set; }
+        public TreeListNode ParentNode { get; internal set; }
+        public TreeListNodes Nodes { get; private set; }
+        public object Tag { get; set; }
+        public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
+        public bool HasChildren { get { return Nodes.Count > 0; } }
+        public bool Visible { get; set; } = true;
+        public bool Checked { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public int SelectImageIndex { get; set; } = -1;
+        public int StateImageIndex { get { return stateImage; } set { stateImage = value; TreeList.Changed(); } }
+        public bool Expanded { get { return expanded; } set { expanded = value; } }
+        public bool Selected
+        {
+            get { return TreeList.Selection.Contains(this); }
+            set { if (value) TreeList.Selection.Add(this); else TreeList.Selection.Remove(this); }
+        }
+        public bool Focused { get { return TreeList.FocusedNode == this; } set { if (value) TreeList.FocusedNode = this; } }
+
+        public object this[object columnId] { get { return GetValue(columnId); } set { SetValue(columnId, value); } }
+        public object GetValue(object columnId) { object v; return Values.TryGetValue(Index(columnId), out v) ? v : null; }
+        public void SetValue(object columnId, object value) { Values[Index(columnId)] = value; TreeList.RaiseNodeChanged(this); }
+        public string GetDisplayText(object columnId)
+        {
+            object v = GetValue(columnId);
+            if (v is bool) return (bool)v ? "\u2714" : "";
+            var c = columnId as TreeListColumn ?? (columnId is string ? TreeList.Columns[(string)columnId] : null);
+            return c != null ? c.Format.GetDisplayText(v) : Convert.ToString(v);
+        }
+        int Index(object columnId)
+        {
+            if (columnId is TreeListColumn) return ((TreeListColumn)columnId).AbsoluteIndex;
+            if (columnId is string) { var c = TreeList.Columns[(string)columnId]; return c == null ? -1 : c.AbsoluteIndex; }
+            return Convert.ToInt32(columnId);
+        }
+    }
+
+    public class TreeListNodes : IEnumerable<TreeListNode>
+    {
+        readonly List<TreeListNode> nodes = new List<TreeListNode>();
+        readonly TreeList owner;
+        internal TreeListNodes(TreeList owner, TreeListNode parent) { this.owner = owner; ParentNode = parent; }
+        public TreeListNode ParentNode { get; private set; }
+        public TreeList TreeList { get { return owner; } }
+        public int Count { get { return nodes.Count; } }
+        public TreeListNode this[int index] { get { return nodes[index]; } }
+        public TreeListNode FirstNode { get { return nodes.FirstOrDefault(); } }
+        public TreeListNode LastNode { get { return nodes.LastOrDefault(); } }
+        public int IndexOf(TreeListNode node) { return nodes.IndexOf(node); }
+        public TreeListNode Add(object[] nodeData) { return owner.AppendNode(nodeData, ParentNode); }
+        internal void Add(TreeListNode node) { nodes.Add(node); owner.Changed(); }
+        public void Remove(TreeListNode node) { nodes.Remove(node); owner.Changed(); }
+        public void Clear() { nodes.Clear(); owner.Changed(); }
+        public IEnumerator<TreeListNode> GetEnumerator() { return nodes.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    public class TreeListMultiSelection : IEnumerable<TreeListNode>
+    {
+        readonly List<TreeListNode> nodes;
+        internal TreeListMultiSelection(List<TreeListNode> nodes) { this.nodes = nodes; }
+        public int Count { get { return nodes.Count; } }
+        public TreeListNode this[int index] { get { return nodes[index]; } }
+        public bool Contains(TreeListNode node) { return nodes.Contains(node); }
+        public void Add(TreeListNode node)
+        {
+            if (node == null || nodes.Contains(node)) return;
+            if (!node.TreeList.OptionsSelection.MultiSelect) { node.TreeList.FocusedNode = node; return; }
+            nodes.Add(node); node.TreeList.Changed();
+        }
+        public void Remove(TreeListNode node) { if (nodes.Remove(node)) node.TreeList.Changed(); }
+        public void Clear() { nodes.Clear(); }
+        public void Set(TreeListNode node) { Clear(); Add(node); }
+        // A copy is walked, so a loop may delete what it visits.
+        public IEnumerator<TreeListNode> GetEnumerator() { return nodes.ToList().GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+}
+
+namespace DevExpress.XtraTreeList.Columns
+{
+    public class TreeListOptionsColumn { public bool AllowEdit { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowFocus { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowMove { get; set; } = true; public bool AllowSize { get; set; } = true; }
+
+    public class TreeListColumn : Component
+    {
+        internal TreeList Owner;
+        bool visible;
+        int visibleIndex = -1;
+        public string Name { get; set; }
+        public string FieldName { get; set; } = "";
+        public string Caption { get; set; }
+        public bool Visible { get { return visible; } set { visible = value; if (!value) visibleIndex = -1; } }
+        public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value; visible = value >= 0; } }
+        public int Width { get; set; } = 100;
+        public SortOrder SortOrder { get; set; }
+        public int SortIndex { get; set; } = -1;
+        public object ColumnEdit { get; set; }
+        public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
+        public DevExpress.Utils.FormatInfo Format { get; } = new DevExpress.Utils.FormatInfo();
+        public DevExpress.Utils.AppearanceObject AppearanceCell { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject AppearanceHeader { get; } = new DevExpress.Utils.AppearanceObject();
+        public int AbsoluteIndex { get { return Owner == null ? -1 : Owner.Columns.IndexOf(this); } }
+        public TreeList TreeList { get { return Owner; } }
+    }
+
+    public class TreeListColumnCollection : Collection<TreeListColumn>
+    {
+        readonly TreeList owner;
+        internal TreeListColumnCollection(TreeList owner) { this.owner = owner; }
+        public TreeListColumn this[string fieldName] { get { return this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName); } }
+        public TreeListColumn ColumnByFieldName(string fieldName) { return this[fieldName]; }
+        public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) Add(c); }
+        public TreeListColumn Add() { var c = new TreeListColumn(); Add(c); return c; }
+        protected override void InsertItem(int index, TreeListColumn item) { item.Owner = owner; base.InsertItem(index, item); owner.Changed(); }
+        protected override void RemoveItem(int index) { this[index].Owner = null; base.RemoveItem(index); owner.Changed(); }
+        protected override void ClearItems() { foreach (var c in this) c.Owner = null; base.ClearItems(); owner.Changed(); }
+    }
+}

@@ -20,12 +20,15 @@ namespace DevExpress.XtraCharts
     public class NumericOptions { public NumericFormat Format { get; set; } public int Precision { get; set; } = 2; }
     public class PointOptions { public NumericOptions ValueNumericOptions { get; } = new NumericOptions(); public string Pattern { get; set; } }
 
-    public abstract class SeriesViewBase { public Color Color { get; set; } = Color.Empty; }
+    /// <summary>Chart parts the designer brackets with BeginInit/EndInit.</summary>
+    public abstract class ChartElement : ISupportInitialize { void ISupportInitialize.BeginInit() { } void ISupportInitialize.EndInit() { } }
+
+    public abstract class SeriesViewBase : ChartElement { public Color Color { get; set; } = Color.Empty; }
     public class SideBySideBarSeriesView : SeriesViewBase { public double BarWidth { get; set; } = 0.6; }
     public class StackedBarSeriesView : SeriesViewBase { public double BarWidth { get; set; } = 0.6; }
     public class LineSeriesView : SeriesViewBase { public int LineWidth { get; set; } = 2; }
 
-    public abstract class SeriesLabelBase { public bool Visible { get; set; } = true; public bool LineVisible { get; set; } public string OverlappingOptionsTypeName { get; set; } }
+    public abstract class SeriesLabelBase : ChartElement { public bool Visible { get; set; } = true; public bool LineVisible { get; set; } public string OverlappingOptionsTypeName { get; set; } }
     public class SideBySideBarSeriesLabel : SeriesLabelBase { }
     public class StackedBarSeriesLabel : SeriesLabelBase { }
     public class PointSeriesLabel : SeriesLabelBase { }
@@ -40,7 +43,7 @@ namespace DevExpress.XtraCharts
         public string VisibleInPanesSerializable { get; set; }
         public bool Visible { get; set; } = true;
     }
-    public abstract class Diagram { }
+    public abstract class Diagram : ChartElement { }
     public class XYDiagram : Diagram { public Axis AxisX { get; } = new Axis(); public Axis AxisY { get; } = new Axis(); public bool Rotated { get; set; } }
     public class Legend { public bool Visible { get; set; } = true; }
 
@@ -60,7 +63,7 @@ namespace DevExpress.XtraCharts
     }
 
     /// <summary>What the chart's SeriesTemplate and each series share.</summary>
-    public class SeriesBase
+    public class SeriesBase : ChartElement
     {
         internal ChartControl Chart;
         object dataSource;

@@ -318,7 +318,7 @@ namespace DevExpress.XtraGrid.Views.Base
         PropertyDescriptorCollection props = new PropertyDescriptorCollection(null);
         int focused = GridControl.InvalidRowHandle;
         readonly SortedSet<int> selected = new SortedSet<int>();
-        bool syncing;
+        bool syncing, sorting;
         DataGridView hooked;
 
         protected ColumnView()
@@ -411,7 +411,7 @@ namespace DevExpress.XtraGrid.Views.Base
         void listChanged(object sender, ListChangedEventArgs e)
         {
             var g = Grid;
-            if (g == null) return;
+            if (g == null || sorting) return;
             Sync(() => { if (g.RowCount != RowCount) g.RowCount = RowCount; });
             g.Invalidate();
             if (focused >= RowCount) SetFocus(RowCount - 1);
@@ -421,6 +421,12 @@ namespace DevExpress.XtraGrid.Views.Base
         void ApplySort()
         {
             if (list == null) return;
+            sorting = true;
+            try { Sort(); } finally { sorting = false; }
+        }
+
+        void Sort()
+        {
             var order = GroupedColumns.Select(c => new GridColumnSortInfo(c, c.SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? c.SortOrder : DevExpress.Data.ColumnSortOrder.Ascending))
                 .Concat(SortInfo).Concat(Columns.Where(c => c.SortIndex >= 0).OrderBy(c => c.SortIndex).Select(c => new GridColumnSortInfo(c, c.SortOrder == DevExpress.Data.ColumnSortOrder.None ? DevExpress.Data.ColumnSortOrder.Ascending : c.SortOrder)))
                 .Concat(Columns.Where(c => c.SortOrder != DevExpress.Data.ColumnSortOrder.None).Select(c => new GridColumnSortInfo(c, c.SortOrder)))
@@ -494,10 +500,15 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellValuePushed += (s, e) => SetRowCellValue(e.RowIndex, g.Columns[e.ColumnIndex].Tag as GridColumn, e.Value);
             g.CellFormatting += cellFormatting;
             g.CellPainting += cellPainting;
-            g.CurrentCellChanged += (s, e) => { if (!syncing && g.CurrentCell != null) SetFocus(g.CurrentCell.RowIndex, focused, false, false); };
+            // The user moves the focus with the mouse or the keys; the grid's own moves of its
+            // current cell (on showing, on reloading) are put back to the view's focus.
+            g.CellMouseDown += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex != focused) SetFocus(e.RowIndex, focused, false, false); };
+            g.KeyUp += (s, e) => { if (g.CurrentCell != null && g.CurrentCell.RowIndex != focused) SetFocus(g.CurrentCell.RowIndex, focused, false, false); };
+            g.VisibleChanged += (s, e) => MirrorFocus();
+            g.HandleCreated += (s, e) => g.BeginInvoke(new Action(MirrorFocus));
             g.SelectionChanged += (s, e) =>
             {
-                if (syncing) return;
+                if (syncing || !g.ContainsFocus) return;
                 selected.Clear();
                 foreach (DataGridViewRow r in g.SelectedRows) selected.Add(r.Index);
                 if (SelectionChanged != null) SelectionChanged(this, new DevExpress.Data.SelectionChangedEventArgs(DevExpress.Data.CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
@@ -577,18 +588,22 @@ namespace DevExpress.XtraGrid.Views.Base
             if (handle != GridControl.InvalidRowHandle) handle = Math.Max(0, Math.Min(handle, RowCount - 1));
             if (RowCount == 0) handle = GridControl.InvalidRowHandle;
             focused = handle;
-            var g = Grid;
-            if (moveGrid && g != null && IsValidRowHandle(handle) && handle < g.RowCount && g.Columns.Count > 0)
-                Sync(() =>
-                {
-                    var col = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
-                    if (col != null) g.CurrentCell = g.Rows[handle].Cells[col.Index];
-                    g.ClearSelection();
-                    g.Rows[handle].Selected = true;
-                });
-            if (moveGrid) { selected.Clear(); if (IsValidRowHandle(handle)) selected.Add(handle); }
+            if (moveGrid) { selected.Clear(); if (IsValidRowHandle(handle)) selected.Add(handle); MirrorFocus(); }
             if ((prev != handle || force && handle != GridControl.InvalidRowHandle) && FocusedRowChanged != null)
                 FocusedRowChanged(this, new FocusedRowChangedEventArgs(prev, handle));
+        }
+
+        void MirrorFocus()
+        {
+            var g = Grid;
+            if (g == null || !IsValidRowHandle(focused) || focused >= g.RowCount || g.Columns.Count == 0) return;
+            Sync(() =>
+            {
+                var col = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+                if (col != null) g.CurrentCell = g.Rows[focused].Cells[col.Index];
+                g.ClearSelection();
+                foreach (int h in selected.Concat(new[] { focused })) if (h < g.RowCount) g.Rows[h].Selected = true;
+            });
         }
 
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }

@@ -21,15 +21,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
-    public enum CollectionChangeAction { Add, Remove, Refresh }
-    public class SelectionChangedEventArgs : EventArgs
-    {
-        public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
-        public CollectionChangeAction Action { get; private set; }
-        public int ControllerRow { get; private set; }
-    }
-    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 }
 
 namespace DevExpress.Data.Filtering
@@ -47,7 +38,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : UserControl, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
         internal readonly DataGridView Grid = new DataGridView
         {
             Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
@@ -85,19 +75,14 @@ namespace DevExpress.XtraGrid
                 Rebind();
             }
         }
-        public BaseView DefaultView { get { return mainView; } }
-        public BaseView FocusedView { get { return mainView; } set { } }
         public ViewRepositoryCollection ViewCollection { get; private set; }
         public List<object> RepositoryItems { get; } = new List<object>();
         public GridEmbeddedNavigator EmbeddedNavigator { get; } = new GridEmbeddedNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
-        public object LookAndFeel { get; } = new GridLookAndFeel();
         public object MenuManager { get; set; }
 
         public void BeginUpdate() { updates++; }
         public void EndUpdate() { if (updates > 0 && --updates == 0) Rebind(); }
         public void RefreshDataSource() { var v = mainView as ColumnView; if (v != null) v.RefreshData(); }
-        public void ForceInitialize() { Rebind(); }
         void ISupportInitialize.BeginInit() { BeginUpdate(); }
         void ISupportInitialize.EndInit() { EndUpdate(); }
 
@@ -105,7 +90,6 @@ namespace DevExpress.XtraGrid
     }
 
     public class GridEmbeddedNavigator { public string Name { get; set; } public bool Enabled { get; set; } }
-    public class GridLookAndFeel { public string SkinName { get; set; } public bool UseDefaultLookAndFeel { get; set; } = true; }
 
     public class ViewRepositoryCollection : Collection<BaseView>
     {
@@ -121,13 +105,8 @@ namespace DevExpress.XtraGrid.Columns
     public class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
-        public bool AllowFocus { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
     }
 
     public class GridColumn : Component
@@ -145,19 +124,15 @@ namespace DevExpress.XtraGrid.Columns
         public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value; visible = value >= 0; Changed(); } }
         public int Width { get { return width; } set { width = value; if (Shown != null && value > 0) Shown.Width = value; } }
         public int GroupIndex { get; set; } = -1;
-        public int SortIndex { get; set; } = -1;
-        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        int sortIndex = -1;
+        DevExpress.Data.ColumnSortOrder sortOrder;
+        public int SortIndex { get { return sortIndex; } set { sortIndex = value; if (View != null) View.SortChanged(); } }
+        public DevExpress.Data.ColumnSortOrder SortOrder { get { return sortOrder; } set { sortOrder = value; if (View != null) View.SortChanged(); } }
         public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public object ColumnEdit { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
-        public string ToolTip { get; set; }
-        public bool ReadOnly { get { return OptionsColumn.ReadOnly; } set { OptionsColumn.ReadOnly = value; } }
-        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
-        public Type ColumnType { get { return View == null ? typeof(object) : View.FieldType(fieldName); } }
-        public void BestFit() { if (Shown != null && Shown.DataGridView != null) try { Shown.DataGridView.AutoResizeColumn(Shown.Index); } catch (Exception) { } }
         void Changed() { if (View != null) View.ColumnsChanged(); }
         public override string ToString() { return Caption; }
     }
@@ -168,10 +143,7 @@ namespace DevExpress.XtraGrid.Columns
         internal GridColumnCollection(ColumnView view) { this.view = view; }
         public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
         public GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)); }
-        public GridColumn ColumnByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
-        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
-        public GridColumn AddVisible(string fieldName, string caption = null) { var c = AddField(fieldName); c.Caption = caption; c.Visible = true; return c; }
         protected override void InsertItem(int index, GridColumn item) { item.View = view; base.InsertItem(index, item); view.ColumnsChanged(); }
         protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); view.ColumnsChanged(); }
         protected override void ClearItems() { foreach (var c in this) c.View = null; base.ClearItems(); view.ColumnsChanged(); }
@@ -201,8 +173,6 @@ namespace DevExpress.XtraGrid.Views.Base
         GridControl grid;
         public GridControl GridControl { get { return grid; } set { if (grid == value) return; grid = value; if (value != null && value.MainView == null) value.MainView = this; } }
         public string Name { get; set; }
-        public string ViewCaption { get; set; }
-        public object Tag { get; set; }
         public bool IsInitializing { get; private set; }
         public event EventHandler DoubleClick;
         public event EventHandler Click;
@@ -212,11 +182,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void EndInit() { IsInitializing = false; if (grid != null && grid.MainView == this) grid.Rebind(); }
         public void BeginUpdate() { if (grid != null) grid.BeginUpdate(); }
         public void EndUpdate() { if (grid != null) grid.EndUpdate(); }
-        public void BeginDataUpdate() { BeginUpdate(); }
-        public void EndDataUpdate() { EndUpdate(); }
         public virtual void RefreshData() { }
-        public void Focus() { if (grid != null) grid.Focus(); }
-        public void Invalidate() { if (grid != null) grid.Grid.Invalidate(); }
     }
 
     public class FocusedRowChangedEventArgs : EventArgs
@@ -229,14 +195,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
-        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int rowHandle, int listSourceRowIndex)
-        { Column = column; Value = value; DisplayText = displayText; RowHandle = rowHandle; ListSourceRowIndex = listSourceRowIndex; }
+        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int rowHandle)
+        { Column = column; Value = value; DisplayText = displayText; RowHandle = rowHandle; }
         public GridColumn Column { get; private set; }
         public object Value { get; private set; }
         public string DisplayText { get; set; }
         public int RowHandle { get; private set; }
-        public int ListSourceRowIndex { get; private set; }
-        public bool IsForGroupRow { get { return false; } }
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -272,19 +236,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AutoExpandAllGroups { get; set; }
-        public bool AllowIncrementalSearch { get; set; }
-        public bool AutoSelectAllInEditor { get; set; } = true;
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
-        public bool FocusLeaveOnTab { get; set; }
     }
     public class ColumnViewOptionsSelection
     {
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
-        public bool InvertSelection { get; set; }
     }
     public class ColumnViewOptionsView
     {
@@ -294,23 +250,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
-        public bool ShowFooter { get; set; }
-        public bool ShowGroupedColumns { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool RowAutoHeight { get; set; }
-        public string NewItemRowPosition { get; set; }
     }
-    public class ColumnViewOptionsCustomization
-    {
-        public bool AllowFilter { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
-        public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
-    }
-
     /// <summary>A view of columns over the grid's list; all the behaviour of the stand-in grid is here.</summary>
     public abstract class ColumnView : BaseView
     {
@@ -331,22 +272,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnSortInfoCollection SortInfo { get; private set; }
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
-        public ColumnViewOptionsCustomization OptionsCustomization { get; } = new ColumnViewOptionsCustomization();
         public virtual ColumnViewOptionsView OptionsView { get; } = new ColumnViewOptionsView();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public virtual int GroupCount { get; set; }
-        public bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
-        public object DataSource { get { return list; } }
         public int RowCount { get { return list == null ? 0 : list.Count; } }
-        public int DataRowCount { get { return RowCount; } }
-        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
         public GridColumn FocusedColumn
         {
-            get { var g = Grid; return g != null && g.CurrentCell != null ? g.Columns[g.CurrentCell.ColumnIndex].Tag as GridColumn : VisibleColumns.FirstOrDefault(); }
+            get { var g = Grid; return g != null && g.CurrentCell != null ? g.Columns[g.CurrentCell.ColumnIndex].Tag as GridColumn : OrderedColumns().FirstOrDefault(); }
             set { var g = Grid; if (value != null && value.Shown != null && IsValidRowHandle(focused) && focused < g.RowCount) Sync(() => g.CurrentCell = g.Rows[focused].Cells[value.Shown.Index]); }
         }
-        public IEnumerable<GridColumn> VisibleColumns { get { return OrderedColumns(); } }
-        public GridColumn[] GroupedColumns
+                public GridColumn[] GroupedColumns
         {
             get
             {
@@ -356,7 +291,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
-        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event CellValueChangedEventHandler CellValueChanged;
@@ -474,13 +408,13 @@ namespace DevExpress.XtraGrid.Views.Base
                     col.HeaderText = c.Caption;
                     col.Name = c.Name ?? c.FieldName;
                     col.Tag = c;
-                    col.ReadOnly = !Editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || props.Find(c.FieldName, true) == null || props.Find(c.FieldName, true).IsReadOnly;
+                    col.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || props.Find(c.FieldName, true) == null || props.Find(c.FieldName, true).IsReadOnly;
                     col.SortMode = c.OptionsColumn.AllowSort && list is DataView ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
                     if (c.Width > 0) col.Width = c.Width;
                     c.Shown = col;
                     g.Columns.Add(col);
                 }
-                g.ReadOnly = !Editable;
+                g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
                 g.MultiSelect = OptionsSelection.MultiSelect;
                 g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
                 g.RowHeadersVisible = false;
@@ -511,7 +445,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (syncing || !g.ContainsFocus) return;
                 selected.Clear();
                 foreach (DataGridViewRow r in g.SelectedRows) selected.Add(r.Index);
-                if (SelectionChanged != null) SelectionChanged(this, new DevExpress.Data.SelectionChangedEventArgs(DevExpress.Data.CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
             };
             g.ColumnHeaderMouseClick += (s, e) =>
             {
@@ -539,7 +472,7 @@ namespace DevExpress.XtraGrid.Views.Base
             string text = column.DisplayFormat.GetDisplayText(v == DBNull.Value ? null : v);
             if (CustomColumnDisplayText != null)
             {
-                var a = new CustomColumnDisplayTextEventArgs(column, v, text, rowHandle, rowHandle);
+                var a = new CustomColumnDisplayTextEventArgs(column, v, text, rowHandle);
                 CustomColumnDisplayText(this, a);
                 text = a.DisplayText;
             }
@@ -580,7 +513,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- focus and selection ----
         public int FocusedRowHandle { get { return focused; } set { SetFocus(value); } }
-        public int TopRowIndex { get { return Grid == null ? 0 : Math.Max(0, Grid.FirstDisplayedScrollingRowIndex); } set { MakeRowVisible(value, false); } }
 
         void SetFocus(int handle) { SetFocus(handle, focused, true, false); }
         void SetFocus(int handle, int prev, bool moveGrid, bool force)
@@ -607,18 +539,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
-        public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
-        public bool IsGroupRow(int rowHandle) { return false; }
-        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
-        public int GetVisibleIndex(int rowHandle) { return rowHandle; }
-        public int GetVisibleRowHandle(int rowVisibleIndex) { return IsValidRowHandle(rowVisibleIndex) ? rowVisibleIndex : GridControl.InvalidRowHandle; }
-        public int GetRowHandle(int dataSourceIndex) { return GetVisibleRowHandle(dataSourceIndex); }
-        public int GetDataSourceRowIndex(int rowHandle) { return rowHandle; }
         public void MoveFirst() { SetFocus(0); }
-        public void MoveLast() { SetFocus(RowCount - 1); }
-        public void MoveNext() { if (focused < RowCount - 1) SetFocus(focused + 1); }
-        public void MovePrev() { if (focused > 0) SetFocus(focused - 1); }
-        public void MoveBy(int delta) { SetFocus(focused + delta); }
 
         public int[] GetSelectedRows()
         {
@@ -639,10 +560,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var g = Grid;
             if (g != null && IsValidRowHandle(rowHandle) && rowHandle < g.RowCount) Sync(() => g.Rows[rowHandle].Selected = false);
         }
-        public bool IsRowSelected(int rowHandle) { return GetSelectedRows().Contains(rowHandle); }
         public void ClearSelection() { selected.Clear(); if (Grid != null) Sync(() => Grid.ClearSelection()); }
-        public void SelectAll() { if (!OptionsSelection.MultiSelect) return; for (int i = 0; i < RowCount; i++) SelectRow(i); }
-        public void SelectRange(int startRowHandle, int endRowHandle) { for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i); }
 
         // ---- rows and values ----
         public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? list[rowHandle] : null; }
@@ -655,10 +573,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return p == null || !IsValidRowHandle(rowHandle) ? null : p.GetValue(list[rowHandle]);
         }
         public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
-        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focused, fieldName); }
-        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(focused, column); }
         public object GetFocusedValue() { return GetRowCellValue(focused, FocusedColumn); }
-        public string GetFocusedDisplayText() { return GetRowCellDisplayText(focused, FocusedColumn); }
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
             var p = props.Find(fieldName ?? "", true);
@@ -672,8 +587,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs(rowHandle, Columns.ColumnByFieldName(fieldName), value));
         }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
-        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(focused, fieldName, value); }
-        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(focused, column, value); }
 
         public void AddNewRow()
         {
@@ -687,13 +600,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (InitNewRow != null) InitNewRow(this, new InitNewRowEventArgs(handle));
             SetFocus(handle);
         }
-        public void DeleteRow(int rowHandle)
-        {
-            if (!IsValidRowHandle(rowHandle)) return;
-            list.RemoveAt(rowHandle);
-            if (!(list is IBindingList)) listChanged(list, new ListChangedEventArgs(ListChangedType.Reset, -1));
-        }
-        public void DeleteSelectedRows() { foreach (int h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
         public bool PostEditor() { var g = Grid; if (g != null && g.IsCurrentCellInEditMode) return g.EndEdit(); return true; }
         public bool UpdateCurrentRow()
         {
@@ -702,21 +608,18 @@ namespace DevExpress.XtraGrid.Views.Base
             if (e != null) e.EndEdit();
             return true;
         }
-        public void CloseEditor() { PostEditor(); }
-        public void ShowEditor() { if (Grid != null && Grid.CurrentCell != null) Sync(() => Grid.BeginEdit(true)); }
-        public void HideEditor() { if (Grid != null) Grid.CancelEdit(); }
-        public void CancelUpdateCurrentRow() { var e = GetRow(focused) as IEditableObject; if (e != null) e.CancelEdit(); }
 
         public override void RefreshData()
         {
             if (GridControl == null || list == null) { if (GridControl != null) GridControl.Rebind(); return; }
             int keep = focused;
+            object before = GetRow(keep);
             if (!(list is IBindingList)) Resolve();
             ApplySort();
-            Reload(IsValidRowHandle(keep) || keep >= RowCount && RowCount > 0 ? keep : (RowCount > 0 ? 0 : GridControl.InvalidRowHandle), keep, false);
+            int handle = RowCount == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(keep, RowCount - 1));
+            // A focused row that moved away (by sorting or reloading) counts as a focus change.
+            Reload(handle, keep, !ReferenceEquals(before, GetRow(handle)));
         }
-        public void RefreshRow(int rowHandle) { if (Grid != null && rowHandle >= 0 && rowHandle < Grid.RowCount) Grid.InvalidateRow(rowHandle); }
-        public void LayoutChanged() { if (Grid != null) Grid.Invalidate(); }
 
         public void PopulateColumns()
         {
@@ -732,11 +635,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (g != null && IsValidRowHandle(rowHandle) && rowHandle < g.RowCount) try { g.FirstDisplayedScrollingRowIndex = rowHandle; } catch (Exception) { }
         }
         public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void ClearSorting() { SortInfo.Clear(); foreach (var c in Columns) c.SortOrder = DevExpress.Data.ColumnSortOrder.None; RefreshData(); }
-        public void ClearGrouping() { GroupCount = 0; foreach (var c in Columns) c.GroupIndex = -1; RefreshData(); }
-        public void ClearColumnsFilter() { }
-        public string ActiveFilterString { get; set; }
 
         /// <summary>The value of a list of plain values (strings, numbers) is the item itself.</summary>
         class SelfDescriptor : PropertyDescriptor
@@ -764,15 +662,12 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 
-    public class GridOptionsView : ColumnViewOptionsView { }
-
     public class GridView : ColumnView
     {
         public GridView() { }
-        public GridView(GridControl grid) { GridControl = grid; }
         public GridHitInfo CalcHitInfo(Point point)
         {
-            var hit = new GridHitInfo { HitPoint = point };
+            var hit = new GridHitInfo();
             var g = Grid;
             if (g == null) return hit;
             try
@@ -787,11 +682,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             catch (Exception) { }
             return hit;
         }
-        public GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
-        public bool IsRowVisible(int rowHandle) { return IsValidRowHandle(rowHandle); }
-        public void ShowCustomization() { }
-        public void ExpandGroupRow(int rowHandle) { }
-        public void CollapseGroupRow(int rowHandle) { }
     }
 }
 
@@ -804,17 +694,12 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 
     public class GridHitInfo
     {
-        public Point HitPoint { get; internal set; }
         public GridHitTest HitTest { get; internal set; }
         public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
         public GridColumn Column { get; internal set; }
         public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.Row || HitTest == GridHitTest.RowIndicator; } }
         public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-        public bool InColumn { get { return HitTest == GridHitTest.Column; } }
-        public bool InColumnPanel { get { return HitTest == GridHitTest.Column; } }
         public bool InGroupRow { get { return false; } }
-        public bool InGroupPanel { get { return HitTest == GridHitTest.GroupPanel; } }
-        public bool IsValid { get { return HitTest != GridHitTest.None; } }
     }
 
     public class GridCellInfo

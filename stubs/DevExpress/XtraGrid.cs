@@ -281,7 +281,7 @@ namespace DevExpress.XtraGrid.Views.Base
             get { var g = Grid; return g != null && g.CurrentCell != null ? g.Columns[g.CurrentCell.ColumnIndex].Tag as GridColumn : OrderedColumns().FirstOrDefault(); }
             set { var g = Grid; if (value != null && value.Shown != null && IsValidRowHandle(focused) && focused < g.RowCount) Sync(() => g.CurrentCell = g.Rows[focused].Cells[value.Shown.Index]); }
         }
-                public GridColumn[] GroupedColumns
+        public GridColumn[] GroupedColumns
         {
             get
             {
@@ -317,7 +317,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (old != null) old.ListChanged -= listChanged;
             object source = GridControl.DataSource;
             list = source == null ? null : ListBindingHelper.GetList(source, GridControl.DataMember) as IList;
-            if (list is DataView && !(source is BindingSource)) list = new DataView(((DataView)list).Table);
+            if (list is DataView && !(source is BindingSource) && !(source is DataView)) list = new DataView(((DataView)list).Table);
             props = ItemProperties(source);
             var bl = list as IBindingList;
             if (bl != null) bl.ListChanged += listChanged;
@@ -451,8 +451,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 var c = g.Columns[e.ColumnIndex].Tag as GridColumn;
                 if (c == null || g.Columns[e.ColumnIndex].SortMode == DataGridViewColumnSortMode.NotSortable) return;
                 var order = c.SortOrder == DevExpress.Data.ColumnSortOrder.Ascending ? DevExpress.Data.ColumnSortOrder.Descending : DevExpress.Data.ColumnSortOrder.Ascending;
-                foreach (var o in Columns) if (!GroupedColumns.Contains(o)) { o.SortOrder = DevExpress.Data.ColumnSortOrder.None; o.SortIndex = -1; }
+                var groups = GroupedColumns;
+                for (int i = 0; i < groups.Length; i++) groups[i].GroupIndex = i;
                 SortInfo.Clear();
+                foreach (var o in Columns) if (!groups.Contains(o)) { o.SortOrder = DevExpress.Data.ColumnSortOrder.None; o.SortIndex = -1; }
                 c.SortOrder = order;
                 ApplySort();
                 g.Invalidate();
@@ -496,16 +498,19 @@ namespace DevExpress.XtraGrid.Views.Base
             if (CustomDrawCell == null || e.RowIndex < 0 || e.ColumnIndex < 0) return;
             bool isSelected = (e.State & DataGridViewElementStates.Selected) != 0;
             e.PaintBackground(e.CellBounds, isSelected);
-            var a = new RowCellCustomDrawEventArgs
+            using (var cache = new GraphicsCache(e.Graphics))
             {
-                Cache = new GraphicsCache(e.Graphics), Bounds = e.CellBounds, Column = Grid.Columns[e.ColumnIndex].Tag as GridColumn,
-                RowHandle = e.RowIndex, CellValue = GetRowCellValue(e.RowIndex, Grid.Columns[e.ColumnIndex].Tag as GridColumn),
-                DisplayText = Convert.ToString(e.FormattedValue),
-                Appearance = new AppearanceObject { ForeColor = isSelected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, BackColor = isSelected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor, Font = e.CellStyle.Font },
-                Cell = new GridCellInfo { RowHandle = e.RowIndex, State = (isSelected ? GridRowCellState.Selected : 0) | (e.RowIndex == focused ? GridRowCellState.Focused | GridRowCellState.FocusedRow : 0) }
-            };
-            CustomDrawCell(this, a);
-            e.Handled = a.Handled;
+                var a = new RowCellCustomDrawEventArgs
+                {
+                    Cache = cache, Bounds = e.CellBounds, Column = Grid.Columns[e.ColumnIndex].Tag as GridColumn,
+                    RowHandle = e.RowIndex, CellValue = GetRowCellValue(e.RowIndex, Grid.Columns[e.ColumnIndex].Tag as GridColumn),
+                    DisplayText = Convert.ToString(e.FormattedValue),
+                    Appearance = new AppearanceObject { ForeColor = isSelected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, BackColor = isSelected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor, Font = e.CellStyle.Font },
+                    Cell = new GridCellInfo { RowHandle = e.RowIndex, State = (isSelected ? GridRowCellState.Selected : 0) | (e.RowIndex == focused ? GridRowCellState.Focused | GridRowCellState.FocusedRow : 0) }
+                };
+                CustomDrawCell(this, a);
+                e.Handled = a.Handled;
+            }
         }
 
         // The DataGridView only mirrors the view's state, so a mirror it cannot take yet (no handle, no layout) is skipped.

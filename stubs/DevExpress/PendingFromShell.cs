@@ -9,23 +9,21 @@ namespace DevExpress.Utils
 {
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
 
     public class FormatInfo
     {
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; } = "";
-        public IFormatProvider Format { get; set; }
         public string GetDisplayText(object value)
         {
             if (value == null || value == DBNull.Value) return "";
             if (FormatType == FormatType.None || string.IsNullOrEmpty(FormatString)) return Convert.ToString(value);
-            return string.Format(Format, FormatString.Contains("{") ? FormatString : "{0:" + FormatString + "}", value);
+            return string.Format(FormatString.Contains("{") ? FormatString : "{0:" + FormatString + "}", value);
         }
     }
 
-    public class AppearanceOptions { public bool UseTextOptions { get; set; } public bool UseForeColor { get; set; } public bool UseBackColor { get; set; } public bool UseFont { get; set; } }
-    public class TextOptions { public HorzAlignment HAlignment { get; set; } public VertAlignment VAlignment { get; set; } }
+    public class AppearanceOptions { public bool UseTextOptions { get; set; } }
+    public class TextOptions { public HorzAlignment HAlignment { get; set; } }
 
     public class AppearanceObject
     {

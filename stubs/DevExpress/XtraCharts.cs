@@ -17,16 +17,16 @@ namespace DevExpress.XtraCharts
     public enum ScaleType { Qualitative, Numerical, DateTime, Auto }
     public enum NumericFormat { General, Scientific, Fixed, Currency, Percent, Number }
 
-    public class NumericOptions { public NumericFormat Format { get; set; } public int Precision { get; set; } = 2; }
-    public class PointOptions { public NumericOptions ValueNumericOptions { get; } = new NumericOptions(); public string Pattern { get; set; } }
+    public class NumericOptions { public NumericFormat Format { get; set; } }
+    public class PointOptions { public NumericOptions ValueNumericOptions { get; } = new NumericOptions(); }
 
     /// <summary>Chart parts the designer brackets with BeginInit/EndInit.</summary>
     public abstract class ChartElement : ISupportInitialize { void ISupportInitialize.BeginInit() { } void ISupportInitialize.EndInit() { } }
 
     public abstract class SeriesViewBase : ChartElement { public Color Color { get; set; } = Color.Empty; }
-    public class SideBySideBarSeriesView : SeriesViewBase { public double BarWidth { get; set; } = 0.6; }
-    public class StackedBarSeriesView : SeriesViewBase { public double BarWidth { get; set; } = 0.6; }
-    public class LineSeriesView : SeriesViewBase { public int LineWidth { get; set; } = 2; }
+    public class SideBySideBarSeriesView : SeriesViewBase { }
+    public class StackedBarSeriesView : SeriesViewBase { }
+    public class LineSeriesView : SeriesViewBase { }
 
     public abstract class SeriesLabelBase : ChartElement { public bool Visible { get; set; } = true; public bool LineVisible { get; set; } public string OverlappingOptionsTypeName { get; set; } }
     public class SideBySideBarSeriesLabel : SeriesLabelBase { }
@@ -41,10 +41,9 @@ namespace DevExpress.XtraCharts
         public AxisTitle Title { get; } = new AxisTitle();
         public AxisRange Range { get; } = new AxisRange();
         public string VisibleInPanesSerializable { get; set; }
-        public bool Visible { get; set; } = true;
     }
     public abstract class Diagram : ChartElement { }
-    public class XYDiagram : Diagram { public Axis AxisX { get; } = new Axis(); public Axis AxisY { get; } = new Axis(); public bool Rotated { get; set; } }
+    public class XYDiagram : Diagram { public Axis AxisX { get; } = new Axis(); public Axis AxisY { get; } = new Axis(); }
     public class Legend { public bool Visible { get; set; } = true; }
 
     public class SeriesPoint
@@ -73,7 +72,6 @@ namespace DevExpress.XtraCharts
         public SeriesLabelBase Label { get; set; }
         public PointOptions PointOptions { get; set; } = new PointOptions();
         public ScaleType ArgumentScaleType { get; set; } = ScaleType.Auto;
-        public ScaleType ValueScaleType { get; set; } = ScaleType.Numerical;
         public object DataSource { get { return dataSource; } set { dataSource = value; Redraw(); } }
         public string ArgumentDataMember { get { return argumentDataMember; } set { argumentDataMember = value; Redraw(); } }
         public ValueDataMemberCollection ValueDataMembers { get; } = new ValueDataMemberCollection();
@@ -85,7 +83,6 @@ namespace DevExpress.XtraCharts
     {
         readonly List<SeriesPoint> points = new List<SeriesPoint>();
         public Series() { }
-        public Series(string name, SeriesViewBase view) { Name = name; View = view; }
         public string Name { get; set; }
 
         /// <summary>The points drawn: read from DataSource when one is bound, else those added by hand.</summary>
@@ -93,7 +90,7 @@ namespace DevExpress.XtraCharts
         {
             get
             {
-                var source = DataSource ?? (Chart == null ? null : Chart.DataSource);
+                var source = DataSource;
                 if (source == null) return points;
                 var bound = new List<SeriesPoint>();
                 var list = ListBindingHelper.GetList(source) as IEnumerable;
@@ -128,8 +125,6 @@ namespace DevExpress.XtraCharts
     public class ChartControl : Control, ISupportInitialize
     {
         static readonly Color[] palette = { Color.SteelBlue, Color.DarkOrange, Color.SeaGreen, Color.Firebrick, Color.MediumPurple, Color.Goldenrod };
-        object dataSource;
-
         public ChartControl()
         {
             Series = new SeriesCollection(this);
@@ -144,9 +139,6 @@ namespace DevExpress.XtraCharts
         public Diagram Diagram { get; set; } = new XYDiagram();
         public Legend Legend { get; } = new Legend();
         public string AppearanceName { get; set; }
-        public string PaletteName { get; set; }
-        public object DataSource { get { return dataSource; } set { dataSource = value; Invalidate(); } }
-        public void RefreshData() { Invalidate(); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { Invalidate(); }
 
@@ -206,7 +198,7 @@ namespace DevExpress.XtraCharts
                 var stackBase = new Dictionary<object, double>();
                 foreach (var x in shown)
                     using (var brush = new SolidBrush(x.Color))
-                    using (var pen = new Pen(x.Color, x.s.View is LineSeriesView ? ((LineSeriesView)x.s.View).LineWidth : 2))
+                    using (var pen = new Pen(x.Color, 2))
                     {
                         var line = new List<PointF>();
                         foreach (var p in x.Points)

@@ -67,7 +67,6 @@ namespace DevExpress.XtraScheduler
     public class Appointment
     {
         internal SchedulerStorage Storage;
-        TimeSpan duration = TimeSpan.FromMinutes(30);
         internal Appointment(SchedulerStorage storage, AppointmentType type)
         {
             Storage = storage; Type = type;
@@ -75,18 +74,12 @@ namespace DevExpress.XtraScheduler
         }
         public AppointmentType Type { get; private set; }
         public DateTime Start { get; set; }
-        public DateTime End { get { return Start + duration; } set { duration = value - Start; } }
-        public TimeSpan Duration { get { return duration; } set { duration = value; } }
         public bool AllDay { get; set; }
         public string Subject { get; set; }
         public string Description { get; set; }
-        public string Location { get; set; }
         public int LabelId { get; set; }
-        public int StatusId { get; set; }
-        public object ResourceId { get; set; }
         public object Id { get; set; }
         public CustomFieldCollection CustomFields { get; private set; }
-        public bool IsRecurring { get { return Type != AppointmentType.Normal; } }
         /// <summary>Removes the appointment from its storage, unless a deleting handler cancels.</summary>
         public void Delete() { if (Storage != null) Storage.Delete(new[] { this }); }
         public override string ToString() { return Start.ToString("g") + " " + Subject; }
@@ -103,9 +96,7 @@ namespace DevExpress.XtraScheduler
         public AppointmentBaseCollection Items { get { var c = new AppointmentBaseCollection(); c.AddRange(items); return c; } }
         public int Count { get { return items.Count; } }
         public Appointment this[int index] { get { return items[index]; } }
-        public object DataSource { get; set; }
         public int Add(Appointment appointment) { appointment.Storage = storage; items.Add(appointment); storage.Changed(); return items.Count - 1; }
-        public void AddRange(Appointment[] appointments) { storage.BeginUpdate(); foreach (var a in appointments) Add(a); storage.EndUpdate(); }
         public bool Contains(Appointment appointment) { return items.Contains(appointment); }
         /// <summary>Removes one appointment through the storage's deleting events.</summary>
         public void Remove(Appointment appointment) { storage.Delete(new[] { appointment }); }
@@ -135,10 +126,8 @@ namespace DevExpress.XtraScheduler
         public SchedulerStorage() { Appointments = new AppointmentStorage(this); }
         public SchedulerStorage(IContainer container) : this() { if (container != null) container.Add(this); }
         public AppointmentStorage Appointments { get; private set; }
-        public bool EnableReminders { get; set; }
         public event PersistentObjectCancelEventHandler AppointmentDeleting;
         public event PersistentObjectsEventHandler AppointmentsDeleted;
-        public event PersistentObjectsEventHandler AppointmentsInserted;
         internal event EventHandler ContentChanged;
 
         public Appointment CreateAppointment(AppointmentType type) { return new Appointment(this, type); }
@@ -146,7 +135,6 @@ namespace DevExpress.XtraScheduler
         public void EndUpdate() { if (updates > 0 && --updates == 0 && dirty) Changed(); }
         void ISupportInitialize.BeginInit() { BeginUpdate(); }
         void ISupportInitialize.EndInit() { EndUpdate(); }
-        public void RefreshData() { Changed(); }
 
         internal void Changed()
         {
@@ -231,14 +219,13 @@ namespace DevExpress.XtraScheduler
         public UsedAppointmentType AllowAppointmentDelete { get; set; } = UsedAppointmentType.All;
         public UsedAppointmentType AllowAppointmentDrag { get; set; } = UsedAppointmentType.All;
         public UsedAppointmentType AllowAppointmentDragBetweenResources { get; set; } = UsedAppointmentType.All;
-        public UsedAppointmentType AllowAppointmentEdit { get; set; } = UsedAppointmentType.All;
         public UsedAppointmentType AllowAppointmentResize { get; set; } = UsedAppointmentType.All;
         public UsedAppointmentType AllowInplaceEditor { get; set; } = UsedAppointmentType.All;
         public AllowDisplayAppointmentForm AllowDisplayAppointmentForm { get; set; }
     }
 
-    public class TimeRuler { public string Caption { get; set; } public bool Visible { get; set; } = true; }
-    public abstract class TimeScale { public bool Enabled { get; set; } = true; public bool Visible { get; set; } = true; public int Width { get; set; } = 50; public string DisplayFormat { get; set; } }
+    public class TimeRuler { }
+    public abstract class TimeScale { public bool Enabled { get; set; } = true; public int Width { get; set; } = 50; }
     public class TimeScaleYear : TimeScale { }
     public class TimeScaleQuarter : TimeScale { }
     public class TimeScaleMonth : TimeScale { }
@@ -249,14 +236,11 @@ namespace DevExpress.XtraScheduler
 
     public class AppointmentDisplayOptions
     {
-        public AppointmentTimeVisibility StartTimeVisibility { get; set; }
         public AppointmentTimeVisibility EndTimeVisibility { get; set; }
-        public bool ShowRecurrence { get; set; } = true;
     }
     public class SchedulerViewBase
     {
         public bool Enabled { get; set; } = true;
-        public string DisplayName { get; set; }
         public NavigationButtonVisibility NavigationButtonVisibility { get; set; }
         public AppointmentDisplayOptions AppointmentDisplayOptions { get; } = new AppointmentDisplayOptions();
     }
@@ -264,7 +248,7 @@ namespace DevExpress.XtraScheduler
     public class WorkWeekView : DayView { }
     public class WeekView : SchedulerViewBase { }
     public class MonthView : SchedulerViewBase { public bool CompressWeekend { get; set; } = true; public int WeekCount { get; set; } = 5; }
-    public class SelectionBarOptions { public bool Visible { get; set; } = true; public int Height { get; set; } }
+    public class SelectionBarOptions { public bool Visible { get; set; } = true; }
     public class TimelineView : SchedulerViewBase { public List<TimeScale> Scales { get; } = new List<TimeScale>(); public SelectionBarOptions SelectionBar { get; } = new SelectionBarOptions(); }
     public class SchedulerViewRepository
     {
@@ -441,7 +425,6 @@ namespace DevExpress.XtraScheduler
                 try { calendar.SetDate(value.Date); } catch (Exception) { } finally { setting = false; }
             }
         }
-        public DateTime EditValue { get { return DateTime; } set { DateTime = value; } }
         public SchedulerControl SchedulerControl { get; set; }
         public DevExpress.XtraEditors.Controls.DateEditCalendarViewType View { get; set; }
         public event EventHandler EditDateModified;

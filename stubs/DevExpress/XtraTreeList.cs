@@ -21,18 +21,14 @@ namespace DevExpress.XtraTreeList
         public TreeListNode Node { get; private set; }
     }
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
-    public class NodeEventArgs : EventArgs { public NodeEventArgs(TreeListNode node) { Node = node; } public TreeListNode Node { get; private set; } }
-    public delegate void NodeEventHandler(object sender, NodeEventArgs e);
 
-    public class TreeListOptionsBehavior { public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool AutoChangeParent { get; set; } = true; }
+    public class TreeListOptionsBehavior { public bool Editable { get; set; } = true; }
     public class TreeListOptionsSelection
     {
         internal TreeList Owner;
         bool multi;
         public bool MultiSelect { get { return multi; } set { multi = value; if (Owner != null) Owner.List.MultiSelect = value; } }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool InvertSelection { get; set; }
     }
     public class TreeListOptionsView
     {
@@ -40,9 +36,6 @@ namespace DevExpress.XtraTreeList
         public bool ShowVertLines { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowRoot { get; set; } = true;
-        public bool ShowColumns { get; set; } = true;
-        public bool ShowButtons { get; set; } = true;
-        public bool AutoWidth { get; set; } = true;
     }
 
     public enum HitInfoType { None, Cell, Column, Empty, Row, StateImage, SelectImage, Button }
@@ -102,15 +95,9 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
         public List<object> RepositoryItems { get; } = new List<object>();
         public object StateImageList { get { return List.SmallImageList; } set { List.SmallImageList = value as ImageList; } }
-        public object SelectImageList { get; set; }
-        public object DataSource { get; set; }
-        public string KeyFieldName { get; set; }
-        public string ParentFieldName { get; set; }
-        public int FocusedNodeIndex { get { return AllNodes().IndexOf(focused); } }
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event EventHandler SelectionChanged;
-        public event NodeEventHandler NodeChanged;
 
         public TreeListNode FocusedNode
         {
@@ -123,7 +110,6 @@ namespace DevExpress.XtraTreeList
                 Mirror();
             }
         }
-        public TreeListColumn FocusedColumn { get { return Columns.FirstOrDefault(c => c.Visible); } set { } }
 
         void ChangeFocus(TreeListNode node)
         {
@@ -141,28 +127,16 @@ namespace DevExpress.XtraTreeList
             (parentNode == null ? Nodes : parentNode.Nodes).Add(node);
             return node;
         }
-        public TreeListNode AppendNode(object nodeData, int parentNodeId) { return AppendNode(nodeData, FindNodeByID(parentNodeId)); }
-        public TreeListNode FindNodeByID(int id) { return AllNodes().FirstOrDefault(n => n.Id == id); }
-        public TreeListNode FindNodeByFieldValue(string fieldName, object value) { var c = Columns[fieldName]; return c == null ? null : AllNodes().FirstOrDefault(n => Equals(n.GetValue(c), value)); }
-        public void DeleteNode(TreeListNode node) { if (node != null) (node.ParentNode == null ? Nodes : node.ParentNode.Nodes).Remove(node); }
         public void ClearNodes() { Nodes.Clear(); }
         public void BeginUnboundLoad() { loads++; }
         public void EndUnboundLoad() { if (loads > 0 && --loads == 0) Changed(); }
         public void BeginUpdate() { BeginUnboundLoad(); }
         public void EndUpdate() { EndUnboundLoad(); }
         public void ForceInitialize() { Changed(); }
-        public void RefreshDataSource() { Changed(); }
         void ISupportInitialize.BeginInit() { BeginUnboundLoad(); }
         void ISupportInitialize.EndInit() { EndUnboundLoad(); }
-        public void ExpandAll() { foreach (var n in AllNodes()) n.Expanded = true; Changed(); }
-        public void CollapseAll() { foreach (var n in AllNodes()) n.Expanded = false; Changed(); }
         public void BestFitColumns() { try { List.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent); } catch (Exception) { } }
         public void MoveFirst() { FocusedNode = Visible().FirstOrDefault(); }
-        public void MoveLast() { FocusedNode = Visible().LastOrDefault(); }
-        public void MoveNext() { var v = Visible(); int i = v.IndexOf(focused); if (i + 1 < v.Count) FocusedNode = v[i + 1]; }
-        public void MovePrev() { var v = Visible(); int i = v.IndexOf(focused); if (i > 0) FocusedNode = v[i - 1]; }
-        public void SelectAll() { if (!OptionsSelection.MultiSelect) return; selection.Clear(); selection.AddRange(Visible()); Mirror(); }
-        public string GetNodeDisplayText(TreeListNode node, TreeListColumn column) { return node == null ? "" : node.GetDisplayText(column); }
 
         public TreeListHitInfo CalcHitInfo(Point point)
         {
@@ -205,8 +179,7 @@ namespace DevExpress.XtraTreeList
             {
                 List.Columns.Clear();
                 foreach (var c in OrderedColumns()) List.Columns.Add(c.Caption, c.Width > 0 ? c.Width : 100);
-                List.HeaderStyle = OptionsView.ShowColumns ? ColumnHeaderStyle.Nonclickable : ColumnHeaderStyle.None;
-                List.Items.Clear();
+                                List.Items.Clear();
                 foreach (var n in Visible())
                 {
                     var cols = OrderedColumns().ToList();
@@ -234,7 +207,6 @@ namespace DevExpress.XtraTreeList
             finally { syncing = false; }
         }
 
-        internal void RaiseNodeChanged(TreeListNode node) { if (NodeChanged != null) NodeChanged(this, new NodeEventArgs(node)); Changed(); }
     }
 }
 
@@ -257,11 +229,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNodes Nodes { get; private set; }
         public object Tag { get; set; }
         public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
-        public bool HasChildren { get { return Nodes.Count > 0; } }
         public bool Visible { get; set; } = true;
-        public bool Checked { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public int SelectImageIndex { get; set; } = -1;
         public int StateImageIndex { get { return stateImage; } set { stateImage = value; TreeList.Changed(); } }
         public bool Expanded { get { return expanded; } set { expanded = value; } }
         public bool Selected
@@ -273,13 +241,12 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public object this[object columnId] { get { return GetValue(columnId); } set { SetValue(columnId, value); } }
         public object GetValue(object columnId) { object v; return Values.TryGetValue(Index(columnId), out v) ? v : null; }
-        public void SetValue(object columnId, object value) { Values[Index(columnId)] = value; TreeList.RaiseNodeChanged(this); }
+        public void SetValue(object columnId, object value) { Values[Index(columnId)] = value; TreeList.Changed(); }
         public string GetDisplayText(object columnId)
         {
             object v = GetValue(columnId);
             if (v is bool) return (bool)v ? "\u2714" : "";
-            var c = columnId as TreeListColumn ?? (columnId is string ? TreeList.Columns[(string)columnId] : null);
-            return c != null ? c.Format.GetDisplayText(v) : Convert.ToString(v);
+            return Convert.ToString(v);
         }
         int Index(object columnId)
         {
@@ -295,13 +262,8 @@ namespace DevExpress.XtraTreeList.Nodes
         readonly TreeList owner;
         internal TreeListNodes(TreeList owner, TreeListNode parent) { this.owner = owner; ParentNode = parent; }
         public TreeListNode ParentNode { get; private set; }
-        public TreeList TreeList { get { return owner; } }
         public int Count { get { return nodes.Count; } }
         public TreeListNode this[int index] { get { return nodes[index]; } }
-        public TreeListNode FirstNode { get { return nodes.FirstOrDefault(); } }
-        public TreeListNode LastNode { get { return nodes.LastOrDefault(); } }
-        public int IndexOf(TreeListNode node) { return nodes.IndexOf(node); }
-        public TreeListNode Add(object[] nodeData) { return owner.AppendNode(nodeData, ParentNode); }
         internal void Add(TreeListNode node) { nodes.Add(node); owner.Changed(); }
         public void Remove(TreeListNode node) { nodes.Remove(node); owner.Changed(); }
         public void Clear() { nodes.Clear(); owner.Changed(); }
@@ -324,7 +286,6 @@ namespace DevExpress.XtraTreeList.Nodes
         }
         public void Remove(TreeListNode node) { if (nodes.Remove(node)) node.TreeList.Changed(); }
         public void Clear() { nodes.Clear(); }
-        public void Set(TreeListNode node) { Clear(); Add(node); }
         // A copy is walked, so a loop may delete what it visits.
         public IEnumerator<TreeListNode> GetEnumerator() { return nodes.ToList().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -333,7 +294,7 @@ namespace DevExpress.XtraTreeList.Nodes
 
 namespace DevExpress.XtraTreeList.Columns
 {
-    public class TreeListOptionsColumn { public bool AllowEdit { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowFocus { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowMove { get; set; } = true; public bool AllowSize { get; set; } = true; }
+    public class TreeListOptionsColumn { public bool AllowEdit { get; set; } = true; public bool AllowSort { get; set; } = true; }
 
     public class TreeListColumn : Component
     {
@@ -347,14 +308,9 @@ namespace DevExpress.XtraTreeList.Columns
         public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value; visible = value >= 0; } }
         public int Width { get; set; } = 100;
         public SortOrder SortOrder { get; set; }
-        public int SortIndex { get; set; } = -1;
         public object ColumnEdit { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
-        public DevExpress.Utils.FormatInfo Format { get; } = new DevExpress.Utils.FormatInfo();
-        public DevExpress.Utils.AppearanceObject AppearanceCell { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject AppearanceHeader { get; } = new DevExpress.Utils.AppearanceObject();
         public int AbsoluteIndex { get { return Owner == null ? -1 : Owner.Columns.IndexOf(this); } }
-        public TreeList TreeList { get { return Owner; } }
     }
 
     public class TreeListColumnCollection : Collection<TreeListColumn>
@@ -362,9 +318,7 @@ namespace DevExpress.XtraTreeList.Columns
         readonly TreeList owner;
         internal TreeListColumnCollection(TreeList owner) { this.owner = owner; }
         public TreeListColumn this[string fieldName] { get { return this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName); } }
-        public TreeListColumn ColumnByFieldName(string fieldName) { return this[fieldName]; }
         public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) Add(c); }
-        public TreeListColumn Add() { var c = new TreeListColumn(); Add(c); return c; }
         protected override void InsertItem(int index, TreeListColumn item) { item.Owner = owner; base.InsertItem(index, item); owner.Changed(); }
         protected override void RemoveItem(int index) { this[index].Owner = null; base.RemoveItem(index); owner.Changed(); }
         protected override void ClearItems() { foreach (var c in this) c.Owner = null; base.ClearItems(); owner.Changed(); }

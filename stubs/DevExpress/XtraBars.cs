@@ -1,0 +1,387 @@
+// Stand-in for DevExpress on Windows Forms: DevExpress.XtraBars and DevExpress.XtraBars.Ribbon.
+// Bar items are components; the ribbon, status bar and menus show their links as tool strip items
+// that follow the item's Caption, Enabled and Visibility and raise its ItemClick when clicked.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraBars.Ribbon;
+
+namespace DevExpress.XtraBars
+{
+    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
+    public enum BarItemLinkAlignment { Default, Left, Right }
+    public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
+
+    public class ItemClickEventArgs : EventArgs
+    {
+        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        public BarItem Item { get; } public BarItemLink Link { get; }
+    }
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+
+    public class BarItem : Component
+    {
+        string caption = ""; bool enabled = true; BarItemVisibility visibility; Image glyph, largeGlyph;
+        internal event EventHandler Changed;
+        protected void Change() { Changed?.Invoke(this, EventArgs.Empty); }
+        public string Caption { get { return caption; } set { caption = value ?? ""; Change(); } }
+        public bool Enabled { get { return enabled; } set { enabled = value; Change(); } }
+        public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Change(); } }
+        public Image Glyph { get { return glyph; } set { glyph = value; Change(); } }
+        public Image LargeGlyph { get { return largeGlyph; } set { largeGlyph = value; Change(); } }
+        public string Description { get; set; }
+        public string Hint { get; set; }
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public BarItemLinkAlignment Alignment { get; set; }
+        public RibbonItemStyles RibbonStyle { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public int LargeImageIndex { get; set; } = -1;
+        public Keys ItemShortcut { get; set; }
+        public event ItemClickEventHandler ItemClick;
+        public void PerformClick() { OnClick(null); }
+        internal virtual void OnClick(BarItemLink link) { if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, link)); }
+        internal bool Shown { get { return Visibility == BarItemVisibility.Always || Visibility == BarItemVisibility.OnlyInRuntime; } }
+
+        /// <summary>A tool strip item showing this item; menu is true inside a drop-down.</summary>
+        internal virtual ToolStripItem CreateView(BarItemLink link, bool menu)
+        {
+            ToolStripItem view = menu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+            view.Click += (s, e) => OnClick(link);
+            return view;
+        }
+        internal virtual void Update(ToolStripItem view, bool menu)
+        {
+            view.Text = Caption; view.Enabled = Enabled; view.Visible = Shown;
+            view.Image = menu ? Glyph ?? LargeGlyph : LargeGlyph ?? Glyph;
+            view.ToolTipText = SuperTip?.ToString() ?? Hint ?? Description;
+            if (!menu) { view.TextImageRelation = LargeGlyph != null ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText; view.ImageScaling = ToolStripItemImageScaling.None; }
+        }
+    }
+
+    public class BarButtonItem : BarItem
+    {
+        public BarButtonItem() { }
+        public BarButtonItem(BarManager manager, string caption) { Caption = caption; }
+        public BarButtonStyle ButtonStyle { get; set; }
+        public PopupControl DropDownControl { get; set; }
+        public bool ActAsDropDown { get; set; }
+        bool down;
+        public bool Down { get { return down; } set { down = value; Change(); } }
+        public bool AllowAllUp { get; set; }
+        public int GroupIndex { get; set; }
+        internal override ToolStripItem CreateView(BarItemLink link, bool menu)
+        {
+            if (ButtonStyle != BarButtonStyle.DropDown || DropDownControl == null) return base.CreateView(link, menu);
+            if (menu) { var m = new ToolStripMenuItem(); m.Click += (s, e) => DropDownControl.ShowAt(m.Owner, m.Bounds.Location); return m; }
+            var b = new ToolStripSplitButton(); b.ButtonClick += (s, e) => OnClick(link);
+            b.DropDownOpening += (s, e) => { b.HideDropDown(); DropDownControl.ShowAt(b.Owner, new Point(b.Bounds.Left, b.Bounds.Bottom)); };
+            b.DropDownItems.Add(new ToolStripMenuItem(" "));
+            return b;
+        }
+        internal override void Update(ToolStripItem view, bool menu)
+        {
+            base.Update(view, menu);
+            if (view is ToolStripButton b) b.Checked = Down; else if (view is ToolStripMenuItem m && ButtonStyle == BarButtonStyle.Check) m.Checked = Down;
+        }
+    }
+
+    public class BarCheckItem : BarItem
+    {
+        bool check;
+        public bool Checked { get { return check; } set { if (check == value) return; check = value; Change(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
+        public int GroupIndex { get; set; }
+        public event ItemClickEventHandler CheckedChanged;
+        internal override void OnClick(BarItemLink link) { if (Enabled) Checked = !Checked; base.OnClick(link); }
+        internal override void Update(ToolStripItem view, bool menu)
+        {
+            base.Update(view, menu);
+            if (view is ToolStripButton b) b.Checked = Checked; else if (view is ToolStripMenuItem m) m.Checked = Checked;
+        }
+    }
+
+    public class BarStaticItem : BarItem
+    {
+        public StringAlignment TextAlignment { get; set; }
+        public bool AutoSize { get; set; } = true;
+        public int Width { get; set; }
+        internal override ToolStripItem CreateView(BarItemLink link, bool menu)
+        {
+            var l = menu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripLabel(); l.Click += (s, e) => OnClick(link); return l;
+        }
+    }
+
+    /// <summary>A sub menu: its own links open as a drop-down.</summary>
+    public class BarSubItem : BarItem
+    {
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        internal override ToolStripItem CreateView(BarItemLink link, bool menu)
+        {
+            ToolStripDropDownItem v = menu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            v.DropDownOpening += (s, e) => { v.DropDownItems.Clear(); ItemLinks.Fill(v.DropDownItems, true); };
+            v.DropDownItems.Add(new ToolStripMenuItem(" "));
+            return v;
+        }
+    }
+
+    public class BarItemLink
+    {
+        internal BarItemLink(BarItem item) { Item = item; }
+        public BarItem Item { get; }
+        public bool BeginGroup { get; set; }
+        public string Caption { get { return Item.Caption; } }
+        public bool Visible { get; set; } = true;
+    }
+
+    public class BarItemLinkCollection : List<BarItemLink>
+    {
+        internal event EventHandler Changed;
+        public BarItemLink Add(BarItem item) { return Add(item, false); }
+        public BarItemLink Add(BarItem item, bool beginGroup) { var l = new BarItemLink(item) { BeginGroup = beginGroup }; base.Add(l); Changed?.Invoke(this, EventArgs.Empty); return l; }
+        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
+        public new void Clear() { base.Clear(); Changed?.Invoke(this, EventArgs.Empty); }
+        /// <summary>Builds tool strip items for the links; each follows its bar item while shown.</summary>
+        internal void Fill(ToolStripItemCollection target, bool menu)
+        {
+            foreach (var link in this)
+            {
+                if (!link.Visible) continue;
+                if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
+                var item = link.Item; var view = item.CreateView(link, menu);
+                item.Update(view, menu);
+                EventHandler follow = null;
+                follow = (s, e) => { if (view.IsDisposed || view.Owner == null) item.Changed -= follow; else item.Update(view, menu); };
+                item.Changed += follow;
+                if (item.Alignment == BarItemLinkAlignment.Right) view.Alignment = ToolStripItemAlignment.Right;
+                target.Add(view);
+            }
+        }
+    }
+
+    public class BarItems : List<BarItem>
+    {
+        public void AddRange(BarItem[] items) { base.AddRange(items); }
+    }
+
+    /// <summary>Something a bar item drops down: a menu or a container of controls.</summary>
+    public abstract class PopupControl : Component
+    {
+        public RibbonControl Ribbon { get; set; }
+        public BarManager Manager { get; set; }
+        public event EventHandler Popup;
+        public event EventHandler CloseUp;
+        protected void OnPopup() { Popup?.Invoke(this, EventArgs.Empty); }
+        protected void OnCloseUp() { CloseUp?.Invoke(this, EventArgs.Empty); }
+        internal abstract void ShowAt(Control owner, Point location);
+        public void ShowPopup(Point screenPoint) { ShowAt(null, screenPoint); }
+        public abstract void HidePopup();
+    }
+
+    public class PopupMenu : PopupControl
+    {
+        ContextMenuStrip shown;
+        public PopupMenu() { }
+        public PopupMenu(IContainer container) { container?.Add(this); }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public event CancelEventHandler BeforePopup;
+        internal override void ShowAt(Control owner, Point location)
+        {
+            var e = new CancelEventArgs(); BeforePopup?.Invoke(this, e); if (e.Cancel) return;
+            HidePopup();
+            shown = new ContextMenuStrip(); ItemLinks.Fill(shown.Items, true);
+            shown.Closed += (s, a) => OnCloseUp();
+            OnPopup();
+            if (owner != null) shown.Show(owner, location); else shown.Show(location);
+        }
+        public void ShowPopup(BarManager manager, Point screenPoint) { ShowPopup(screenPoint); }
+        public override void HidePopup() { if (shown != null && shown.Visible) shown.Close(); }
+        public bool Visible { get { return shown != null && shown.Visible; } }
+    }
+
+    /// <summary>A panel whose controls drop down from a bar item.</summary>
+    public class PopupControlContainer : Panel, ISupportInitialize
+    {
+        ToolStripDropDown shown; PopupLink link;
+        public PopupControlContainer() { link = new PopupLink(this); Visible = false; }
+        public RibbonControl Ribbon { get; set; }
+        public BarManager Manager { get; set; }
+        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public bool ShowCloseButton { get; set; }
+        public bool ShowSizeGrip { get; set; }
+        public event EventHandler Popup;
+        public event EventHandler CloseUp;
+        public static implicit operator PopupControl(PopupControlContainer c) { return c?.link; }
+        public void ShowPopup(Point screenPoint) { Show(null, screenPoint); }
+        internal void Show(Control owner, Point location)
+        {
+            HidePopup();
+            Visible = true; Parent?.Controls.Remove(this);
+            shown = new ToolStripDropDown { Padding = Padding.Empty };
+            shown.Items.Add(new ToolStripControlHost(this) { Margin = Padding.Empty, AutoSize = false, Size = Size });
+            shown.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
+            Popup?.Invoke(this, EventArgs.Empty);
+            if (owner != null) shown.Show(owner, location); else shown.Show(location);
+        }
+        public void HidePopup() { if (shown != null && shown.Visible) shown.Close(); }
+        public void BeginInit() { } public void EndInit() { }
+        class PopupLink : PopupControl
+        {
+            readonly PopupControlContainer c;
+            public PopupLink(PopupControlContainer c) { this.c = c; }
+            internal override void ShowAt(Control owner, Point location) { c.Show(owner, location); }
+            public override void HidePopup() { c.HidePopup(); }
+        }
+    }
+
+    /// <summary>Holder of bar items for forms without a ribbon.</summary>
+    public class BarManager : Component
+    {
+        public BarManager() { }
+        public BarManager(IContainer container) { container?.Add(this); }
+        public BarItems Items { get; } = new BarItems();
+        public Control Form { get; set; }
+        public int MaxItemId { get; set; }
+        public void BeginInit() { } public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public class RibbonPageGroup : Component
+    {
+        public RibbonPageGroup() { ItemLinks.Changed += (s, e) => Page?.Ribbon?.Rebuild(); }
+        public RibbonPageGroup(string text) : this() { Text = text; }
+        public string Text { get; set; } = "";
+        public string Name { get; set; }
+        public string KeyTip { get; set; }
+        public bool ShowCaptionButton { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public Image Glyph { get; set; }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public RibbonPage Page { get; internal set; }
+    }
+
+    public class RibbonPageGroupCollection : List<RibbonPageGroup>
+    {
+        readonly RibbonPage page;
+        internal RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
+        public new void Add(RibbonPageGroup g) { g.Page = page; base.Add(g); page.Ribbon?.Rebuild(); }
+        public void AddRange(RibbonPageGroup[] groups) { foreach (var g in groups) Add(g); }
+        public new void Clear() { base.Clear(); page.Ribbon?.Rebuild(); }
+    }
+
+    public class RibbonPage : Component
+    {
+        public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
+        public RibbonPage(string text) : this() { Text = text; }
+        public string Text { get; set; } = "";
+        public string Name { get; set; }
+        public string KeyTip { get; set; }
+        public bool Visible { get; set; } = true;
+        public object Tag { get; set; }
+        public RibbonPageGroupCollection Groups { get; }
+        public RibbonControl Ribbon { get; internal set; }
+    }
+
+    public class RibbonPageCollection : List<RibbonPage>
+    {
+        readonly RibbonControl ribbon;
+        internal RibbonPageCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
+        public new void Add(RibbonPage p) { p.Ribbon = ribbon; base.Add(p); ribbon.Rebuild(); }
+        public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
+        public new bool Remove(RibbonPage p) { bool r = base.Remove(p); ribbon.Rebuild(); return r; }
+    }
+
+    /// <summary>Page tabs on top (with the application menu first), the selected page's items below.</summary>
+    public class RibbonControl : Control, ISupportInitialize
+    {
+        readonly ToolStrip tabs = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System };
+        readonly ToolStrip items = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32) };
+        RibbonPage selected; int init;
+        public RibbonControl()
+        {
+            Pages = new RibbonPageCollection(this);
+            Dock = DockStyle.Top; Height = 110;
+            Controls.Add(items); Controls.Add(tabs);
+        }
+        public RibbonPageCollection Pages { get; }
+        public BarItems Items { get; } = new BarItems();
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        public PopupControl ApplicationButtonDropDownControl { get; set; }
+        public string ApplicationButtonKeyTip { get; set; }
+        public string ApplicationButtonText { get; set; }
+        public Image ApplicationIcon { get; set; }
+        public int MaxItemId { get; set; }
+        public RibbonStatusBar StatusBar { get; set; }
+        public bool ShowPageHeadersMode { get; set; }
+        public bool Minimized { get; set; }
+        public event EventHandler SelectedPageChanged;
+        public RibbonPage SelectedPage
+        {
+            get { return selected; }
+            set { if (selected == value) return; selected = value; Rebuild(); SelectedPageChanged?.Invoke(this, EventArgs.Empty); }
+        }
+        public void BeginInit() { init++; }
+        public void EndInit() { if (--init <= 0) { init = 0; if (selected == null && Pages.Count > 0) selected = Pages[0]; Rebuild(); } }
+        /// <summary>Shows the page tabs and the selected page's groups again.</summary>
+        internal void Rebuild()
+        {
+            if (init > 0) return;
+            tabs.Items.Clear(); items.Items.Clear();
+            var menu = ApplicationButtonDropDownControl;
+            if (menu != null)
+            {
+                var app = new ToolStripButton(ApplicationButtonText ?? "", ApplicationIcon) { ImageScaling = ToolStripItemImageScaling.None };
+                app.Click += (s, e) => menu.ShowAt(tabs, new Point(app.Bounds.Left, app.Bounds.Bottom));
+                tabs.Items.Add(app);
+            }
+            foreach (var page in Pages)
+            {
+                if (!page.Visible) continue;
+                var p = page; var tab = new ToolStripButton(p.Text) { Checked = p == selected };
+                tab.Click += (s, e) => SelectedPage = p;
+                tabs.Items.Add(tab);
+            }
+            if (selected == null) return;
+            foreach (var group in selected.Groups)
+            {
+                if (!group.Visible) continue;
+                if (items.Items.Count > 0) items.Items.Add(new ToolStripSeparator());
+                group.ItemLinks.Fill(items.Items, false);
+            }
+        }
+    }
+
+    public class ApplicationMenu : PopupMenu
+    {
+        public ApplicationMenu() { }
+        public ApplicationMenu(IContainer container) : base(container) { }
+        public PopupControlContainer BottomPaneControlContainer { get; set; }
+        public PopupControlContainer RightPaneControlContainer { get; set; }
+        public int RightPaneWidth { get; set; }
+        public bool ShowRightPane { get; set; }
+    }
+
+    /// <summary>A status strip showing its item links.</summary>
+    public class RibbonStatusBar : Control
+    {
+        readonly StatusStrip strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false };
+        public RibbonStatusBar() { Dock = DockStyle.Bottom; Height = 23; Controls.Add(strip); ItemLinks.Changed += (s, e) => Rebuild(); }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public RibbonControl Ribbon { get; set; }
+        void Rebuild() { strip.Items.Clear(); ItemLinks.Fill(strip.Items, false); }
+    }
+
+    public class RibbonForm : DevExpress.XtraEditors.XtraForm
+    {
+        public RibbonControl Ribbon { get; set; }
+        public RibbonStatusBar StatusBar { get; set; }
+        public bool AllowFormGlass { get; set; }
+    }
+}

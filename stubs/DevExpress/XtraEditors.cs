@@ -1,0 +1,354 @@
+// Stand-in for DevExpress on Windows Forms: DevExpress.XtraEditors (editors, labels, panels, forms,
+// error provider). Each editor hosts a plain Windows Forms control and keeps EditValue in step with it.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public enum SplitFixedPanel { None, Panel1, Panel2 }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+
+    public class XtraForm : Form
+    {
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+    }
+
+    public class XtraUserControl : UserControl { public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(); }
+
+    /// <summary>Base of the editors: holds the value, its repository item and the hosted control.</summary>
+    public abstract class BaseEdit : Control, ISupportInitialize
+    {
+        object editValue; bool syncing;
+        readonly RepositoryItem properties;
+        protected BaseEdit() { properties = CreateProperties(); properties.Changed = ApplyProperties; Size = new Size(100, 20); }
+        protected abstract RepositoryItem CreateProperties();
+        protected RepositoryItem BaseProperties { get { return properties; } }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public event EventHandler EditValueChanged;
+        public event ChangingEventHandler EditValueChanging;
+        public virtual object EditValue
+        {
+            get { return editValue; }
+            set
+            {
+                if (Equals(editValue, value)) return;
+                var changing = new ChangingEventArgs(editValue, value);
+                EditValueChanging?.Invoke(this, changing);
+                if (changing.Cancel) return;
+                editValue = value;
+                if (!syncing) { syncing = true; try { ShowValue(); } finally { syncing = false; } }
+                OnEditValueChanged();
+            }
+        }
+        protected virtual void OnEditValueChanged() { EditValueChanged?.Invoke(this, EventArgs.Empty); OnTextChanged(EventArgs.Empty); }
+        /// <summary>The hosted control changed: take its value unless we are showing ours.</summary>
+        protected void TakeValue(object value) { if (syncing) return; syncing = true; try { EditValue = value; } finally { syncing = false; } }
+        protected abstract void ShowValue();
+        protected virtual void ApplyProperties() { }
+        public override string Text { get { return Properties_DisplayText(); } set { EditValue = value; } }
+        protected virtual string Properties_DisplayText() { return properties.GetDisplayText(editValue); }
+        public bool IsModified { get; set; }
+        public virtual void SelectAll() { }
+        public bool DoValidate() { return Validate(); }
+        public new bool Validate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
+        public string ErrorText { get; set; }
+        public BorderStyles BorderStyle { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { ApplyProperties(); }
+        protected T Host<T>(T c) where T : Control { c.Dock = DockStyle.Fill; Controls.Add(c); return c; }
+    }
+
+    public class ChangingEventArgs : CancelEventArgs { public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; } public object OldValue { get; } public object NewValue { get; set; } }
+    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
+
+    public class TextEdit : BaseEdit
+    {
+        protected readonly TextBox box;
+        public TextEdit() { box = Host(new TextBox()); box.TextChanged += (s, e) => TakeValue(box.Text); ApplyProperties(); }
+        protected override RepositoryItem CreateProperties() { return new RepositoryItemTextEdit(); }
+        public RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)BaseProperties; } }
+        protected override void ShowValue() { box.Text = Properties.GetDisplayText(EditValue); }
+        public override string Text { get { return box.Text; } set { box.Text = value ?? ""; } }
+        protected override void ApplyProperties() { if (box == null) return; box.ReadOnly = Properties.ReadOnly; box.PasswordChar = Properties.PasswordChar; box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767; }
+        public override void SelectAll() { box.SelectAll(); }
+        public int SelectionStart { get { return box.SelectionStart; } set { box.SelectionStart = value; } }
+        public int SelectionLength { get { return box.SelectionLength; } set { box.SelectionLength = value; } }
+        public string SelectedText { get { return box.SelectedText; } set { box.SelectedText = value; } }
+    }
+
+    public class MemoEdit : TextEdit
+    {
+        public MemoEdit() { box.Multiline = true; box.ScrollBars = ScrollBars.Both; box.WordWrap = false; box.AcceptsReturn = true; Size = new Size(100, 96); }
+        protected override RepositoryItem CreateProperties() { return new RepositoryItemMemoEdit(); }
+        public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)BaseProperties; } }
+        public string[] Lines { get { return box.Lines; } set { box.Lines = value; } }
+    }
+
+    /// <summary>A text editor with buttons beside it; a button click raises ButtonClick/ButtonPressed.</summary>
+    public class ButtonEdit : TextEdit
+    {
+        protected readonly FlowLayoutPanel strip = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false, Margin = Padding.Empty };
+        public ButtonEdit() { Controls.Add(strip); strip.SendToBack(); ApplyProperties(); }
+        protected override RepositoryItem CreateProperties() { return new RepositoryItemButtonEdit(); }
+        public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)BaseProperties; } }
+        public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
+        /// <summary>Does what a click on the editor button does.</summary>
+        public virtual void PerformClick(EditorButton button)
+        {
+            var e = new ButtonPressedEventArgs(button);
+            ButtonPressed?.Invoke(this, e); ButtonClick?.Invoke(this, e);
+            Properties.RaiseButtonClick(this, button);
+        }
+        protected override void ApplyProperties()
+        {
+            base.ApplyProperties();
+            if (strip == null || box == null) return;
+            box.ReadOnly |= Properties.TextEditStyle != TextEditStyles.Standard;
+            strip.Controls.Clear();
+            foreach (var b in Properties.Buttons)
+            {
+                if (!b.Visible) continue;
+                var button = b; var view = new Button { Text = b.Face, Image = b.Image, Enabled = b.Enabled, Width = b.Width > 0 ? b.Width : 24, Height = 20, Margin = Padding.Empty };
+                view.Click += (s, e) => PerformClick(button);
+                strip.Controls.Add(view);
+            }
+        }
+    }
+
+    public class ComboBoxEdit : ButtonEdit
+    {
+        protected readonly ComboBox combo = new ComboBox { Dock = DockStyle.Fill };
+        public ComboBoxEdit()
+        {
+            Controls.Add(combo); combo.BringToFront(); box.Visible = false;
+            combo.TextChanged += (s, e) => { if (combo.DropDownStyle == ComboBoxStyle.DropDown) TakeValue(combo.Text); };
+            combo.SelectedIndexChanged += (s, e) => { TakeValue(ItemValue(combo.SelectedItem)); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); };
+            ApplyProperties();
+        }
+        protected override RepositoryItem CreateProperties() { return new RepositoryItemComboBox(); }
+        public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)BaseProperties; } }
+        public event EventHandler SelectedIndexChanged;
+        protected virtual object ItemValue(object item) { return item; }
+        public int SelectedIndex { get { return combo.SelectedIndex; } set { combo.SelectedIndex = value; } }
+        public object SelectedItem { get { return combo.SelectedItem; } set { combo.SelectedItem = value; } }
+        public override string Text { get { return combo.Text; } set { EditValue = value; } }
+        protected override void ShowValue()
+        {
+            if (combo == null) return;
+            int i = IndexOfValue(EditValue);
+            if (i >= 0) combo.SelectedIndex = i;
+            else { combo.SelectedIndex = -1; if (combo.DropDownStyle == ComboBoxStyle.DropDown) combo.Text = EditValue?.ToString() ?? ""; }
+        }
+        protected virtual int IndexOfValue(object value) { return combo.Items.IndexOf(value); }
+        protected override void ApplyProperties()
+        {
+            if (combo == null) return;
+            base.ApplyProperties();
+            strip.Visible = false;
+            combo.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard && !Properties.ReadOnly ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            combo.BeginUpdate(); combo.Items.Clear(); foreach (var item in ItemsOf()) combo.Items.Add(item); combo.EndUpdate();
+            ShowValue();
+        }
+        protected virtual IEnumerable<object> ItemsOf() { return Properties.Items; }
+    }
+
+    public class ImageComboBoxEdit : ComboBoxEdit
+    {
+        protected override RepositoryItem CreateProperties() { return new RepositoryItemImageComboBox(); }
+        public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)BaseProperties; } }
+        protected override IEnumerable<object> ItemsOf() { return Properties.Items; }
+        protected override object ItemValue(object item) { return (item as ImageComboBoxItem)?.Value; }
+        protected override int IndexOfValue(object value) { var i = Properties.Items.GetItem(value); return i == null ? -1 : combo.Items.IndexOf(i); }
+    }
+
+    public class PopupContainerControl : Panel { }
+    public class PopupContainerEdit : ButtonEdit
+    {
+        protected override RepositoryItem CreateProperties() { return new RepositoryItemPopupContainerEdit(); }
+        public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)BaseProperties; } }
+    }
+
+    /// <summary>Check box or radio button (CheckStyle Radio*); radios with the same RadioGroupIndex under one parent exclude each other.</summary>
+    public class CheckEdit : BaseEdit
+    {
+        readonly CheckBox check;
+        public CheckEdit() { check = Host(new CheckBox { AutoCheck = false }); check.Click += (s, e) => { if (!Properties.ReadOnly && Enabled) Checked = IsRadio ? true : !Checked; }; EditValue = false; ApplyProperties(); Size = new Size(75, 19); }
+        protected override RepositoryItem CreateProperties() { return new RepositoryItemCheckEdit(); }
+        public RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)BaseProperties; } }
+        bool IsRadio { get { var s = Properties.CheckStyle; return s == CheckStyles.Radio || s == CheckStyles.Radio1 || s == CheckStyles.Radio2 || s == CheckStyles.Radio3; } }
+        public event EventHandler CheckedChanged;
+        public event EventHandler CheckStateChanged;
+        public bool Checked { get { return Properties.IsChecked(EditValue); } set { EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; } }
+        public CheckState CheckState { get { return Checked ? CheckState.Checked : CheckState.Unchecked; } set { Checked = value == CheckState.Checked; } }
+        public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; } }
+        protected override void ShowValue() { if (check != null) check.Checked = Checked; }
+        protected override void OnEditValueChanged()
+        {
+            if (check != null) check.Checked = Checked;
+            if (Checked && Properties.RadioGroupIndex >= 0 && Parent != null)
+                foreach (Control c in Parent.Controls)
+                    if (c != this && c is CheckEdit other && other.Properties.RadioGroupIndex == Properties.RadioGroupIndex && other.Checked) other.Checked = false;
+            base.OnEditValueChanged();
+            CheckedChanged?.Invoke(this, EventArgs.Empty); CheckStateChanged?.Invoke(this, EventArgs.Empty);
+        }
+        protected override void ApplyProperties() { if (check == null) return; check.Text = Properties.Caption; check.Appearance = Appearance.Normal; }
+    }
+
+    public class SpinEdit : BaseEdit
+    {
+        readonly NumericUpDown spin;
+        public SpinEdit() { spin = Host(new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 0 }); spin.ValueChanged += (s, e) => TakeValue(spin.Value); EditValue = 0m; ApplyProperties(); }
+        protected override RepositoryItem CreateProperties() { return new RepositoryItemSpinEdit(); }
+        public RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)BaseProperties; } }
+        public event EventHandler ValueChanged;
+        public decimal Value { get { return EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue); } set { EditValue = value; } }
+        public override string Text { get { return Value.ToString(); } set { decimal d; if (decimal.TryParse(value, out d)) Value = d; } }
+        protected override void ShowValue() { if (spin != null) spin.Value = Clamp(Value); }
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
+        decimal Clamp(decimal v) { return Math.Max(spin.Minimum, Math.Min(spin.Maximum, v)); }
+        protected override void ApplyProperties()
+        {
+            if (spin == null) return;
+            bool limited = Properties.MinValue != 0 || Properties.MaxValue != 0;
+            spin.Minimum = limited ? Properties.MinValue : decimal.MinValue; spin.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
+            spin.DecimalPlaces = Properties.IsFloatValue ? 2 : 0; spin.Increment = Properties.Increment; spin.ReadOnly = Properties.ReadOnly;
+            if (limited && Value != Clamp(Value)) Value = Clamp(Value);
+        }
+    }
+
+    public class DateEdit : BaseEdit
+    {
+        protected readonly DateTimePicker picker;
+        public DateEdit() { picker = Host(new DateTimePicker { Format = DateTimePickerFormat.Short }); picker.ValueChanged += (s, e) => TakeValue(Pick(picker.Value)); ApplyProperties(); }
+        protected override RepositoryItem CreateProperties() { return new RepositoryItemDateEdit(); }
+        public RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)BaseProperties; } }
+        protected virtual DateTime Pick(DateTime shown) { return EditValue is DateTime d ? shown.Date + d.TimeOfDay : shown.Date; }
+        public DateTime DateTime { get { return EditValue is DateTime d ? d : DateTime.MinValue; } set { EditValue = value; } }
+        public event EventHandler DateTimeChanged;
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
+        public override string Text { get { return EditValue is DateTime d ? Properties.DisplayFormat.FormatString != "" ? d.ToString(Properties.DisplayFormat.FormatString) : d.ToShortDateString() : ""; } set { DateTime d; EditValue = DateTime.TryParse(value, out d) ? (object)d : null; } }
+        protected override void ShowValue() { if (picker != null && EditValue is DateTime d && d >= DateTimePicker.MinimumDateTime && d <= DateTimePicker.MaximumDateTime) picker.Value = d; }
+        protected override void ApplyProperties() { if (picker != null) picker.Enabled = !Properties.ReadOnly; }
+    }
+
+    public class TimeEdit : BaseEdit
+    {
+        readonly DateTimePicker picker;
+        public TimeEdit() { picker = Host(new DateTimePicker { Format = DateTimePickerFormat.Time, ShowUpDown = true }); picker.ValueChanged += (s, e) => TakeValue(picker.Value); EditValue = DateTime.Today; ApplyProperties(); }
+        protected override RepositoryItem CreateProperties() { return new RepositoryItemTimeEdit(); }
+        public RepositoryItemTimeEdit Properties { get { return (RepositoryItemTimeEdit)BaseProperties; } }
+        public DateTime Time { get { return EditValue is DateTime d ? d : DateTime.MinValue; } set { EditValue = value; } }
+        public override string Text { get { return EditValue is DateTime d ? Properties.DisplayFormat.FormatString != "" ? d.ToString(Properties.DisplayFormat.FormatString) : d.ToLongTimeString() : ""; } set { DateTime d; if (DateTime.TryParse(value, out d)) EditValue = d; } }
+        protected override void ShowValue() { if (picker != null && EditValue is DateTime d && d >= DateTimePicker.MinimumDateTime && d <= DateTimePicker.MaximumDateTime) picker.Value = d; }
+        protected override void ApplyProperties() { if (picker != null) { picker.Enabled = !Properties.ReadOnly; if (Properties.DisplayFormat.FormatString != "") { picker.Format = DateTimePickerFormat.Custom; picker.CustomFormat = Properties.DisplayFormat.FormatString.Replace("tt", "tt"); } } }
+    }
+
+    /// <summary>A label that can show an image before its text.</summary>
+    public class LabelControl : Label
+    {
+        public LabelControl() { Appearance.Changed += (s, e) => Invalidate(); AutoSize = true; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public ImageAlignToText ImageAlignToText { get; set; }
+        public LabelAutoSizeMode AutoSizeMode { get; set; }
+        public bool AllowHtmlString { get; set; }
+        public new BorderStyles BorderStyle { get; set; }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var img = Appearance.Image;
+            if (img == null) { base.OnPaint(e); return; }
+            e.Graphics.DrawImage(img, 0, Math.Max(0, (Height - img.Height) / 2), img.Width, img.Height);
+            var r = new Rectangle(img.Width + 4, 0, Math.Max(0, Width - img.Width - 4), Height);
+            TextRenderer.DrawText(e.Graphics, Text, Font, r, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak | TextFormatFlags.Left);
+        }
+        public override Size GetPreferredSize(Size proposed)
+        {
+            var s = base.GetPreferredSize(proposed);
+            var img = Appearance.Image;
+            return img == null ? s : new Size(s.Width + img.Width + 4, Math.Max(s.Height, img.Height));
+        }
+    }
+
+    public class SimpleButton : Button
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public new Image Image { get { return base.Image; } set { base.Image = value; } }
+        public ImageLocation ImageLocation { get; set; }
+    }
+
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public bool ShowCaption { get; set; } = true;
+        public void BeginInit() { } public void EndInit() { }
+    }
+
+    public class PanelControl : Panel, ISupportInitialize
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public new BorderStyles BorderStyle { get; set; }
+        public void BeginInit() { } public void EndInit() { }
+    }
+
+
+    /// <summary>Two panels with a movable splitter; Horizontal puts them side by side.</summary>
+    public class SplitContainerControl : SplitContainer
+    {
+        int position = -1;
+        public SplitContainerControl() { Orientation = Orientation.Vertical; }
+        public bool Horizontal { get { return Orientation == Orientation.Vertical; } set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }
+        public int SplitterPosition { get { return position >= 0 ? position : SplitterDistance; } set { position = value; Fit(); } }
+        public new SplitFixedPanel FixedPanel { get { return (SplitFixedPanel)(int)base.FixedPanel; } set { base.FixedPanel = (FixedPanel)(int)value; } }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public string Text1 { get; set; }
+        void Fit()
+        {
+            int size = Horizontal ? Width : Height;
+            if (position < 0 || size <= 0) return;
+            int p = base.FixedPanel == System.Windows.Forms.FixedPanel.Panel2 ? size - position - SplitterWidth : position;
+            try { SplitterDistance = Math.Max(Panel1MinSize, Math.Min(size - Panel2MinSize - SplitterWidth, p)); } catch (Exception) { }
+        }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (position >= 0 && !Created) Fit(); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Fit(); }
+    }
+
+    public class SplitterControl : Splitter { public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(); }
+}
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
+
+    /// <summary>Marks controls with an error text; HasErrors tells whether any mark is left.</summary>
+    public class DXErrorProvider : Component
+    {
+        readonly ErrorProvider shown = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
+        readonly Dictionary<Control, string> errors = new Dictionary<Control, string>();
+        public DXErrorProvider() { }
+        public DXErrorProvider(IContainer container) { container?.Add(this); }
+        public ContainerControl ContainerControl { get { return shown.ContainerControl; } set { shown.ContainerControl = value; } }
+        public void SetError(Control control, string text) { SetError(control, text, ErrorType.Default); }
+        public void SetError(Control control, string text, ErrorType type)
+        {
+            if (string.IsNullOrEmpty(text)) errors.Remove(control); else errors[control] = text;
+            shown.SetError(control, text ?? "");
+        }
+        public string GetError(Control control) { string t; return errors.TryGetValue(control, out t) ? t : ""; }
+        public bool HasErrors { get { return errors.Count > 0; } }
+        public void ClearErrors() { foreach (var c in new List<Control>(errors.Keys)) shown.SetError(c, ""); errors.Clear(); }
+        protected override void Dispose(bool disposing) { if (disposing) shown.Dispose(); base.Dispose(disposing); }
+    }
+}

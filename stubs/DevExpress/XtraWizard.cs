@@ -1,0 +1,226 @@
+// Stand-in for DevExpress on Windows Forms: DevExpress.XtraWizard. A WizardControl shows one page
+// at a time with a title band and Back / Next (Finish) / Cancel buttons. Next validates the page
+// (PageValidating), lets SelectedPageChanging redirect it, then shows the new page; Back returns
+// to the page shown before it.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraWizard
+{
+    public enum Direction { Forward, Backward }
+    public enum NavigationMode { Sequential, Stacked }
+    public enum WizardStyle { Wizard97, WizardAero }
+
+    public class WizardPageValidatingEventArgs : EventArgs
+    {
+        public WizardPageValidatingEventArgs(Direction direction) { Direction = direction; }
+        public Direction Direction { get; }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; } = "";
+    }
+    public delegate void WizardPageValidatingEventHandler(object sender, WizardPageValidatingEventArgs e);
+
+    public class WizardPageChangingEventArgs : CancelEventArgs
+    {
+        public WizardPageChangingEventArgs(BaseWizardPage prevPage, BaseWizardPage page, Direction direction) { PrevPage = prevPage; Page = page; Direction = direction; }
+        public BaseWizardPage PrevPage { get; }
+        public BaseWizardPage Page { get; set; }
+        public Direction Direction { get; }
+    }
+    public delegate void WizardPageChangingEventHandler(object sender, WizardPageChangingEventArgs e);
+
+    public class WizardPageChangedEventArgs : EventArgs
+    {
+        public WizardPageChangedEventArgs(BaseWizardPage prevPage, BaseWizardPage page, Direction direction) { PrevPage = prevPage; Page = page; Direction = direction; }
+        public BaseWizardPage PrevPage { get; } public BaseWizardPage Page { get; } public Direction Direction { get; }
+    }
+    public delegate void WizardPageChangedEventHandler(object sender, WizardPageChangedEventArgs e);
+
+    public class BaseWizardPage : Panel
+    {
+        public BaseWizardPage() { Visible = false; }
+        public bool AllowBack { get; set; } = true;
+        public bool AllowNext { get; set; } = true;
+        public bool AllowCancel { get; set; } = true;
+        public bool AllowFinish { get; set; } = true;
+        public event WizardPageValidatingEventHandler PageValidating;
+        public event EventHandler PageInit;
+        public event EventHandler PageCommit;
+        public event EventHandler PageRollback;
+        internal WizardPageValidatingEventArgs Validate(Direction d) { var e = new WizardPageValidatingEventArgs(d); PageValidating?.Invoke(this, e); return e; }
+        internal void RaiseInit() { PageInit?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseCommit() { PageCommit?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseRollback() { PageRollback?.Invoke(this, EventArgs.Empty); }
+        internal virtual string Title { get { return Text; } }
+        internal virtual string Description { get { return ""; } }
+    }
+
+    public class WizardPage : BaseWizardPage
+    {
+        public string DescriptionText { get; set; } = "";
+        internal override string Description { get { return DescriptionText; } }
+    }
+
+    public class WelcomeWizardPage : BaseWizardPage
+    {
+        public string IntroductionText { get; set; } = "";
+        public string ProceedText { get; set; } = "To continue, click Next";
+        internal override string Description { get { return IntroductionText; } }
+    }
+
+    public class CompletionWizardPage : BaseWizardPage
+    {
+        public string FinishText { get; set; } = "";
+        public string ProceedText { get; set; } = "To close this wizard, click Finish";
+        internal override string Description { get { return FinishText; } }
+    }
+
+    public class WizardPageCollection : List<BaseWizardPage>
+    {
+        readonly WizardControl owner;
+        internal WizardPageCollection(WizardControl owner) { this.owner = owner; }
+        public new void Add(BaseWizardPage page) { base.Add(page); owner.Adopt(page); }
+        public void AddRange(BaseWizardPage[] pages) { foreach (var p in pages) Add(p); }
+    }
+
+    public class WizardControl : Control, ISupportInitialize
+    {
+        readonly Label title = new Label { Font = new Font(Control.DefaultFont, FontStyle.Bold), AutoEllipsis = true };
+        readonly Label description = new Label { AutoEllipsis = true };
+        readonly Label error = new Label { ForeColor = Color.Firebrick, AutoEllipsis = true };
+        readonly Button back = new Button { Text = "< Back" }, next = new Button { Text = "Next >" }, cancel = new Button { Text = "Cancel" };
+        readonly Stack<BaseWizardPage> history = new Stack<BaseWizardPage>();
+        BaseWizardPage selected;
+        const int Header = 56, Footer = 44;
+
+        public WizardControl()
+        {
+            Pages = new WizardPageCollection(this);
+            Dock = DockStyle.Fill;
+            Controls.AddRange(new Control[] { title, description, error, back, next, cancel });
+            back.Click += (s, e) => ClickBack();
+            next.Click += (s, e) => ClickNext();
+            cancel.Click += (s, e) => ClickCancel();
+        }
+
+        public WizardPageCollection Pages { get; }
+        public NavigationMode NavigationMode { get; set; } = NavigationMode.Sequential;
+        public WizardStyle WizardStyle { get; set; }
+        public Image Image { get; set; }
+        public Image HeaderImage { get; set; }
+        public string CancelText { get { return cancel.Text; } set { cancel.Text = value; } }
+        public string NextText { get; set; } = "Next >";
+        public string PreviousText { get { return back.Text; } set { back.Text = value; } }
+        public string FinishText { get; set; } = "Finish";
+        public event WizardPageChangingEventHandler SelectedPageChanging;
+        public event WizardPageChangedEventHandler SelectedPageChanged;
+        public event CancelEventHandler FinishClick, CancelClick, NextClick, PrevClick;
+        /// <summary>The text shown under the buttons when a page refuses Next (empty when none).</summary>
+        public string ErrorMessage { get { return error.Text; } }
+
+        public BaseWizardPage SelectedPage
+        {
+            get { return selected; }
+            set { if (value != selected) Show(value, Direction.Forward, false); }
+        }
+        public int SelectedPageIndex { get { return Pages.IndexOf(selected); } set { SelectedPage = Pages[value]; } }
+
+        internal void Adopt(BaseWizardPage page)
+        {
+            if (page.Parent != this) Controls.Add(page);
+            if (selected == null) Show(page, Direction.Forward, false); else page.Visible = page == selected;
+            PerformLayout();
+        }
+
+        bool IsLast(BaseWizardPage p) { return p is CompletionWizardPage || Pages.IndexOf(p) == Pages.Count - 1; }
+
+        /// <summary>Does what the Next (or, on the last page, Finish) button does; true when the wizard moved on or finished.</summary>
+        public bool ClickNext()
+        {
+            if (selected == null) return false;
+            error.Text = "";
+            var last = IsLast(selected);
+            var click = new CancelEventArgs(); if (!last) NextClick?.Invoke(this, click);
+            if (click.Cancel) return false;
+            var v = selected.Validate(Direction.Forward);
+            if (!v.Valid) { error.Text = v.ErrorText; return false; }
+            selected.RaiseCommit();
+            if (last) { FinishClick?.Invoke(this, new CancelEventArgs()); return true; }
+            var nextPage = Pages[Pages.IndexOf(selected) + 1];
+            return Show(nextPage, Direction.Forward, true);
+        }
+
+        /// <summary>Does what the Back button does: returns to the page shown before this one.</summary>
+        public bool ClickBack()
+        {
+            if (selected == null || history.Count == 0) return false;
+            error.Text = "";
+            var click = new CancelEventArgs(); PrevClick?.Invoke(this, click);
+            if (click.Cancel) return false;
+            selected.RaiseRollback();
+            return Show(history.Peek(), Direction.Backward, true);
+        }
+
+        public void ClickCancel() { CancelClick?.Invoke(this, new CancelEventArgs()); }
+
+        bool Show(BaseWizardPage page, Direction direction, bool raise)
+        {
+            var prev = selected;
+            if (raise)
+            {
+                var e = new WizardPageChangingEventArgs(prev, page, direction);
+                SelectedPageChanging?.Invoke(this, e);
+                if (e.Cancel || e.Page == null) return false;
+                page = e.Page;
+                if (direction == Direction.Forward) history.Push(prev);
+                else while (history.Count > 0 && history.Pop() != page) { }
+            }
+            else history.Clear();
+            selected = page;
+            foreach (var p in Pages) p.Visible = p == page;
+            if (page.Parent != this) Controls.Add(page);
+            page.Visible = true;
+            UpdateChrome();
+            page.RaiseInit();
+            SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(prev, page, direction));
+            return true;
+        }
+
+        void UpdateChrome()
+        {
+            if (selected == null) return;
+            title.Text = selected.Title; description.Text = selected.Description;
+            back.Enabled = history.Count > 0 && selected.AllowBack && !(selected is WelcomeWizardPage);
+            bool last = IsLast(selected);
+            next.Text = last ? FinishText : NextText;
+            next.Enabled = last ? selected.AllowFinish : selected.AllowNext;
+            cancel.Enabled = selected.AllowCancel;
+            PerformLayout();
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            int w = ClientSize.Width, h = ClientSize.Height;
+            title.SetBounds(12, 8, Math.Max(0, w - 24), 18);
+            description.SetBounds(24, 28, Math.Max(0, w - 36), Header - 30);
+            foreach (var p in Pages) p.SetBounds(0, Header, w, Math.Max(0, h - Header - Footer));
+            int y = h - Footer + 10;
+            cancel.SetBounds(w - 87, y, 75, 24); next.SetBounds(w - 172, y, 75, 24); back.SetBounds(w - 250, y, 75, 24);
+            error.SetBounds(12, y + 4, Math.Max(0, w - 270), 20);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            e.Graphics.DrawLine(SystemPens.ControlDark, 0, Header - 1, Width, Header - 1);
+            e.Graphics.DrawLine(SystemPens.ControlDark, 0, Height - Footer, Width, Height - Footer);
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { UpdateChrome(); }
+    }
+}

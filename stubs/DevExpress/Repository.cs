@@ -20,8 +20,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image, object shortcut, string toolTip, object tag)
-        { Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; Image = image; ToolTip = toolTip; Tag = tag; }
         public ButtonPredefines Kind { get; set; } = ButtonPredefines.Ellipsis;
         public string Caption { get; set; } = "";
         public int Width { get; set; } = -1;
@@ -119,7 +117,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
-        public RepositoryItemButtonEdit() { Buttons.Changed = Change; Buttons.Add(new EditorButton()); }
+        public RepositoryItemButtonEdit() { Buttons.Changed = Change; }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         TextEditStyles style;
         public TextEditStyles TextEditStyle { get { return style; } set { style = value; Change(); } }
@@ -130,7 +128,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
-        public RepositoryItemComboBox() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); Items.Changed = Change; }
+        public RepositoryItemComboBox() { Items.Changed = Change; }
         public virtual ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
     }
@@ -164,7 +162,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         decimal min, max; bool isFloat = true;
-        public RepositoryItemSpinEdit() { Buttons.Clear(); }
         public decimal MinValue { get { return min; } set { min = value; Change(); } }
         public decimal MaxValue { get { return max; } set { max = value; Change(); } }
         public decimal Increment { get; set; } = 1;
@@ -173,7 +170,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
-        public RepositoryItemDateEdit() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DefaultBoolean VistaDisplayMode { get; set; }
         public DefaultBoolean VistaEditTime { get; set; }
@@ -183,10 +179,7 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime MaxValue { get; set; } = DateTime.MaxValue;
     }
 
-    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
-    {
-        public RepositoryItemTimeEdit() { Buttons.Clear(); }
-    }
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
 
     public class RepositoryItemPopupContainerEdit : RepositoryItemButtonEdit
     {

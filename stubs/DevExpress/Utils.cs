@@ -56,6 +56,7 @@ namespace DevExpress.Utils
     public class SuperToolTip
     {
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
+        public bool OwnerAllowHtmlText { get; set; }
         public override string ToString() { return string.Join(Environment.NewLine, Items.ConvertAll(i => i.Text ?? "").FindAll(t => t != "")); }
     }
 }
@@ -153,7 +154,6 @@ namespace DevExpress.UserSkins
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
 }
 
 namespace DevExpress.Data.Filtering

@@ -39,7 +39,7 @@ namespace DevExpress.XtraEditors
             get { return editValue; }
             set
             {
-                if (Equals(editValue, value)) return;
+                if (properties == null || Equals(editValue, value)) return;
                 var changing = new ChangingEventArgs(editValue, value);
                 EditValueChanging?.Invoke(this, changing);
                 if (changing.Cancel) return;
@@ -54,7 +54,7 @@ namespace DevExpress.XtraEditors
         protected abstract void ShowValue();
         protected virtual void ApplyProperties() { }
         public override string Text { get { return Properties_DisplayText(); } set { EditValue = value; } }
-        protected virtual string Properties_DisplayText() { return properties.GetDisplayText(editValue); }
+        protected virtual string Properties_DisplayText() { return properties?.GetDisplayText(editValue) ?? ""; }
         public bool IsModified { get; set; }
         public virtual void SelectAll() { }
         public bool DoValidate() { return Validate(); }
@@ -75,8 +75,8 @@ namespace DevExpress.XtraEditors
         public TextEdit() { box = Host(new TextBox()); box.TextChanged += (s, e) => TakeValue(box.Text); ApplyProperties(); }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemTextEdit(); }
         public RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)BaseProperties; } }
-        protected override void ShowValue() { box.Text = Properties.GetDisplayText(EditValue); }
-        public override string Text { get { return box.Text; } set { box.Text = value ?? ""; } }
+        protected override void ShowValue() { if (box != null) box.Text = Properties.GetDisplayText(EditValue); }
+        public override string Text { get { return box?.Text ?? ""; } set { if (box != null) box.Text = value ?? ""; } }
         protected override void ApplyProperties() { if (box == null) return; box.ReadOnly = Properties.ReadOnly; box.PasswordChar = Properties.PasswordChar; box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767; }
         public override void SelectAll() { box.SelectAll(); }
         public int SelectionStart { get { return box.SelectionStart; } set { box.SelectionStart = value; } }
@@ -140,7 +140,7 @@ namespace DevExpress.XtraEditors
         protected virtual object ItemValue(object item) { return item; }
         public int SelectedIndex { get { return combo.SelectedIndex; } set { combo.SelectedIndex = value; } }
         public object SelectedItem { get { return combo.SelectedItem; } set { combo.SelectedItem = value; } }
-        public override string Text { get { return combo.Text; } set { EditValue = value; } }
+        public override string Text { get { return combo?.Text ?? ""; } set { EditValue = value; } }
         protected override void ShowValue()
         {
             if (combo == null) return;
@@ -148,7 +148,7 @@ namespace DevExpress.XtraEditors
             if (i >= 0) combo.SelectedIndex = i;
             else { combo.SelectedIndex = -1; if (combo.DropDownStyle == ComboBoxStyle.DropDown) combo.Text = EditValue?.ToString() ?? ""; }
         }
-        protected virtual int IndexOfValue(object value) { return combo.Items.IndexOf(value); }
+        protected virtual int IndexOfValue(object value) { return value == null ? -1 : combo.Items.IndexOf(value); }
         protected override void ApplyProperties()
         {
             if (combo == null) return;
@@ -189,7 +189,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler CheckStateChanged;
         public bool Checked { get { return Properties.IsChecked(EditValue); } set { EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; } }
         public CheckState CheckState { get { return Checked ? CheckState.Checked : CheckState.Unchecked; } set { Checked = value == CheckState.Checked; } }
-        public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; } }
+        public override string Text { get { return BaseProperties == null ? "" : Properties.Caption; } set { if (BaseProperties != null) Properties.Caption = value; } }
         protected override void ShowValue() { if (check != null) check.Checked = Checked; }
         protected override void OnEditValueChanged()
         {
@@ -211,7 +211,7 @@ namespace DevExpress.XtraEditors
         public RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)BaseProperties; } }
         public event EventHandler ValueChanged;
         public decimal Value { get { return EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue); } set { EditValue = value; } }
-        public override string Text { get { return Value.ToString(); } set { decimal d; if (decimal.TryParse(value, out d)) Value = d; } }
+        public override string Text { get { return BaseProperties == null ? "" : Value.ToString(); } set { decimal d; if (decimal.TryParse(value, out d)) Value = d; } }
         protected override void ShowValue() { if (spin != null) spin.Value = Clamp(Value); }
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
         decimal Clamp(decimal v) { return Math.Max(spin.Minimum, Math.Min(spin.Maximum, v)); }

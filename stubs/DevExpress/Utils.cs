@@ -78,6 +78,9 @@ namespace DevExpress.Utils.Drawing
 
 namespace DevExpress.Utils.Menu
 {
+    /// <summary>Something that shows a control's context menus (the ribbon or a bar manager).</summary>
+    public interface IDXMenuManager { void ShowPopupMenu(DXPopupMenu menu, Control control, Point location); }
+
     /// <summary>An entry of a context menu that a control builds and its handlers may change.</summary>
     public class DXMenuItem
     {

@@ -174,6 +174,7 @@ namespace DevExpress.XtraBars
     {
         public RibbonControl Ribbon { get; set; }
         public BarManager Manager { get; set; }
+        public string Name { get; set; }
         public event EventHandler Popup;
         public event EventHandler CloseUp;
         protected void OnPopup() { Popup?.Invoke(this, EventArgs.Empty); }
@@ -209,6 +210,7 @@ namespace DevExpress.XtraBars
     {
         ToolStripDropDown shown; PopupLink link;
         public PopupControlContainer() { link = new PopupLink(this); Visible = false; }
+        public PopupControlContainer(IContainer container) : this() { container?.Add(this); }
         public RibbonControl Ribbon { get; set; }
         public BarManager Manager { get; set; }
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
@@ -240,8 +242,9 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>Holder of bar items for forms without a ribbon.</summary>
-    public class BarManager : Component
+    public class BarManager : Component, DevExpress.Utils.Menu.IDXMenuManager
     {
+        public void ShowPopupMenu(DevExpress.Utils.Menu.DXPopupMenu menu, Control control, Point location) { menu.Show(control, location); }
         public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
         public BarItems Items { get; } = new BarItems();
@@ -299,8 +302,9 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>Page tabs on top (with the application menu first), the selected page's items below.</summary>
-    public class RibbonControl : Control, ISupportInitialize
+    public class RibbonControl : Control, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
+        public void ShowPopupMenu(DevExpress.Utils.Menu.DXPopupMenu menu, Control control, Point location) { menu.Show(control, location); }
         readonly ToolStrip tabs = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System };
         readonly ToolStrip items = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32) };
         RibbonPage selected; int init;
@@ -313,10 +317,11 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageCollection Pages { get; }
         public BarItems Items { get; } = new BarItems();
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
-        public PopupControl ApplicationButtonDropDownControl { get; set; }
+        PopupControl appMenu; Image appIcon;
+        public PopupControl ApplicationButtonDropDownControl { get { return appMenu; } set { appMenu = value; Rebuild(); } }
+        public Image ApplicationIcon { get { return appIcon; } set { appIcon = value; Rebuild(); } }
         public string ApplicationButtonKeyTip { get; set; }
         public string ApplicationButtonText { get; set; }
-        public Image ApplicationIcon { get; set; }
         public int MaxItemId { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
         public bool ShowPageHeadersMode { get; set; }
@@ -337,7 +342,7 @@ namespace DevExpress.XtraBars.Ribbon
             var menu = ApplicationButtonDropDownControl;
             if (menu != null)
             {
-                var app = new ToolStripButton(ApplicationButtonText ?? "", ApplicationIcon) { ImageScaling = ToolStripItemImageScaling.None };
+                var app = new ToolStripButton(ApplicationButtonText ?? (appIcon == null ? "File" : ""), appIcon) { ImageScaling = ToolStripItemImageScaling.None };
                 app.Click += (s, e) => menu.ShowAt(tabs, new Point(app.Bounds.Left, app.Bounds.Bottom));
                 tabs.Items.Add(app);
             }

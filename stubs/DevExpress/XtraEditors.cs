@@ -180,8 +180,8 @@ namespace DevExpress.XtraEditors
     /// <summary>Check box or radio button (CheckStyle Radio*); radios with the same RadioGroupIndex under one parent exclude each other.</summary>
     public class CheckEdit : BaseEdit
     {
-        readonly CheckBox check;
-        public CheckEdit() { check = Host(new CheckBox { AutoCheck = false }); check.Click += (s, e) => { if (!Properties.ReadOnly && Enabled) Checked = IsRadio ? true : !Checked; }; EditValue = false; ApplyProperties(); Size = new Size(75, 19); }
+        ButtonBase check;
+        public CheckEdit() { EditValue = false; ApplyProperties(); Size = new Size(75, 19); }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemCheckEdit(); }
         public RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)BaseProperties; } }
         bool IsRadio { get { var s = Properties.CheckStyle; return s == CheckStyles.Radio || s == CheckStyles.Radio1 || s == CheckStyles.Radio2 || s == CheckStyles.Radio3; } }
@@ -190,17 +190,28 @@ namespace DevExpress.XtraEditors
         public bool Checked { get { return Properties.IsChecked(EditValue); } set { EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; } }
         public CheckState CheckState { get { return Checked ? CheckState.Checked : CheckState.Unchecked; } set { Checked = value == CheckState.Checked; } }
         public override string Text { get { return BaseProperties == null ? "" : Properties.Caption; } set { if (BaseProperties != null) Properties.Caption = value; } }
-        protected override void ShowValue() { if (check != null) check.Checked = Checked; }
+        protected override void ShowValue() { if (check is CheckBox b) b.Checked = Checked; else if (check is RadioButton r) r.Checked = Checked; }
         protected override void OnEditValueChanged()
         {
-            if (check != null) check.Checked = Checked;
+            ShowValue();
             if (Checked && Properties.RadioGroupIndex >= 0 && Parent != null)
                 foreach (Control c in Parent.Controls)
                     if (c != this && c is CheckEdit other && other.Properties.RadioGroupIndex == Properties.RadioGroupIndex && other.Checked) other.Checked = false;
             base.OnEditValueChanged();
             CheckedChanged?.Invoke(this, EventArgs.Empty); CheckStateChanged?.Invoke(this, EventArgs.Empty);
         }
-        protected override void ApplyProperties() { if (check == null) return; check.Text = Properties.Caption; check.Appearance = Appearance.Normal; }
+        /// <summary>Hosts a radio button for the radio styles, a check box otherwise; a click checks (radio) or toggles.</summary>
+        protected override void ApplyProperties()
+        {
+            if (BaseProperties == null) return;
+            if (check == null || (check is RadioButton) != IsRadio)
+            {
+                if (check != null) { Controls.Remove(check); check.Dispose(); }
+                check = Host(IsRadio ? (ButtonBase)new RadioButton { AutoCheck = false } : new CheckBox { AutoCheck = false });
+                check.Click += (s, e) => { if (!Properties.ReadOnly && Enabled) Checked = IsRadio ? true : !Checked; };
+            }
+            check.Text = Properties.Caption; ShowValue();
+        }
     }
 
     public class SpinEdit : BaseEdit
@@ -220,7 +231,8 @@ namespace DevExpress.XtraEditors
             if (spin == null) return;
             bool limited = Properties.MinValue != 0 || Properties.MaxValue != 0;
             spin.Minimum = limited ? Properties.MinValue : decimal.MinValue; spin.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
-            spin.DecimalPlaces = Properties.IsFloatValue ? 2 : 0; spin.Increment = Properties.Increment; spin.ReadOnly = Properties.ReadOnly;
+            int places; var mask = Properties.Mask.EditMask;
+            spin.DecimalPlaces = !Properties.IsFloatValue ? 0 : mask.Length > 1 && "NnFf".IndexOf(mask[0]) >= 0 && int.TryParse(mask.Substring(1), out places) ? places : 2; spin.Increment = Properties.Increment; spin.ReadOnly = Properties.ReadOnly;
             if (limited && Value != Clamp(Value)) Value = Clamp(Value);
         }
     }

@@ -79,7 +79,12 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateView(BarItemLink link, bool menu)
         {
             if (ButtonStyle != BarButtonStyle.DropDown || DropDownControl == null) return base.CreateView(link, menu);
-            if (menu) { var m = new ToolStripMenuItem(); m.Click += (s, e) => DropDownControl.ShowAt(m.Owner, m.Bounds.Location); return m; }
+            if (menu || ActAsDropDown)
+            {
+                ToolStripItem v = menu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+                v.Click += (s, e) => { if (Enabled) DropDownControl.ShowAt(v.Owner, menu ? new Point(v.Bounds.Right, v.Bounds.Top) : new Point(v.Bounds.Left, v.Bounds.Bottom)); };
+                return v;
+            }
             var b = new ToolStripSplitButton(); b.ButtonClick += (s, e) => OnClick(link);
             b.DropDownOpening += (s, e) => { b.HideDropDown(); DropDownControl.ShowAt(b.Owner, new Point(b.Bounds.Left, b.Bounds.Bottom)); };
             b.DropDownItems.Add(new ToolStripMenuItem(" "));
@@ -132,9 +137,10 @@ namespace DevExpress.XtraBars
 
     public class BarItemLink
     {
-        internal BarItemLink(BarItem item) { Item = item; }
+        internal BarItemLink(BarItem item, BarItemLinkCollection owner) { Item = item; this.owner = owner; }
+        readonly BarItemLinkCollection owner; bool beginGroup;
         public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
+        public bool BeginGroup { get { return beginGroup; } set { beginGroup = value; owner.Change(); } }
         public string Caption { get { return Item.Caption; } }
         public bool Visible { get; set; } = true;
     }
@@ -143,9 +149,10 @@ namespace DevExpress.XtraBars
     {
         internal event EventHandler Changed;
         public BarItemLink Add(BarItem item) { return Add(item, false); }
-        public BarItemLink Add(BarItem item, bool beginGroup) { var l = new BarItemLink(item) { BeginGroup = beginGroup }; base.Add(l); Changed?.Invoke(this, EventArgs.Empty); return l; }
+        internal void Change() { Changed?.Invoke(this, EventArgs.Empty); }
+        public BarItemLink Add(BarItem item, bool beginGroup) { var l = new BarItemLink(item, this) { BeginGroup = beginGroup }; base.Add(l); Change(); return l; }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        public new void Clear() { base.Clear(); Changed?.Invoke(this, EventArgs.Empty); }
+        public new void Clear() { base.Clear(); Change(); }
         /// <summary>Builds tool strip items for the links; each follows its bar item while shown.</summary>
         internal void Fill(ToolStripItemCollection target, bool menu)
         {
@@ -332,12 +339,13 @@ namespace DevExpress.XtraBars.Ribbon
             get { return selected; }
             set { if (selected == value) return; selected = value; Rebuild(); SelectedPageChanged?.Invoke(this, EventArgs.Empty); }
         }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); if (selected == null && Pages.Count > 0) selected = Pages[0]; Rebuild(); }
         public void BeginInit() { init++; }
         public void EndInit() { if (--init <= 0) { init = 0; if (selected == null && Pages.Count > 0) selected = Pages[0]; Rebuild(); } }
         /// <summary>Shows the page tabs and the selected page's groups again.</summary>
         internal void Rebuild()
         {
-            if (init > 0) return;
+            if (init > 0 || !IsHandleCreated) return;
             tabs.Items.Clear(); items.Items.Clear();
             var menu = ApplicationButtonDropDownControl;
             if (menu != null)
@@ -380,7 +388,8 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonStatusBar() { Dock = DockStyle.Bottom; Height = 23; Controls.Add(strip); ItemLinks.Changed += (s, e) => Rebuild(); }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public RibbonControl Ribbon { get; set; }
-        void Rebuild() { strip.Items.Clear(); ItemLinks.Fill(strip.Items, false); }
+        void Rebuild() { if (!IsHandleCreated) return; strip.Items.Clear(); ItemLinks.Fill(strip.Items, false); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
     }
 
     public class RibbonForm : DevExpress.XtraEditors.XtraForm

@@ -270,7 +270,9 @@ namespace DevExpress.XtraEditors
         public LabelControl() { Appearance.Changed += (s, e) => Invalidate(); AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public ImageAlignToText ImageAlignToText { get; set; }
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
+        LabelAutoSizeMode sizeMode;
+        /// <summary>None and Vertical keep the designed width (text wraps); Default and Horizontal fit the text.</summary>
+        public LabelAutoSizeMode AutoSizeMode { get { return sizeMode; } set { sizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; } }
         public bool AllowHtmlString { get; set; }
         public new BorderStyles BorderStyle { get; set; }
         protected override void OnPaint(PaintEventArgs e)

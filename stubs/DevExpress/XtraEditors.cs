@@ -63,7 +63,14 @@ namespace DevExpress.XtraEditors
         public BorderStyles BorderStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { ApplyProperties(); }
-        protected T Host<T>(T c) where T : Control { c.Dock = DockStyle.Fill; Controls.Add(c); return c; }
+        /// <summary>Fills the editor with the control that shows the value and passes its clicks and keys on as the editor's.</summary>
+        protected T Host<T>(T c, bool passClick = true) where T : Control
+        {
+            c.Dock = DockStyle.Fill; Controls.Add(c);
+            if (passClick) c.Click += (s, e) => OnClick(e);
+            c.DoubleClick += (s, e) => OnDoubleClick(e); c.KeyDown += (s, e) => OnKeyDown(e); c.KeyPress += (s, e) => OnKeyPress(e);
+            return c;
+        }
     }
 
     public class ChangingEventArgs : CancelEventArgs { public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; } public object OldValue { get; } public object NewValue { get; set; } }
@@ -200,6 +207,8 @@ namespace DevExpress.XtraEditors
             base.OnEditValueChanged();
             CheckedChanged?.Invoke(this, EventArgs.Empty); CheckStateChanged?.Invoke(this, EventArgs.Empty);
         }
+        /// <summary>Does what a user's click does: checks (radio) or toggles, then raises Click.</summary>
+        public void PerformClick() { if (!Properties.ReadOnly && Enabled) Checked = IsRadio ? true : !Checked; OnClick(EventArgs.Empty); }
         /// <summary>Hosts a radio button for the radio styles, a check box otherwise; a click checks (radio) or toggles.</summary>
         protected override void ApplyProperties()
         {
@@ -207,8 +216,8 @@ namespace DevExpress.XtraEditors
             if (check == null || (check is RadioButton) != IsRadio)
             {
                 if (check != null) { Controls.Remove(check); check.Dispose(); }
-                check = Host(IsRadio ? (ButtonBase)new RadioButton { AutoCheck = false } : new CheckBox { AutoCheck = false });
-                check.Click += (s, e) => { if (!Properties.ReadOnly && Enabled) Checked = IsRadio ? true : !Checked; };
+                check = Host(IsRadio ? (ButtonBase)new RadioButton { AutoCheck = false } : new CheckBox { AutoCheck = false }, false);
+                check.Click += (s, e) => PerformClick();
             }
             check.Text = Properties.Caption; ShowValue();
         }

@@ -24,7 +24,7 @@ namespace DevExpress.XtraEditors
     public class XtraUserControl : UserControl { public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(); }
 
     /// <summary>Base of the editors: holds the value, its repository item and the hosted control.</summary>
-    public abstract class BaseEdit : Control, ISupportInitialize
+    public abstract class BaseEdit : Panel, ISupportInitialize
     {
         object editValue; bool syncing;
         readonly RepositoryItem properties;
@@ -60,7 +60,7 @@ namespace DevExpress.XtraEditors
         public bool DoValidate() { return Validate(); }
         public new bool Validate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
         public string ErrorText { get; set; }
-        public BorderStyles BorderStyle { get; set; }
+        public new BorderStyles BorderStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { ApplyProperties(); }
         /// <summary>Fills the editor with the control that shows the value and passes its clicks and keys on as the editor's.</summary>
@@ -79,8 +79,9 @@ namespace DevExpress.XtraEditors
     public class TextEdit : BaseEdit
     {
         protected readonly TextBox box;
-        public TextEdit() { box = Host(new TextBox()); box.TextChanged += (s, e) => TakeValue(box.Text); ApplyProperties(); }
+        public TextEdit() { box = Host(CreateBox()); box.TextChanged += (s, e) => TakeValue(box.Text); ApplyProperties(); }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemTextEdit(); }
+        protected virtual TextBox CreateBox() { return new TextBox(); }
         public RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)BaseProperties; } }
         protected override void ShowValue() { if (box != null) box.Text = Properties.GetDisplayText(EditValue); }
         public override string Text { get { return box?.Text ?? ""; } set { if (box != null) box.Text = value ?? ""; } }
@@ -93,7 +94,8 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit() { box.Multiline = true; box.ScrollBars = ScrollBars.Both; box.WordWrap = false; box.AcceptsReturn = true; Size = new Size(100, 96); }
+        public MemoEdit() { Size = new Size(100, 96); }
+        protected override TextBox CreateBox() { return new TextBox { AutoSize = false, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, AcceptsReturn = true }; }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemMemoEdit(); }
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)BaseProperties; } }
         public string[] Lines { get { return box.Lines; } set { box.Lines = value; } }

@@ -14,7 +14,6 @@ namespace DevExpress.XtraBars
     public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
     public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
     public enum BarItemLinkAlignment { Default, Left, Right }
-    public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -27,27 +26,21 @@ namespace DevExpress.XtraBars
     {
         string caption = ""; bool enabled = true; BarItemVisibility visibility; Image glyph, largeGlyph;
         internal event EventHandler Changed;
-        protected void Change() { Changed?.Invoke(this, EventArgs.Empty); }
+        void Change() { Changed?.Invoke(this, EventArgs.Empty); }
         public string Caption { get { return caption; } set { caption = value ?? ""; Change(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Change(); } }
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Change(); } }
         public Image Glyph { get { return glyph; } set { glyph = value; Change(); } }
         public Image LargeGlyph { get { return largeGlyph; } set { largeGlyph = value; Change(); } }
         public string Description { get; set; }
-        public string Hint { get; set; }
         public int Id { get; set; }
         public string Name { get; set; }
-        public object Tag { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
-        public RibbonItemStyles RibbonStyle { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
-        public Keys ItemShortcut { get; set; }
         public event ItemClickEventHandler ItemClick;
+        /// <summary>Does what a click on one of the item's links does: raises ItemClick while Enabled.</summary>
         public void PerformClick() { OnClick(null); }
-        internal virtual void OnClick(BarItemLink link) { if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, link)); }
-        internal bool Shown { get { return Visibility == BarItemVisibility.Always || Visibility == BarItemVisibility.OnlyInRuntime; } }
+        internal void OnClick(BarItemLink link) { if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, link)); }
 
         /// <summary>A tool strip item showing this item; menu is true inside a drop-down.</summary>
         internal virtual ToolStripItem CreateView(BarItemLink link, bool menu)
@@ -56,26 +49,21 @@ namespace DevExpress.XtraBars
             view.Click += (s, e) => OnClick(link);
             return view;
         }
-        internal virtual void Update(ToolStripItem view, bool menu)
+        internal void Update(ToolStripItem view, bool menu)
         {
-            view.Text = Caption; view.Enabled = Enabled; view.Visible = Shown;
+            view.Text = Caption; view.Enabled = Enabled; view.Visible = Visibility == BarItemVisibility.Always || Visibility == BarItemVisibility.OnlyInRuntime;
             view.Image = menu ? Glyph ?? LargeGlyph : LargeGlyph ?? Glyph;
-            view.ToolTipText = SuperTip?.ToString() ?? Hint ?? Description;
+            view.ToolTipText = SuperTip?.ToString() ?? Description;
             if (!menu) { view.TextImageRelation = LargeGlyph != null ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText; view.ImageScaling = ToolStripItemImageScaling.None; }
         }
     }
 
+    /// <summary>A button; with ButtonStyle DropDown its DropDownControl opens from the arrow, or from the whole button when ActAsDropDown.</summary>
     public class BarButtonItem : BarItem
     {
-        public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption) { Caption = caption; }
         public BarButtonStyle ButtonStyle { get; set; }
         public PopupControl DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
-        bool down;
-        public bool Down { get { return down; } set { down = value; Change(); } }
-        public bool AllowAllUp { get; set; }
-        public int GroupIndex { get; set; }
         internal override ToolStripItem CreateView(BarItemLink link, bool menu)
         {
             if (ButtonStyle != BarButtonStyle.DropDown || DropDownControl == null) return base.CreateView(link, menu);
@@ -90,75 +78,37 @@ namespace DevExpress.XtraBars
             b.DropDownItems.Add(new ToolStripMenuItem(" "));
             return b;
         }
-        internal override void Update(ToolStripItem view, bool menu)
-        {
-            base.Update(view, menu);
-            if (view is ToolStripButton b) b.Checked = Down; else if (view is ToolStripMenuItem m && ButtonStyle == BarButtonStyle.Check) m.Checked = Down;
-        }
-    }
-
-    public class BarCheckItem : BarItem
-    {
-        bool check;
-        public bool Checked { get { return check; } set { if (check == value) return; check = value; Change(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
-        public int GroupIndex { get; set; }
-        public event ItemClickEventHandler CheckedChanged;
-        internal override void OnClick(BarItemLink link) { if (Enabled) Checked = !Checked; base.OnClick(link); }
-        internal override void Update(ToolStripItem view, bool menu)
-        {
-            base.Update(view, menu);
-            if (view is ToolStripButton b) b.Checked = Checked; else if (view is ToolStripMenuItem m) m.Checked = Checked;
-        }
     }
 
     public class BarStaticItem : BarItem
     {
         public StringAlignment TextAlignment { get; set; }
-        public bool AutoSize { get; set; } = true;
-        public int Width { get; set; }
         internal override ToolStripItem CreateView(BarItemLink link, bool menu)
         {
             var l = menu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripLabel(); l.Click += (s, e) => OnClick(link); return l;
         }
     }
 
-    /// <summary>A sub menu: its own links open as a drop-down.</summary>
-    public class BarSubItem : BarItem
-    {
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        internal override ToolStripItem CreateView(BarItemLink link, bool menu)
-        {
-            ToolStripDropDownItem v = menu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
-            v.DropDownOpening += (s, e) => { v.DropDownItems.Clear(); ItemLinks.Fill(v.DropDownItems, true); };
-            v.DropDownItems.Add(new ToolStripMenuItem(" "));
-            return v;
-        }
-    }
-
     public class BarItemLink
     {
-        internal BarItemLink(BarItem item, BarItemLinkCollection owner) { Item = item; this.owner = owner; }
         readonly BarItemLinkCollection owner; bool beginGroup;
+        internal BarItemLink(BarItem item, BarItemLinkCollection owner) { Item = item; this.owner = owner; }
         public BarItem Item { get; }
+        /// <summary>A separator comes before this link.</summary>
         public bool BeginGroup { get { return beginGroup; } set { beginGroup = value; owner.Change(); } }
-        public string Caption { get { return Item.Caption; } }
-        public bool Visible { get; set; } = true;
     }
 
     public class BarItemLinkCollection : List<BarItemLink>
     {
         internal event EventHandler Changed;
-        public BarItemLink Add(BarItem item) { return Add(item, false); }
         internal void Change() { Changed?.Invoke(this, EventArgs.Empty); }
+        public BarItemLink Add(BarItem item) { return Add(item, false); }
         public BarItemLink Add(BarItem item, bool beginGroup) { var l = new BarItemLink(item, this) { BeginGroup = beginGroup }; base.Add(l); Change(); return l; }
-        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        public new void Clear() { base.Clear(); Change(); }
         /// <summary>Builds tool strip items for the links; each follows its bar item while shown.</summary>
         internal void Fill(ToolStripItemCollection target, bool menu)
         {
             foreach (var link in this)
             {
-                if (!link.Visible) continue;
                 if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
                 var item = link.Item; var view = item.CreateView(link, menu);
                 item.Update(view, menu);
@@ -180,61 +130,44 @@ namespace DevExpress.XtraBars
     public abstract class PopupControl : Component
     {
         public RibbonControl Ribbon { get; set; }
-        public BarManager Manager { get; set; }
         public string Name { get; set; }
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
-        protected void OnPopup() { Popup?.Invoke(this, EventArgs.Empty); }
-        protected void OnCloseUp() { CloseUp?.Invoke(this, EventArgs.Empty); }
         internal abstract void ShowAt(Control owner, Point location);
+        /// <summary>Shows it at a point of the screen.</summary>
         public void ShowPopup(Point screenPoint) { ShowAt(null, screenPoint); }
         public abstract void HidePopup();
     }
 
-    public class PopupMenu : PopupControl
+    /// <summary>A context menu of item links.</summary>
+    public class PopupMenu : PopupControl, ISupportInitialize
     {
+        public void BeginInit() { } public void EndInit() { }
         ContextMenuStrip shown;
-        public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public event CancelEventHandler BeforePopup;
         internal override void ShowAt(Control owner, Point location)
         {
-            var e = new CancelEventArgs(); BeforePopup?.Invoke(this, e); if (e.Cancel) return;
             HidePopup();
             shown = new ContextMenuStrip(); ItemLinks.Fill(shown.Items, true);
-            shown.Closed += (s, a) => OnCloseUp();
-            OnPopup();
             if (owner != null) shown.Show(owner, location); else shown.Show(location);
         }
-        public void ShowPopup(BarManager manager, Point screenPoint) { ShowPopup(screenPoint); }
         public override void HidePopup() { if (shown != null && shown.Visible) shown.Close(); }
-        public bool Visible { get { return shown != null && shown.Visible; } }
     }
 
     /// <summary>A panel whose controls drop down from a bar item.</summary>
     public class PopupControlContainer : Panel, ISupportInitialize
     {
-        ToolStripDropDown shown; PopupLink link;
-        public PopupControlContainer() { link = new PopupLink(this); Visible = false; }
-        public PopupControlContainer(IContainer container) : this() { container?.Add(this); }
+        ToolStripDropDown shown; readonly PopupLink link;
+        public PopupControlContainer(IContainer container) { link = new PopupLink(this); Visible = false; container?.Add(link); }
         public RibbonControl Ribbon { get; set; }
-        public BarManager Manager { get; set; }
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public bool ShowCloseButton { get; set; }
-        public bool ShowSizeGrip { get; set; }
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
         public static implicit operator PopupControl(PopupControlContainer c) { return c?.link; }
         public void ShowPopup(Point screenPoint) { Show(null, screenPoint); }
         internal void Show(Control owner, Point location)
         {
             HidePopup();
-            Visible = true; Parent?.Controls.Remove(this);
+            Parent?.Controls.Remove(this); Visible = true;
             shown = new ToolStripDropDown { Padding = Padding.Empty };
             shown.Items.Add(new ToolStripControlHost(this) { Margin = Padding.Empty, AutoSize = false, Size = Size });
-            shown.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
-            Popup?.Invoke(this, EventArgs.Empty);
             if (owner != null) shown.Show(owner, location); else shown.Show(location);
         }
         public void HidePopup() { if (shown != null && shown.Visible) shown.Close(); }
@@ -247,18 +180,6 @@ namespace DevExpress.XtraBars
             public override void HidePopup() { c.HidePopup(); }
         }
     }
-
-    /// <summary>Holder of bar items for forms without a ribbon.</summary>
-    public class BarManager : Component, DevExpress.Utils.Menu.IDXMenuManager
-    {
-        public void ShowPopupMenu(DevExpress.Utils.Menu.DXPopupMenu menu, Control control, Point location) { menu.Show(control, location); }
-        public BarManager() { }
-        public BarManager(IContainer container) { container?.Add(this); }
-        public BarItems Items { get; } = new BarItems();
-        public Control Form { get; set; }
-        public int MaxItemId { get; set; }
-        public void BeginInit() { } public void EndInit() { }
-    }
 }
 
 namespace DevExpress.XtraBars.Ribbon
@@ -266,15 +187,12 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonPageGroup : Component
     {
         public RibbonPageGroup() { ItemLinks.Changed += (s, e) => Page?.Ribbon?.Rebuild(); }
-        public RibbonPageGroup(string text) : this() { Text = text; }
         public string Text { get; set; } = "";
         public string Name { get; set; }
         public string KeyTip { get; set; }
         public bool ShowCaptionButton { get; set; } = true;
-        public bool Visible { get; set; } = true;
-        public Image Glyph { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public RibbonPage Page { get; internal set; }
+        internal RibbonPage Page { get; set; }
     }
 
     public class RibbonPageGroupCollection : List<RibbonPageGroup>
@@ -283,20 +201,18 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
         public new void Add(RibbonPageGroup g) { g.Page = page; base.Add(g); page.Ribbon?.Rebuild(); }
         public void AddRange(RibbonPageGroup[] groups) { foreach (var g in groups) Add(g); }
-        public new void Clear() { base.Clear(); page.Ribbon?.Rebuild(); }
     }
 
     public class RibbonPage : Component
     {
+        bool visible = true;
         public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
-        public RibbonPage(string text) : this() { Text = text; }
         public string Text { get; set; } = "";
         public string Name { get; set; }
         public string KeyTip { get; set; }
-        public bool Visible { get; set; } = true;
-        public object Tag { get; set; }
+        public bool Visible { get { return visible; } set { visible = value; Ribbon?.Rebuild(); } }
         public RibbonPageGroupCollection Groups { get; }
-        public RibbonControl Ribbon { get; internal set; }
+        internal RibbonControl Ribbon { get; set; }
     }
 
     public class RibbonPageCollection : List<RibbonPage>
@@ -305,16 +221,14 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPageCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
         public new void Add(RibbonPage p) { p.Ribbon = ribbon; base.Add(p); ribbon.Rebuild(); }
         public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
-        public new bool Remove(RibbonPage p) { bool r = base.Remove(p); ribbon.Rebuild(); return r; }
     }
 
-    /// <summary>Page tabs on top (with the application menu first), the selected page's items below.</summary>
-    public class RibbonControl : Control, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
+    /// <summary>Page tabs on top (with the application menu first), the selected page's groups of items below.</summary>
+    public class RibbonControl : Control, DevExpress.Utils.Menu.IDXMenuManager
     {
-        public void ShowPopupMenu(DevExpress.Utils.Menu.DXPopupMenu menu, Control control, Point location) { menu.Show(control, location); }
         readonly ToolStrip tabs = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System };
         readonly ToolStrip items = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32) };
-        RibbonPage selected; int init;
+        RibbonPage selected; PopupControl appMenu; Image appIcon;
         public RibbonControl()
         {
             Pages = new RibbonPageCollection(this);
@@ -324,15 +238,11 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageCollection Pages { get; }
         public BarItems Items { get; } = new BarItems();
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
-        PopupControl appMenu; Image appIcon;
         public PopupControl ApplicationButtonDropDownControl { get { return appMenu; } set { appMenu = value; Rebuild(); } }
         public Image ApplicationIcon { get { return appIcon; } set { appIcon = value; Rebuild(); } }
         public string ApplicationButtonKeyTip { get; set; }
-        public string ApplicationButtonText { get; set; }
         public int MaxItemId { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
-        public bool ShowPageHeadersMode { get; set; }
-        public bool Minimized { get; set; }
         public event EventHandler SelectedPageChanged;
         public RibbonPage SelectedPage
         {
@@ -340,18 +250,15 @@ namespace DevExpress.XtraBars.Ribbon
             set { if (selected == value) return; selected = value; Rebuild(); SelectedPageChanged?.Invoke(this, EventArgs.Empty); }
         }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); if (selected == null && Pages.Count > 0) selected = Pages[0]; Rebuild(); }
-        public void BeginInit() { init++; }
-        public void EndInit() { if (--init <= 0) { init = 0; if (selected == null && Pages.Count > 0) selected = Pages[0]; Rebuild(); } }
-        /// <summary>Shows the page tabs and the selected page's groups again.</summary>
+        /// <summary>Shows the page tabs and the selected page's groups again (once the ribbon is on screen).</summary>
         internal void Rebuild()
         {
-            if (init > 0 || !IsHandleCreated) return;
+            if (!IsHandleCreated) return;
             tabs.Items.Clear(); items.Items.Clear();
-            var menu = ApplicationButtonDropDownControl;
-            if (menu != null)
+            if (appMenu != null)
             {
-                var app = new ToolStripButton(ApplicationButtonText ?? (appIcon == null ? "File" : ""), appIcon) { ImageScaling = ToolStripItemImageScaling.None };
-                app.Click += (s, e) => menu.ShowAt(tabs, new Point(app.Bounds.Left, app.Bounds.Bottom));
+                var app = new ToolStripButton(appIcon == null ? "File" : "", appIcon) { ImageScaling = ToolStripItemImageScaling.None };
+                app.Click += (s, e) => appMenu.ShowAt(tabs, new Point(app.Bounds.Left, app.Bounds.Bottom));
                 tabs.Items.Add(app);
             }
             foreach (var page in Pages)
@@ -364,7 +271,6 @@ namespace DevExpress.XtraBars.Ribbon
             if (selected == null) return;
             foreach (var group in selected.Groups)
             {
-                if (!group.Visible) continue;
                 if (items.Items.Count > 0) items.Items.Add(new ToolStripSeparator());
                 group.ItemLinks.Fill(items.Items, false);
             }
@@ -373,12 +279,10 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class ApplicationMenu : PopupMenu
     {
-        public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
         public PopupControlContainer BottomPaneControlContainer { get; set; }
         public PopupControlContainer RightPaneControlContainer { get; set; }
         public int RightPaneWidth { get; set; }
-        public bool ShowRightPane { get; set; }
     }
 
     /// <summary>A status strip showing its item links.</summary>
@@ -396,6 +300,5 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
-        public bool AllowFormGlass { get; set; }
     }
 }

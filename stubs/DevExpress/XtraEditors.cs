@@ -13,15 +13,9 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     public enum SplitFixedPanel { None, Panel1, Panel2 }
-    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom }
 
-    public class XtraForm : Form
-    {
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-    }
-
-    public class XtraUserControl : UserControl { public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(); }
+    public class XtraForm : Form { }
 
     /// <summary>Base of the editors: holds the value, its repository item and the hosted control.</summary>
     public abstract class BaseEdit : Panel, ISupportInitialize
@@ -31,18 +25,13 @@ namespace DevExpress.XtraEditors
         protected BaseEdit() { properties = CreateProperties(); properties.Changed = ApplyProperties; Size = new Size(100, 20); }
         protected abstract RepositoryItem CreateProperties();
         protected RepositoryItem BaseProperties { get { return properties; } }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
-        public virtual object EditValue
+        public object EditValue
         {
             get { return editValue; }
             set
             {
                 if (properties == null || Equals(editValue, value)) return;
-                var changing = new ChangingEventArgs(editValue, value);
-                EditValueChanging?.Invoke(this, changing);
-                if (changing.Cancel) return;
                 editValue = value;
                 if (!syncing) { syncing = true; try { ShowValue(); } finally { syncing = false; } }
                 OnEditValueChanged();
@@ -53,14 +42,7 @@ namespace DevExpress.XtraEditors
         protected void TakeValue(object value) { if (syncing) return; syncing = true; try { EditValue = value; } finally { syncing = false; } }
         protected abstract void ShowValue();
         protected virtual void ApplyProperties() { }
-        public override string Text { get { return Properties_DisplayText(); } set { EditValue = value; } }
-        protected virtual string Properties_DisplayText() { return properties?.GetDisplayText(editValue) ?? ""; }
-        public bool IsModified { get; set; }
-        public virtual void SelectAll() { }
-        public bool DoValidate() { return Validate(); }
-        public new bool Validate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
-        public string ErrorText { get; set; }
-        public new BorderStyles BorderStyle { get; set; }
+        public override string Text { get { return properties?.GetDisplayText(editValue) ?? ""; } set { EditValue = value; } }
         public void BeginInit() { }
         public void EndInit() { ApplyProperties(); }
         /// <summary>Fills the editor with the control that shows the value and passes its clicks and keys on as the editor's.</summary>
@@ -73,9 +55,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ChangingEventArgs : CancelEventArgs { public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; } public object OldValue { get; } public object NewValue { get; set; } }
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
     public class TextEdit : BaseEdit
     {
         protected readonly TextBox box;
@@ -85,70 +64,30 @@ namespace DevExpress.XtraEditors
         public RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)BaseProperties; } }
         protected override void ShowValue() { if (box != null) box.Text = Properties.GetDisplayText(EditValue); }
         public override string Text { get { return box?.Text ?? ""; } set { if (box != null) box.Text = value ?? ""; } }
-        protected override void ApplyProperties() { if (box == null) return; box.ReadOnly = Properties.ReadOnly; box.PasswordChar = Properties.PasswordChar; box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767; }
-        public override void SelectAll() { box.SelectAll(); }
-        public int SelectionStart { get { return box.SelectionStart; } set { box.SelectionStart = value; } }
-        public int SelectionLength { get { return box.SelectionLength; } set { box.SelectionLength = value; } }
-        public string SelectedText { get { return box.SelectedText; } set { box.SelectedText = value; } }
+        protected override void ApplyProperties() { if (box != null) { box.ReadOnly = Properties.ReadOnly; box.PasswordChar = Properties.PasswordChar; } }
     }
 
     public class MemoEdit : TextEdit
     {
         public MemoEdit() { Size = new Size(100, 96); }
         protected override TextBox CreateBox() { return new TextBox { AutoSize = false, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, AcceptsReturn = true }; }
-        protected override RepositoryItem CreateProperties() { return new RepositoryItemMemoEdit(); }
-        public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)BaseProperties; } }
         public string[] Lines { get { return box.Lines; } set { box.Lines = value; } }
     }
 
-    /// <summary>A text editor with buttons beside it; a button click raises ButtonClick/ButtonPressed.</summary>
-    public class ButtonEdit : TextEdit
+    /// <summary>A drop-down list of Properties.Items; typing is allowed unless TextEditStyle says otherwise.</summary>
+    public class ComboBoxEdit : BaseEdit
     {
-        protected readonly FlowLayoutPanel strip = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false, Margin = Padding.Empty };
-        public ButtonEdit() { Controls.Add(strip); strip.SendToBack(); ApplyProperties(); }
-        protected override RepositoryItem CreateProperties() { return new RepositoryItemButtonEdit(); }
-        public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)BaseProperties; } }
-        public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
-        /// <summary>Does what a click on the editor button does.</summary>
-        public virtual void PerformClick(EditorButton button)
-        {
-            var e = new ButtonPressedEventArgs(button);
-            ButtonPressed?.Invoke(this, e); ButtonClick?.Invoke(this, e);
-            Properties.RaiseButtonClick(this, button);
-        }
-        protected override void ApplyProperties()
-        {
-            base.ApplyProperties();
-            if (strip == null || box == null) return;
-            box.ReadOnly |= Properties.TextEditStyle != TextEditStyles.Standard;
-            strip.Controls.Clear();
-            foreach (var b in Properties.Buttons)
-            {
-                if (!b.Visible) continue;
-                var button = b; var view = new Button { Text = b.Face, Image = b.Image, Enabled = b.Enabled, Width = b.Width > 0 ? b.Width : 24, Height = 20, Margin = Padding.Empty };
-                view.Click += (s, e) => PerformClick(button);
-                strip.Controls.Add(view);
-            }
-        }
-    }
-
-    public class ComboBoxEdit : ButtonEdit
-    {
-        protected readonly ComboBox combo = new ComboBox { Dock = DockStyle.Fill };
+        protected readonly ComboBox combo;
         public ComboBoxEdit()
         {
-            Controls.Add(combo); combo.BringToFront(); box.Visible = false;
+            combo = Host(new ComboBox());
             combo.TextChanged += (s, e) => { if (combo.DropDownStyle == ComboBoxStyle.DropDown) TakeValue(combo.Text); };
-            combo.SelectedIndexChanged += (s, e) => { TakeValue(ItemValue(combo.SelectedItem)); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); };
+            combo.SelectedIndexChanged += (s, e) => TakeValue(ItemValue(combo.SelectedItem));
             ApplyProperties();
         }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemComboBox(); }
-        public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)BaseProperties; } }
-        public event EventHandler SelectedIndexChanged;
+        public RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)BaseProperties; } }
         protected virtual object ItemValue(object item) { return item; }
-        public int SelectedIndex { get { return combo.SelectedIndex; } set { combo.SelectedIndex = value; } }
-        public object SelectedItem { get { return combo.SelectedItem; } set { combo.SelectedItem = value; } }
         public override string Text { get { return combo?.Text ?? ""; } set { EditValue = value; } }
         protected override void ShowValue()
         {
@@ -161,29 +100,19 @@ namespace DevExpress.XtraEditors
         protected override void ApplyProperties()
         {
             if (combo == null) return;
-            base.ApplyProperties();
-            strip.Visible = false;
             combo.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard && !Properties.ReadOnly ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-            combo.BeginUpdate(); combo.Items.Clear(); foreach (var item in ItemsOf()) combo.Items.Add(item); combo.EndUpdate();
+            combo.BeginUpdate(); combo.Items.Clear(); foreach (var item in Properties.Items) combo.Items.Add(item); combo.EndUpdate();
             ShowValue();
         }
-        protected virtual IEnumerable<object> ItemsOf() { return Properties.Items; }
     }
 
+    /// <summary>A drop-down of ImageComboBoxItems: shows the Description, holds the Value.</summary>
     public class ImageComboBoxEdit : ComboBoxEdit
     {
         protected override RepositoryItem CreateProperties() { return new RepositoryItemImageComboBox(); }
         public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)BaseProperties; } }
-        protected override IEnumerable<object> ItemsOf() { return Properties.Items; }
         protected override object ItemValue(object item) { return (item as ImageComboBoxItem)?.Value; }
         protected override int IndexOfValue(object value) { var i = Properties.Items.GetItem(value); return i == null ? -1 : combo.Items.IndexOf(i); }
-    }
-
-    public class PopupContainerControl : Panel { }
-    public class PopupContainerEdit : ButtonEdit
-    {
-        protected override RepositoryItem CreateProperties() { return new RepositoryItemPopupContainerEdit(); }
-        public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)BaseProperties; } }
     }
 
     /// <summary>Check box or radio button (CheckStyle Radio*); radios with the same RadioGroupIndex under one parent exclude each other.</summary>
@@ -193,11 +122,9 @@ namespace DevExpress.XtraEditors
         public CheckEdit() { EditValue = false; ApplyProperties(); Size = new Size(75, 19); }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemCheckEdit(); }
         public RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)BaseProperties; } }
-        bool IsRadio { get { var s = Properties.CheckStyle; return s == CheckStyles.Radio || s == CheckStyles.Radio1 || s == CheckStyles.Radio2 || s == CheckStyles.Radio3; } }
+        bool IsRadio { get { var s = Properties.CheckStyle; return Properties.RadioGroupIndex >= 0 || s == CheckStyles.Radio || s == CheckStyles.Radio1 || s == CheckStyles.Radio2 || s == CheckStyles.Radio3; } }
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
         public bool Checked { get { return Properties.IsChecked(EditValue); } set { EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; } }
-        public CheckState CheckState { get { return Checked ? CheckState.Checked : CheckState.Unchecked; } set { Checked = value == CheckState.Checked; } }
         public override string Text { get { return BaseProperties == null ? "" : Properties.Caption; } set { if (BaseProperties != null) Properties.Caption = value; } }
         protected override void ShowValue() { if (check is CheckBox b) b.Checked = Checked; else if (check is RadioButton r) r.Checked = Checked; }
         protected override void OnEditValueChanged()
@@ -207,11 +134,11 @@ namespace DevExpress.XtraEditors
                 foreach (Control c in Parent.Controls)
                     if (c != this && c is CheckEdit other && other.Properties.RadioGroupIndex == Properties.RadioGroupIndex && other.Checked) other.Checked = false;
             base.OnEditValueChanged();
-            CheckedChanged?.Invoke(this, EventArgs.Empty); CheckStateChanged?.Invoke(this, EventArgs.Empty);
+            CheckedChanged?.Invoke(this, EventArgs.Empty);
         }
         /// <summary>Does what a user's click does: checks (radio) or toggles, then raises Click.</summary>
         public void PerformClick() { if (!Properties.ReadOnly && Enabled) Checked = IsRadio ? true : !Checked; OnClick(EventArgs.Empty); }
-        /// <summary>Hosts a radio button for the radio styles, a check box otherwise; a click checks (radio) or toggles.</summary>
+        /// <summary>Hosts a radio button for the radio styles, a check box otherwise.</summary>
         protected override void ApplyProperties()
         {
             if (BaseProperties == null) return;
@@ -225,17 +152,16 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A number between Properties.MinValue and MaxValue (no limits while both are 0).</summary>
     public class SpinEdit : BaseEdit
     {
         readonly NumericUpDown spin;
-        public SpinEdit() { spin = Host(new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 0 }); spin.ValueChanged += (s, e) => TakeValue(spin.Value); EditValue = 0m; ApplyProperties(); }
+        public SpinEdit() { spin = Host(new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue }); spin.ValueChanged += (s, e) => TakeValue(spin.Value); EditValue = 0m; ApplyProperties(); }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemSpinEdit(); }
         public RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)BaseProperties; } }
-        public event EventHandler ValueChanged;
         public decimal Value { get { return EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue); } set { EditValue = value; } }
         public override string Text { get { return BaseProperties == null ? "" : Value.ToString(); } set { decimal d; if (decimal.TryParse(value, out d)) Value = d; } }
         protected override void ShowValue() { if (spin != null) spin.Value = Clamp(Value); }
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
         decimal Clamp(decimal v) { return Math.Max(spin.Minimum, Math.Min(spin.Maximum, v)); }
         protected override void ApplyProperties()
         {
@@ -243,26 +169,25 @@ namespace DevExpress.XtraEditors
             bool limited = Properties.MinValue != 0 || Properties.MaxValue != 0;
             spin.Minimum = limited ? Properties.MinValue : decimal.MinValue; spin.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
             int places; var mask = Properties.Mask.EditMask;
-            spin.DecimalPlaces = !Properties.IsFloatValue ? 0 : mask.Length > 1 && "NnFf".IndexOf(mask[0]) >= 0 && int.TryParse(mask.Substring(1), out places) ? places : 2; spin.Increment = Properties.Increment; spin.ReadOnly = Properties.ReadOnly;
+            spin.DecimalPlaces = !Properties.IsFloatValue ? 0 : mask.Length > 1 && "NnFf".IndexOf(mask[0]) >= 0 && int.TryParse(mask.Substring(1), out places) ? places : 2;
+            spin.ReadOnly = Properties.ReadOnly;
             if (limited && Value != Clamp(Value)) Value = Clamp(Value);
         }
     }
 
+    /// <summary>A date; picking another day keeps the time of day the value had.</summary>
     public class DateEdit : BaseEdit
     {
-        protected readonly DateTimePicker picker;
-        public DateEdit() { picker = Host(new DateTimePicker { Format = DateTimePickerFormat.Short }); picker.ValueChanged += (s, e) => TakeValue(Pick(picker.Value)); ApplyProperties(); }
+        readonly DateTimePicker picker;
+        public DateEdit() { picker = Host(new DateTimePicker { Format = DateTimePickerFormat.Short }); picker.ValueChanged += (s, e) => TakeValue(picker.Value.Date + (EditValue is DateTime d ? d.TimeOfDay : TimeSpan.Zero)); }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemDateEdit(); }
         public RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)BaseProperties; } }
-        protected virtual DateTime Pick(DateTime shown) { return EditValue is DateTime d ? shown.Date + d.TimeOfDay : shown.Date; }
         public DateTime DateTime { get { return EditValue is DateTime d ? d : DateTime.MinValue; } set { EditValue = value; } }
-        public event EventHandler DateTimeChanged;
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
-        public override string Text { get { return EditValue is DateTime d ? Properties.DisplayFormat.FormatString != "" ? d.ToString(Properties.DisplayFormat.FormatString) : d.ToShortDateString() : ""; } set { DateTime d; EditValue = DateTime.TryParse(value, out d) ? (object)d : null; } }
+        public override string Text { get { return EditValue is DateTime d ? d.ToShortDateString() : ""; } set { DateTime d; EditValue = DateTime.TryParse(value, out d) ? (object)d : null; } }
         protected override void ShowValue() { if (picker != null && EditValue is DateTime d && d >= DateTimePicker.MinimumDateTime && d <= DateTimePicker.MaximumDateTime) picker.Value = d; }
-        protected override void ApplyProperties() { if (picker != null) picker.Enabled = !Properties.ReadOnly; }
     }
 
+    /// <summary>A time of day, shown in Properties.DisplayFormat when one is given.</summary>
     public class TimeEdit : BaseEdit
     {
         readonly DateTimePicker picker;
@@ -270,22 +195,17 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() { return new RepositoryItemTimeEdit(); }
         public RepositoryItemTimeEdit Properties { get { return (RepositoryItemTimeEdit)BaseProperties; } }
         public DateTime Time { get { return EditValue is DateTime d ? d : DateTime.MinValue; } set { EditValue = value; } }
-        public override string Text { get { return EditValue is DateTime d ? Properties.DisplayFormat.FormatString != "" ? d.ToString(Properties.DisplayFormat.FormatString) : d.ToLongTimeString() : ""; } set { DateTime d; if (DateTime.TryParse(value, out d)) EditValue = d; } }
+        public override string Text { get { return EditValue is DateTime d ? d.ToString(Properties.DisplayFormat.FormatString != "" ? Properties.DisplayFormat.FormatString : "T") : ""; } set { DateTime d; if (DateTime.TryParse(value, out d)) EditValue = d; } }
         protected override void ShowValue() { if (picker != null && EditValue is DateTime d && d >= DateTimePicker.MinimumDateTime && d <= DateTimePicker.MaximumDateTime) picker.Value = d; }
-        protected override void ApplyProperties() { if (picker != null) { picker.Enabled = !Properties.ReadOnly; if (Properties.DisplayFormat.FormatString != "") { picker.Format = DateTimePickerFormat.Custom; picker.CustomFormat = Properties.DisplayFormat.FormatString.Replace("tt", "tt"); } } }
+        protected override void ApplyProperties() { if (picker != null && Properties.DisplayFormat.FormatString != "") { picker.Format = DateTimePickerFormat.Custom; picker.CustomFormat = Properties.DisplayFormat.FormatString; } }
     }
 
     /// <summary>A label that can show an image before its text.</summary>
     public class LabelControl : Label
     {
-        public LabelControl() { Appearance.Changed += (s, e) => Invalidate(); AutoSize = true; }
+        public LabelControl() { Appearance.Changed += (s, e) => { Invalidate(); if (AutoSize) Size = GetPreferredSize(Size.Empty); }; AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public ImageAlignToText ImageAlignToText { get; set; }
-        LabelAutoSizeMode sizeMode;
-        /// <summary>None and Vertical keep the designed width (text wraps); Default and Horizontal fit the text.</summary>
-        public LabelAutoSizeMode AutoSizeMode { get { return sizeMode; } set { sizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; } }
-        public bool AllowHtmlString { get; set; }
-        public new BorderStyles BorderStyle { get; set; }
         protected override void OnPaint(PaintEventArgs e)
         {
             var img = Appearance.Image;
@@ -302,33 +222,21 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class SimpleButton : Button
-    {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public new Image Image { get { return base.Image; } set { base.Image = value; } }
-        public ImageLocation ImageLocation { get; set; }
-    }
+    public class SimpleButton : Button { }
 
     public class GroupControl : GroupBox, ISupportInitialize
     {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool ShowCaption { get; set; } = true;
         public void BeginInit() { } public void EndInit() { }
     }
 
     public class PanelControl : Panel, ISupportInitialize
     {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public new BorderStyles BorderStyle { get; set; }
+        public new BorderStyles BorderStyle { get { return base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default; } set { base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
         public void BeginInit() { } public void EndInit() { }
     }
 
-
-    /// <summary>Two panels with a movable splitter; Horizontal puts them side by side.</summary>
+    /// <summary>Two panels with a splitter; Horizontal puts them side by side; SplitterPosition is the size of the FixedPanel (Panel1 unless Panel2).</summary>
     public class SplitContainerControl : SplitContainer
     {
         int position = -1;
@@ -336,9 +244,6 @@ namespace DevExpress.XtraEditors
         public bool Horizontal { get { return Orientation == Orientation.Vertical; } set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }
         public int SplitterPosition { get { return position >= 0 ? position : SplitterDistance; } set { position = value; Fit(); } }
         public new SplitFixedPanel FixedPanel { get { return (SplitFixedPanel)(int)base.FixedPanel; } set { base.FixedPanel = (FixedPanel)(int)value; } }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public string Text1 { get; set; }
         void Fit()
         {
             int size = Horizontal ? Width : Height;
@@ -350,30 +255,27 @@ namespace DevExpress.XtraEditors
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Fit(); }
     }
 
-    public class SplitterControl : Splitter { public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(); }
+    public class SplitterControl : Splitter { }
 }
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
-
     /// <summary>Marks controls with an error text; HasErrors tells whether any mark is left.</summary>
-    public class DXErrorProvider : Component
+    public class DXErrorProvider : Component, ISupportInitialize
     {
+        public void BeginInit() { } public void EndInit() { }
         readonly ErrorProvider shown = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
-        readonly Dictionary<Control, string> errors = new Dictionary<Control, string>();
+        readonly HashSet<Control> marked = new HashSet<Control>();
         public DXErrorProvider() { }
         public DXErrorProvider(IContainer container) { container?.Add(this); }
         public ContainerControl ContainerControl { get { return shown.ContainerControl; } set { shown.ContainerControl = value; } }
-        public void SetError(Control control, string text) { SetError(control, text, ErrorType.Default); }
-        public void SetError(Control control, string text, ErrorType type)
+        public void SetError(Control control, string text)
         {
-            if (string.IsNullOrEmpty(text)) errors.Remove(control); else errors[control] = text;
+            if (string.IsNullOrEmpty(text)) marked.Remove(control); else marked.Add(control);
             shown.SetError(control, text ?? "");
         }
-        public string GetError(Control control) { string t; return errors.TryGetValue(control, out t) ? t : ""; }
-        public bool HasErrors { get { return errors.Count > 0; } }
-        public void ClearErrors() { foreach (var c in new List<Control>(errors.Keys)) shown.SetError(c, ""); errors.Clear(); }
+        public bool HasErrors { get { return marked.Count > 0; } }
+        public void ClearErrors() { foreach (var c in marked) shown.SetError(c, ""); marked.Clear(); }
         protected override void Dispose(bool disposing) { if (disposing) shown.Dispose(); base.Dispose(disposing); }
     }
 }

@@ -32,51 +32,23 @@ namespace DevExpress.XtraWizard
     }
     public delegate void WizardPageChangingEventHandler(object sender, WizardPageChangingEventArgs e);
 
-    public class WizardPageChangedEventArgs : EventArgs
-    {
-        public WizardPageChangedEventArgs(BaseWizardPage prevPage, BaseWizardPage page, Direction direction) { PrevPage = prevPage; Page = page; Direction = direction; }
-        public BaseWizardPage PrevPage { get; } public BaseWizardPage Page { get; } public Direction Direction { get; }
-    }
-    public delegate void WizardPageChangedEventHandler(object sender, WizardPageChangedEventArgs e);
-
     public class BaseWizardPage : Panel
     {
         public BaseWizardPage() { Visible = false; }
-        public bool AllowBack { get; set; } = true;
-        public bool AllowNext { get; set; } = true;
-        public bool AllowCancel { get; set; } = true;
-        public bool AllowFinish { get; set; } = true;
         public event WizardPageValidatingEventHandler PageValidating;
-        public event EventHandler PageInit;
-        public event EventHandler PageCommit;
-        public event EventHandler PageRollback;
         internal WizardPageValidatingEventArgs Validate(Direction d) { var e = new WizardPageValidatingEventArgs(d); PageValidating?.Invoke(this, e); return e; }
-        internal void RaiseInit() { PageInit?.Invoke(this, EventArgs.Empty); }
-        internal void RaiseCommit() { PageCommit?.Invoke(this, EventArgs.Empty); }
-        internal void RaiseRollback() { PageRollback?.Invoke(this, EventArgs.Empty); }
-        internal virtual string Title { get { return Text; } }
         internal virtual string Description { get { return ""; } }
     }
 
-    public class WizardPage : BaseWizardPage
-    {
-        public string DescriptionText { get; set; } = "";
-        internal override string Description { get { return DescriptionText; } }
-    }
+    public class WizardPage : BaseWizardPage { }
 
     public class WelcomeWizardPage : BaseWizardPage
     {
         public string IntroductionText { get; set; } = "";
-        public string ProceedText { get; set; } = "To continue, click Next";
         internal override string Description { get { return IntroductionText; } }
     }
 
-    public class CompletionWizardPage : BaseWizardPage
-    {
-        public string FinishText { get; set; } = "";
-        public string ProceedText { get; set; } = "To close this wizard, click Finish";
-        internal override string Description { get { return FinishText; } }
-    }
+    public class CompletionWizardPage : BaseWizardPage { }
 
     public class WizardPageCollection : List<BaseWizardPage>
     {
@@ -91,7 +63,7 @@ namespace DevExpress.XtraWizard
         readonly Label title = new Label { Font = new Font(Control.DefaultFont, FontStyle.Bold), AutoEllipsis = true };
         readonly Label description = new Label { AutoEllipsis = true };
         readonly Label error = new Label { ForeColor = Color.Firebrick, AutoEllipsis = true };
-        readonly Button back = new Button { Text = "< Back" }, next = new Button { Text = "Next >" }, cancel = new Button { Text = "Cancel" };
+        readonly Button back = new Button { Text = "< Back" }, next = new Button(), cancel = new Button { Text = "Cancel" };
         readonly Stack<BaseWizardPage> history = new Stack<BaseWizardPage>();
         BaseWizardPage selected;
         const int Header = 56, Footer = 44;
@@ -107,26 +79,14 @@ namespace DevExpress.XtraWizard
         }
 
         public WizardPageCollection Pages { get; }
-        public NavigationMode NavigationMode { get; set; } = NavigationMode.Sequential;
+        /// <summary>Both modes go back through the pages shown before.</summary>
+        public NavigationMode NavigationMode { get; set; }
         public WizardStyle WizardStyle { get; set; }
-        public Image Image { get; set; }
-        public Image HeaderImage { get; set; }
-        public string CancelText { get { return cancel.Text; } set { cancel.Text = value; } }
-        public string NextText { get; set; } = "Next >";
-        public string PreviousText { get { return back.Text; } set { back.Text = value; } }
-        public string FinishText { get; set; } = "Finish";
         public event WizardPageChangingEventHandler SelectedPageChanging;
-        public event WizardPageChangedEventHandler SelectedPageChanged;
         public event CancelEventHandler FinishClick, CancelClick, NextClick, PrevClick;
-        /// <summary>The text shown under the buttons when a page refuses Next (empty when none).</summary>
+        public BaseWizardPage SelectedPage { get { return selected; } }
+        /// <summary>The error text of the page that refused Next (empty when none).</summary>
         public string ErrorMessage { get { return error.Text; } }
-
-        public BaseWizardPage SelectedPage
-        {
-            get { return selected; }
-            set { if (value != selected) Show(value, Direction.Forward, false); }
-        }
-        public int SelectedPageIndex { get { return Pages.IndexOf(selected); } set { SelectedPage = Pages[value]; } }
 
         internal void Adopt(BaseWizardPage page)
         {
@@ -137,20 +97,19 @@ namespace DevExpress.XtraWizard
 
         bool IsLast(BaseWizardPage p) { return p is CompletionWizardPage || Pages.IndexOf(p) == Pages.Count - 1; }
 
-        /// <summary>Does what the Next (or, on the last page, Finish) button does; true when the wizard moved on or finished.</summary>
+        /// <summary>Does what the Next button (Finish on the last page) does: the page's PageValidating
+        /// may refuse; then SelectedPageChanging may redirect; then the page is shown. True when it moved on or finished.</summary>
         public bool ClickNext()
         {
             if (selected == null) return false;
             error.Text = "";
-            var last = IsLast(selected);
+            bool last = IsLast(selected);
             var click = new CancelEventArgs(); if (!last) NextClick?.Invoke(this, click);
             if (click.Cancel) return false;
             var v = selected.Validate(Direction.Forward);
             if (!v.Valid) { error.Text = v.ErrorText; return false; }
-            selected.RaiseCommit();
             if (last) { FinishClick?.Invoke(this, new CancelEventArgs()); return true; }
-            var nextPage = Pages[Pages.IndexOf(selected) + 1];
-            return Show(nextPage, Direction.Forward, true);
+            return Show(Pages[Pages.IndexOf(selected) + 1], Direction.Forward, true);
         }
 
         /// <summary>Does what the Back button does: returns to the page shown before this one.</summary>
@@ -159,45 +118,35 @@ namespace DevExpress.XtraWizard
             if (selected == null || history.Count == 0) return false;
             error.Text = "";
             var click = new CancelEventArgs(); PrevClick?.Invoke(this, click);
-            if (click.Cancel) return false;
-            selected.RaiseRollback();
-            return Show(history.Peek(), Direction.Backward, true);
+            return !click.Cancel && Show(history.Peek(), Direction.Backward, true);
         }
 
         public void ClickCancel() { CancelClick?.Invoke(this, new CancelEventArgs()); }
 
         bool Show(BaseWizardPage page, Direction direction, bool raise)
         {
-            var prev = selected;
             if (raise)
             {
-                var e = new WizardPageChangingEventArgs(prev, page, direction);
+                var e = new WizardPageChangingEventArgs(selected, page, direction);
                 SelectedPageChanging?.Invoke(this, e);
                 if (e.Cancel || e.Page == null) return false;
                 page = e.Page;
-                if (direction == Direction.Forward) history.Push(prev);
+                if (direction == Direction.Forward) history.Push(selected);
                 else while (history.Count > 0 && history.Pop() != page) { }
             }
-            else history.Clear();
             selected = page;
             foreach (var p in Pages) p.Visible = p == page;
-            if (page.Parent != this) Controls.Add(page);
             page.Visible = true;
             UpdateChrome();
-            page.RaiseInit();
-            SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(prev, page, direction));
             return true;
         }
 
         void UpdateChrome()
         {
             if (selected == null) return;
-            title.Text = selected.Title; description.Text = selected.Description;
-            back.Enabled = history.Count > 0 && selected.AllowBack && !(selected is WelcomeWizardPage);
-            bool last = IsLast(selected);
-            next.Text = last ? FinishText : NextText;
-            next.Enabled = last ? selected.AllowFinish : selected.AllowNext;
-            cancel.Enabled = selected.AllowCancel;
+            title.Text = selected.Text; description.Text = selected.Description;
+            back.Enabled = history.Count > 0;
+            next.Text = IsLast(selected) ? "Finish" : "Next >";
             PerformLayout();
         }
 

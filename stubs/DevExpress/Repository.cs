@@ -96,18 +96,18 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
-        public RepositoryItemComboBox() { Items.Changed = Change; }
-        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        public RepositoryItemComboBox() : this(new ComboBoxItemCollection()) { }
+        protected RepositoryItemComboBox(ComboBoxItemCollection items) { Items = items; items.Changed = Change; }
+        public ComboBoxItemCollection Items { get; }
     }
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
-        readonly ImageComboBoxItemCollection items = new ImageComboBoxItemCollection();
-        public RepositoryItemImageComboBox() { items.Changed = Change; TextEditStyle = TextEditStyles.DisableTextEditor; }
-        public new ImageComboBoxItemCollection Items { get { return items; } }
+        public RepositoryItemImageComboBox() : base(new ImageComboBoxItemCollection()) { TextEditStyle = TextEditStyles.DisableTextEditor; }
+        public new ImageComboBoxItemCollection Items { get { return (ImageComboBoxItemCollection)base.Items; } }
         /// <summary>The ImageList that ImageComboBoxItem.ImageIndex points into.</summary>
         public object SmallImages { get; set; }
-        public override string GetDisplayText(object value) { var i = items.GetItem(value); return i != null ? i.Description : base.GetDisplayText(value); }
+        public override string GetDisplayText(object value) { var i = Items.GetItem(value); return i != null ? i.Description : base.GetDisplayText(value); }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem

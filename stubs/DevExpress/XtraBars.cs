@@ -146,7 +146,7 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         internal override void ShowAt(Control owner, Point location)
         {
-            HidePopup();
+            HidePopup(); shown?.Dispose();
             shown = new ContextMenuStrip(); ItemLinks.Fill(shown.Items, true);
             if (owner != null) shown.Show(owner, location); else shown.Show(location);
         }

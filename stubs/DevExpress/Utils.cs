@@ -37,6 +37,7 @@ namespace DevExpress.Utils
         public Image Image { get { return image; } set { image = value; Change(); } }
         public Color ForeColor { get { return foreColor; } set { foreColor = value; Change(); } }
         public Color BackColor { get { return backColor; } set { backColor = value; Change(); } }
+        public Font Font { get; set; } = SystemFonts.DefaultFont;
         public TextOptions TextOptions { get; } = new TextOptions();
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public Brush GetBackBrush(Drawing.GraphicsCache cache) { return cache.Brush(BackColor); }
@@ -86,11 +87,23 @@ namespace DevExpress.Utils.Menu
     /// <summary>An entry of a context menu that a control builds and its handlers may rename.</summary>
     public class DXMenuItem
     {
-        public DXMenuItem(string caption, EventHandler click) { Caption = caption; Click += click; }
+        public DXMenuItem() { }
+        public DXMenuItem(string caption, EventHandler click = null) { Caption = caption; if (click != null) Click += click; }
         public string Caption { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public bool BeginGroup { get; set; }
+        public object Tag { get; set; }
         public event EventHandler Click;
         public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
     }
+    public class DXSubMenuItem : DXMenuItem
+    {
+        public DXSubMenuItem() { }
+        public DXSubMenuItem(string caption) : base(caption) { }
+        public System.Collections.Generic.List<DXMenuItem> Items { get; } = new System.Collections.Generic.List<DXMenuItem>();
+    }
+    public class DXPopupMenu : DXSubMenuItem { }
 }
 
 namespace DevExpress.LookAndFeel

@@ -18,21 +18,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-namespace DevExpress.Data
-{
-    public enum ColumnSortOrder { None, Ascending, Descending }
-}
-
-namespace DevExpress.Data.Filtering
-{
-    /// <summary>Filter criteria; the stand-in grid keeps the text only.</summary>
-    public class CriteriaOperator
-    {
-        public string Text { get; set; }
-        public override string ToString() { return Text; }
-    }
-}
-
 namespace DevExpress.XtraGrid
 {
     public class GridControl : UserControl, ISupportInitialize

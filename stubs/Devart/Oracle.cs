@@ -82,7 +82,7 @@ namespace Devart.Data.Oracle
                 if (builder.Direct) throw new OracleException(string.Format("Invalid SID {0} on {1}:{2}", name, builder.Server, builder.Port));
                 throw new OracleException(12154, "TNS:could not resolve the connect identifier specified");
             }
-            Sqlite = new SqliteConnection("Data Source=" + file);
+            Sqlite = new SqliteConnection("Data Source=" + file + ";Enlist=N");
             Sqlite.Open();
             using (var pragma = new SqliteCommand("PRAGMA foreign_keys = ON", Sqlite)) pragma.ExecuteNonQuery();
             state = ConnectionState.Open;

@@ -30,10 +30,11 @@ namespace Safeguard.Datasets
         /// A table whose rows are of type TRow; the columns are given as name/type pairs, the first
         /// one being the key when key is true.
         /// </summary>
-        public abstract class TypedTable<TRow> : DataTable, IEnumerable<TRow> where TRow : DataRow
+        public abstract class TypedTable<TRow> : TypedTableBase<TRow> where TRow : DataRow
         {
-            protected TypedTable(string name, bool key, params object[] columns) : base(name)
+            protected TypedTable(string name, bool key, params object[] columns)
             {
+                TableName = name;
                 for (int i = 0; i < columns.Length; i += 2) Columns.Add((string)columns[i], (Type)columns[i + 1]);
                 if (key) PrimaryKey = new DataColumn[] { Columns[0] };
             }
@@ -47,8 +48,6 @@ namespace Safeguard.Datasets
             {
                 return (DataRow)Activator.CreateInstance(typeof(TRow), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, new object[] { builder }, null);
             }
-            public IEnumerator<TRow> GetEnumerator() { foreach (DataRow row in Rows) yield return (TRow)row; }
-            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
         }
 
         /// <summary>

@@ -36,7 +36,6 @@ namespace Safeguard
         protected Login login;
         protected Catalog catalog;
 
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl;
         private DevExpress.XtraBars.Ribbon.RibbonPage summaryRibbonPage;
         private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar1;

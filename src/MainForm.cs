@@ -17,7 +17,6 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using Powder.Utilities;
 using Safeguard.Datasets;
-using Safeguard.Reporting;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -515,7 +514,7 @@ namespace Safeguard
         {
             RecoverDatabaseWizard wizard = new RecoverDatabaseWizard();
             // Duplication reuses the recovery wizard, set to the duplicate type.
-            wizard.RecoveryType = DuplicateType.DUPLICATE;
+            wizard.RecoveryType = RecoverDatabaseWizard.DUPLICATION;
             ShowWizard(wizard);
         }
 

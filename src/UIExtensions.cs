@@ -20,24 +20,27 @@ namespace Safeguard
             for (int i = 0; i <= 1; i++)
             {
                 chart.Series[i].DataSource = summary.SummarizeStatus(i == 0);
-                chart.Series[i].ArgumentDataMember = "Date";
-                // AddRange appends, so each call adds another value member to the series.
-                chart.Series[i].ValueDataMembers.AddRange(new string[] { "Count" });
+                chart.Series[i].ArgumentDataMember = "Day";
+                // AddRange appends, so the previous query's value member is cleared first.
+                chart.Series[i].ValueDataMembers.Clear();
+                chart.Series[i].ValueDataMembers.AddRange(new string[] { "Backups" });
             }
         }
 
         public static void ChartSpace(this Datasets.Catalog.SummaryDataTable summary, ChartControl chart, int series, bool data)
         {
-            string memberName = data ? "Data" : "Log";
+            string memberName = data ? "Size" : "Logs";
             chart.Series[series].DataSource = summary.SummarizeSpaceUsage();
-            chart.Series[series].ArgumentDataMember = "Date";
+            chart.Series[series].ArgumentDataMember = "Day";
+            chart.Series[series].ValueDataMembers.Clear();
             chart.Series[series].ValueDataMembers.AddRange(new string[] { memberName });
         }
 
         public static void ChartBackupTime(this Datasets.Catalog.SummaryDataTable summary, ChartControl chart)
         {
             chart.Series[0].DataSource = summary.SummarizeBackupTime();
-            chart.Series[0].ArgumentDataMember = "EndDate";
+            chart.Series[0].ArgumentDataMember = "Day";
+            chart.Series[0].ValueDataMembers.Clear();
             chart.Series[0].ValueDataMembers.AddRange(new string[] { "Time" });
         }
 

@@ -18,6 +18,7 @@ namespace Safeguard.Properties
         internal static Bitmap check22 { get { return Blank(); } }
         internal static Bitmap clients { get { return Blank(); } }
         internal static Bitmap copy { get { return Blank(); } }
+        internal static Bitmap data { get { return Blank(); } }
         internal static Bitmap data_add { get { return Blank(); } }
         internal static Bitmap data_add1 { get { return Blank(); } }
         internal static Bitmap data_connection { get { return Blank(); } }

@@ -12,6 +12,7 @@ using System.Text;
 using System.Threading;
 using Safeguard.Templates;
 using Safeguard.AgentSmithWebService;
+using Safeguard.AutoUpdateWebService;
 using Devart.Data.Oracle;
 
 #endregion

@@ -19,18 +19,25 @@ public class SafeguardServiceTests
         SafeguardService service = new SafeguardService();
         string received = null;
         service.OnJobComplete += uid => received = uid;
-        ServiceHost host = new ServiceHost(service, new Uri(uri));
-        host.Open();
-        try
+        // Mono's ServiceHost.Close leaves a completed TransactionScope on its thread, which breaks
+        // later SQLite opens there, so the host lives on a thread of its own.
+        System.Threading.Thread thread = new System.Threading.Thread(() =>
         {
-            ChannelFactory<ISafeguardService> factory = new ChannelFactory<ISafeguardService>(new BasicHttpBinding(), new EndpointAddress(uri));
-            factory.CreateChannel().JobComplete("DB-UID-42");
-            factory.Close();
-        }
-        finally
-        {
-            host.Close();
-        }
+            ServiceHost host = new ServiceHost(service, new Uri(uri));
+            host.Open();
+            try
+            {
+                ChannelFactory<ISafeguardService> factory = new ChannelFactory<ISafeguardService>(new BasicHttpBinding(), new EndpointAddress(uri));
+                factory.CreateChannel().JobComplete("DB-UID-42");
+                factory.Close();
+            }
+            finally
+            {
+                host.Close();
+            }
+        });
+        thread.Start();
+        thread.Join();
         Assert.Equal("DB-UID-42", received);
     }
 }

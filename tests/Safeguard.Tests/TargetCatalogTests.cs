@@ -29,6 +29,7 @@ namespace Safeguard.Tests
                 new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")), connection).ExecuteNonQuery();
             }
             Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
+            Environment.SetEnvironmentVariable("SAFEGUARD_AGENT_STATE", Path.Combine(folder, "agent"));
             catalog.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
             Catalog.DATABASESRow row = catalog.DATABASES.NewDATABASESRow();
             row.DATABASE_UID = Guid.NewGuid().ToString();
@@ -38,7 +39,9 @@ namespace Safeguard.Tests
             row.AGENT_PORT_NUMBER = 40000;
             row.OPERATING_SYSTEM = "Linux";
             row.SEPARATOR = "/";
-            row.ORACLE_HOME = "/u01/app/oracle";
+            string checkout = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(checkout, "Safeguard.sln"))) checkout = Path.GetDirectoryName(checkout.TrimEnd('/'));
+            row.ORACLE_HOME = Path.Combine(checkout, "stubs", "oracle_home");
             row.CLIENT_TNS = "ORCL";
             row.SERVICE = "ORCL";
             row.CONNECTION_METHOD = 0;
@@ -102,6 +105,17 @@ namespace Safeguard.Tests
             Assert.False(parameters.ContainsKey("processes"));
             Assert.False(parameters.ContainsKey("log_archive_start"));
             Assert.False(parameters.ContainsKey("spfile"));
+        }
+    
+        [Fact]
+        public void RMANJobRunsThroughTheAgentAndIsLogged()
+        {
+            RemoteJob job = target.NewRMANJob();
+            job.XMLScript = new DeleteScript { Target = target };
+            RemoteJob result = target.Run(job);
+            Assert.Equal(0, result.ReturnCode);
+            Assert.Contains("delete noprompt obsolete;", result.Output);
+            Assert.Equal("Delete Backup", Assert.Single(catalog.NewHistoryTableAdapter().GetExecution(result.ExecutionUID)).DESCRIPTION);
         }
     }
 }

@@ -9,7 +9,7 @@ using DevExpress.XtraPrinting;
 using Antlr.StringTemplate;
 using Powder.Utilities;
 using Safeguard.Datasets;
-using Safeguard.Datasets.Catalog;
+using HISTORYRow = Safeguard.Datasets.Catalog.HISTORYRow;
 
 namespace Safeguard
 {
@@ -485,7 +485,7 @@ namespace Safeguard
             // xrLabel78
             // 
             this.xrLabel78.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "LogFiles.Name")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "LogFiles.MEMBER")});
             this.xrLabel78.Location = new System.Drawing.Point(109, 0);
             this.xrLabel78.Name = "xrLabel78";
             this.xrLabel78.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);

@@ -342,7 +342,7 @@ namespace Safeguard
       // lblServiceValue
       // 
       this.lblServiceValue.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Summary.SERVICE")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "ReportSummary.SERVICE")});
       this.lblServiceValue.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
       this.lblServiceValue.Location = new System.Drawing.Point(517, 83);
       this.lblServiceValue.Name = "lblServiceValue";
@@ -355,7 +355,7 @@ namespace Safeguard
       // lblHostValue
       // 
       this.lblHostValue.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Summary.AGENT_HOST_NAME")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "ReportSummary.AGENT_HOST_NAME")});
       this.lblHostValue.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
       this.lblHostValue.Location = new System.Drawing.Point(517, 67);
       this.lblHostValue.Name = "lblHostValue";

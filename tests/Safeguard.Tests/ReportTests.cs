@@ -1,0 +1,175 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraReports.UI;
+using Mono.Data.Sqlite;
+using Powder.Utilities;
+using Safeguard;
+using Safeguard.Datasets;
+using Xunit;
+
+namespace Safeguard.Tests
+{
+    /// <summary>
+    /// The reports over catalog history the tests log: a stand-in target ORCL (from stubs/targetdb.sql)
+    /// with two backups, a second database SALES with a failed export and an idle database.
+    /// </summary>
+    public class ReportTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-reports-" + Guid.NewGuid().ToString("N"));
+        readonly Catalog catalog = new Catalog();
+        readonly Target target;
+        readonly Catalog.HISTORYRow backup;
+
+        public ReportTests()
+        {
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "CATALOG.db"), new byte[0]);
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, "ORCL.db")))
+            {
+                connection.Open();
+                new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")), connection).ExecuteNonQuery();
+            }
+            Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
+            catalog.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
+            target = catalog.GetTarget(Register(catalog, "ORCL"));
+            string sales = Register(catalog, "SALES");
+            Register(catalog, "IDLE");
+            target.Connect(true, false);
+            byte[] dictionary = target.DataDictionary.WriteXMLWithSchema().AsBytes();
+            backup = Log(catalog, target.Database.DATABASE_UID, "Backup", new DateTime(2026, 12, 13, 21, 59, 0), new DateTime(2026, 12, 13, 22, 12, 0), 0, 3145728, 1048576, dictionary);
+            Log(catalog, sales, "Export", new DateTime(2026, 12, 13, 8, 0, 0), new DateTime(2026, 12, 13, 8, 5, 0), 1, 0, 0, null);
+            Log(catalog, target.Database.DATABASE_UID, "Backup", new DateTime(2026, 12, 14, 22, 0, 0), new DateTime(2026, 12, 14, 22, 10, 0), 0, 2097152, 0, dictionary);
+        }
+
+        public void Dispose()
+        {
+            catalog.Disconnect();
+            Directory.Delete(folder, true);
+        }
+
+        internal static string Register(Catalog catalog, string service)
+        {
+            Catalog.DATABASESRow row = catalog.DATABASES.NewDATABASESRow();
+            row.ItemArray = new object[] { Guid.NewGuid().ToString(), "localhost", "agent", "agent".Encrypt(), 40000m, "Linux", "/",
+                "/u01/app/oracle", null, service, service, service, 0m, "sys".Encrypt(), "system".Encrypt(), 0m, 1521m,
+                null, null, null, null, null, null, null, null, null, null, DateTime.Now };
+            catalog.DATABASES.AddDATABASESRow(row);
+            catalog.Commit();
+            return row.DATABASE_UID;
+        }
+
+        internal static Catalog.HISTORYRow Log(Catalog catalog, string databaseUID, string description, DateTime start, DateTime end, int returnCode, decimal data, decimal logs, byte[] dictionary)
+        {
+            Catalog.HISTORYDataTable table = new Catalog.HISTORYDataTable();
+            Catalog.HISTORYRow row = table.NewHISTORYRow();
+            row.ItemArray = new object[] { Guid.NewGuid().ToString(), databaseUID, Guid.NewGuid().ToString(), description, start, end,
+                returnCode, 0m, data, logs, new byte[] { 60, 47, 62 }, dictionary, null };
+            table.AddHISTORYRow(row);
+            catalog.NewHistoryTableAdapter().Update(table);
+            return row;
+        }
+
+        static string[] Text(XtraReport report)
+        {
+            MemoryStream stream = new MemoryStream();
+            report.ExportToText(stream);
+            return Encoding.UTF8.GetString(stream.ToArray()).Split('\n').Select(l => l.TrimEnd()).ToArray();
+        }
+
+        static string Line(string[] text, string part) { return text.First(l => l.Contains(part)); }
+
+        [Fact]
+        public void SummaryReportGroupsOperationsByDayWithTotals()
+        {
+            SummaryReport report = new SummaryReport();
+            report.ReportOn(catalog, new DateTime(2026, 12, 13), new DateTime(2026, 12, 15));
+            string[] text = Text(report);
+            Assert.Contains("Catalog Summary Report", text);
+            string first = "Date: " + new DateTime(2026, 12, 13).ToShortDateString(), second = "Date: " + new DateTime(2026, 12, 14).ToShortDateString();
+            Assert.True(Array.FindIndex(text, l => l.Contains(first)) < Array.FindIndex(text, l => l.Contains(second)));
+            Assert.Matches(@"localhost +ORCL +21:59 +22:12 +3 MB +1 MB +Succeeded", Line(text, "21:59"));
+            Assert.Matches(@"localhost +SALES +08:00 +08:05 +0 bytes +0 bytes +Failed", Line(text, "SALES"));
+            string[] counts = text.Where(l => l.Contains("Count of Operations:")).ToArray();
+            Assert.Matches(@"Count of Operations: +2 +Backed Up: +3 MB +1 MB", counts[0]);
+            Assert.Matches(@"Count of Operations: +1 +Backed Up: +2 MB +0 bytes", counts[1]);
+
+            MemoryStream pdf = new MemoryStream();
+            report.ExportToPdf(pdf);
+            string content = Encoding.GetEncoding("ISO-8859-1").GetString(pdf.ToArray());
+            Assert.StartsWith("%PDF", content);
+            Assert.Contains("(" + Line(text, "SALES") + ")", content);
+        }
+
+        [Fact]
+        public void UptimeReportCountsEachDatabasesOperationsAndSuccesses()
+        {
+            UptimeReport report = new UptimeReport();
+            report.ReportOn(catalog);
+            string[] text = Text(report);
+            Assert.Matches(@"^IDLE +localhost +0 +0$", Line(text, "IDLE"));
+            Assert.Matches(@"^ORCL +localhost +2 +2 +100%$", Line(text, "ORCL"));
+            Assert.Matches(@"^SALES +localhost +1 +0 +0%$", Line(text, "SALES"));
+        }
+
+        [Fact]
+        public void BackupReportListsTheRunsPiecesFilesAndLogs()
+        {
+            BackupReport report = new BackupReport();
+            report.ReportOn(target, backup);
+            string text = string.Join("\n", Text(report));
+            Assert.Contains("Backup for ORCL on localhost", text);
+            Assert.Contains("20261213220000-ORCL-HOT-BACKUPSET-DATA-DBID-1234567890-01.BKP", text);
+            Assert.Contains("/u01/app/oracle/oradata/ORCL/users01.dbf", text);
+            Assert.Matches(@"Total: +800 MB", text);
+            Assert.Matches(@"Total: +696\.88 MB", text);
+            Assert.Matches(@"Total: +90\.33 MB", text);
+        }
+
+        [Fact]
+        public void BackupFilesReportListsPiecesOfTheRunsInTheRange()
+        {
+            BackupFilesReport report = new BackupFilesReport();
+            report.ReportOn(target, new DateTime(2026, 12, 13), new DateTime(2026, 12, 15));
+            string[] text = Text(report);
+            Assert.Contains("Backup Files for ORCL on localhost", text.Select(l => l.Trim()));
+            Assert.Equal(2, text.Count(l => l.Contains(".BKP")));
+            Assert.Matches(@"-ARCHIVELOG-.* 100 MB$", text.Last(l => l.Contains(".BKP")));
+            Assert.Matches(@"^Files: +2 +Total: +800 MB$", text.Last(l => l.Length > 0));
+        }
+
+        [Fact]
+        public void DatabaseStructureReportShowsFilesLogsAndParameters()
+        {
+            DatabaseStructureReport report = new DatabaseStructureReport();
+            report.ReportOn(target, backup);
+            string text = string.Join("\n", Text(report));
+            Assert.Contains("/u01/app/oracle/oradata/ORCL/control02.ctl", text);
+            Assert.Matches(@"/u01/app/oracle/oradata/ORCL/system01\.dbf +500 MB", text);
+            Assert.Matches(@"/u01/app/oracle/oradata/ORCL/temp01\.dbf +20 MB", text);
+            Assert.Matches(@"/u01/app/oracle/oradata/ORCL/redo03\.log +50 MB", text);
+            Assert.Matches(@"150 MB", text);
+            Assert.Matches(@"db_block_size +8192", text);
+        }
+
+        [Fact]
+        public void ReportViewerShowsTheReport()
+        {
+            UptimeReport report = new UptimeReport();
+            report.ReportOn(catalog);
+            Form form = ReportViewer.Show(report);
+            try
+            {
+                Assert.True(form.Visible);
+                Assert.Contains("SALES", ((ReportPreviewForm)form).Viewer.Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}

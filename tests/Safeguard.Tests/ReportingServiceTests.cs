@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Safeguard;
+using Safeguard.Datasets;
+using Xunit;
+
+namespace Safeguard.Tests
+{
+    /// <summary>
+    /// The reporting service's jobs against a stand-in catalog named by its preferences file (kept
+    /// and put back), a stand-in agent state folder and an SMTP sink on a loopback port.
+    /// </summary>
+    public class ReportingServiceTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-service-" + Guid.NewGuid().ToString("N"));
+        readonly string savedPreferences;
+        readonly Login login = new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" };
+        readonly Catalog catalog = new Catalog();
+        readonly int port = FreePort();
+
+        public ReportingServiceTests()
+        {
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "CATALOG.db"), new byte[0]);
+            Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
+            Environment.SetEnvironmentVariable("SAFEGUARD_AGENT_STATE", Path.Combine(folder, "agent"));
+            string file = ReportingServicePreferences.PreferencesFileName;
+            savedPreferences = File.Exists(file) ? File.ReadAllText(file) : null;
+            new ReportingServicePreferences { HostName = "localhost", Port = port, Login = login }.Save();
+            catalog.Connect(login);
+        }
+
+        public void Dispose()
+        {
+            catalog.Disconnect();
+            Environment.SetEnvironmentVariable("SAFEGUARD_REPORTING_URL", null);
+            if (savedPreferences == null) File.Delete(ReportingServicePreferences.PreferencesFileName);
+            else File.WriteAllText(ReportingServicePreferences.PreferencesFileName, savedPreferences);
+            Directory.Delete(folder, true);
+        }
+
+        static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void JobCompletedByTheAgentIsUploadedIntoHistory()
+        {
+            string uid = ReportTests.Register(catalog, "ORCL");
+            ReportingService service = new ReportingService();
+            service.Start();
+            try
+            {
+                Environment.SetEnvironmentVariable("SAFEGUARD_REPORTING_URL", string.Format("http://localhost:{0}/safeguard", port));
+                Target target = catalog.GetTarget(uid);
+                RemoteJob job = target.NewOracleJob("lsnrctl stop");
+                job.XMLScript = new StopListenerScript();
+                job.ScheduleUID = Guid.NewGuid().ToString();
+                target.Agent.ScheduleJobs(new[] { job.ToXML() });
+                Catalog.SummaryDataTable history = null;
+                for (int i = 0; i < 300 && (history == null || history.Count == 0); i++)
+                {
+                    Thread.Sleep(100);
+                    history = catalog.NewSummaryTableAdapter().GetDatabaseSummary(DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1), uid);
+                }
+                Assert.Equal("Stop Listener", Assert.Single(history)["DESCRIPTION"]);
+                Assert.Null(target.Agent.ListCompletedJobs());
+            }
+            finally
+            {
+                service.Stop();
+            }
+        }
+
+        [Fact]
+        public void ReportJobMailsTheSummaryTextWithAPdf()
+        {
+            string uid = ReportTests.Register(catalog, "ORCL");
+            ReportTests.Log(catalog, uid, "Backup", DateTime.Now.AddHours(-2), DateTime.Now.AddHours(-1), 0, 3145728, 0, null);
+            catalog.CatalogProperties.ReportingOptions.Sender = "safeguard@localhost";
+            catalog.CatalogProperties.ReportingOptions.Recipients = new[] { "dba@localhost" };
+            catalog.CatalogProperties.MailServerSettings.Server = "localhost";
+            catalog.CatalogProperties.MailServerSettings.Port = port;
+            catalog.SaveProperties();
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            Task<string> mail = Task.Run(() => Receive(listener));
+            new ReportingService();
+
+            new ReportJob().Execute(null).Wait();
+
+            Assert.True(mail.Wait(10000));
+            listener.Stop();
+            Assert.Contains("Subject: Safeguard Operations Report", mail.Result);
+            Assert.Contains("RCPT TO:<dba@localhost>", mail.Result);
+            Assert.Matches(@"localhost +ORCL +\d\d:\d\d +\d\d:\d\d +3 MB +0 bytes +Succeeded", mail.Result);
+            Assert.Contains("Safeguard.pdf", mail.Result);
+            Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("%PDF-1.")), mail.Result);
+        }
+
+        /// <summary>A one-message SMTP server: the commands and the message as received.</summary>
+        static string Receive(TcpListener listener)
+        {
+            using (TcpClient client = listener.AcceptTcpClient())
+            using (NetworkStream stream = client.GetStream())
+            {
+                StreamReader reader = new StreamReader(stream, Encoding.ASCII);
+                StreamWriter writer = new StreamWriter(stream, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
+                StringBuilder received = new StringBuilder();
+                writer.WriteLine("220 localhost");
+                for (string line; (line = reader.ReadLine()) != null; )
+                {
+                    received.AppendLine(line);
+                    if (line.StartsWith("DATA"))
+                    {
+                        writer.WriteLine("354 go on");
+                        for (string data; (data = reader.ReadLine()) != null && data != "."; ) received.AppendLine(data);
+                    }
+                    writer.WriteLine(line.StartsWith("QUIT") ? "221 bye" : "250 ok");
+                    if (line.StartsWith("QUIT")) break;
+                }
+                return received.ToString();
+            }
+        }
+    }
+}

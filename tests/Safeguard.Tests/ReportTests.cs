@@ -88,7 +88,7 @@ namespace Safeguard.Tests
             SummaryReport report = new SummaryReport();
             report.ReportOn(catalog, new DateTime(2026, 12, 13), new DateTime(2026, 12, 15));
             string[] text = Text(report);
-            Assert.Contains("Catalog Summary Report", text);
+            Assert.Equal("Catalog Summary Report", Line(text, "Summary Report").Trim());
             string first = "Date: " + new DateTime(2026, 12, 13).ToShortDateString(), second = "Date: " + new DateTime(2026, 12, 14).ToShortDateString();
             Assert.True(Array.FindIndex(text, l => l.Contains(first)) < Array.FindIndex(text, l => l.Contains(second)));
             Assert.Matches(@"localhost +ORCL +21:59 +22:12 +3 MB +1 MB +Succeeded", Line(text, "21:59"));
@@ -148,10 +148,10 @@ namespace Safeguard.Tests
             report.ReportOn(target, backup);
             string text = string.Join("\n", Text(report));
             Assert.Contains("/u01/app/oracle/oradata/ORCL/control02.ctl", text);
-            Assert.Matches(@"/u01/app/oracle/oradata/ORCL/system01\.dbf +500 MB", text);
-            Assert.Matches(@"/u01/app/oracle/oradata/ORCL/temp01\.dbf +20 MB", text);
-            Assert.Matches(@"/u01/app/oracle/oradata/ORCL/redo03\.log +50 MB", text);
-            Assert.Matches(@"150 MB", text);
+            Assert.Matches(@"/u01/app/oracle/oradata/ORCL/system01\.dbf +Size: +500 MB", text);
+            Assert.Matches(@"/u01/app/oracle/oradata/ORCL/temp01\.dbf +Size: +20 MB", text);
+            Assert.Matches(@"/u01/app/oracle/oradata/ORCL/redo03\.log +Size: +50 MB", text);
+            Assert.Matches(@"Total: +150 MB", text);
             Assert.Matches(@"db_block_size +8192", text);
         }
 

@@ -58,7 +58,7 @@ namespace Safeguard.Tests
         {
             string uid = ReportTests.Register(catalog, "ORCL");
             ReportingService service = new ReportingService();
-            service.Start();
+            OnOwnThread(service.Start);
             try
             {
                 Environment.SetEnvironmentVariable("SAFEGUARD_REPORTING_URL", string.Format("http://localhost:{0}/safeguard", port));
@@ -78,8 +78,21 @@ namespace Safeguard.Tests
             }
             finally
             {
-                service.Stop();
+                OnOwnThread(service.Stop);
             }
+        }
+
+        /// <summary>
+        /// Mono's ServiceHost leaves a completed TransactionScope on the thread that opens or closes
+        /// it, which breaks later SQLite opens there, so the service starts and stops elsewhere.
+        /// </summary>
+        static void OnOwnThread(ThreadStart action)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() => { try { action(); } catch (Exception e) { error = e; } });
+            thread.Start();
+            thread.Join();
+            if (error != null) throw error;
         }
 
         [Fact]
@@ -105,7 +118,7 @@ namespace Safeguard.Tests
             Assert.Contains("RCPT TO:<dba@localhost>", mail.Result);
             Assert.Matches(@"localhost +ORCL +\d\d:\d\d +\d\d:\d\d +3 MB +0 bytes +Succeeded", mail.Result);
             Assert.Contains("Safeguard.pdf", mail.Result);
-            Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("%PDF-1.")), mail.Result);
+            Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("%PDF-1")), mail.Result);
         }
 
         /// <summary>A one-message SMTP server: the commands and the message as received.</summary>

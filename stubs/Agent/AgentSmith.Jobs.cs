@@ -123,7 +123,7 @@ namespace Safeguard.AgentSmithWebService
                     if (!string.IsNullOrEmpty(url)) JobComplete(url, (string)document.Root.Element("DatabaseUID"));
                 }
                 catch (Exception e) { Console.Error.WriteLine("Agent stand-in: job failed: " + e); }
-            }).Start();
+            }) { IsBackground = true }.Start();
         }
 
         static void JobComplete(string url, string databaseUID)

@@ -106,7 +106,7 @@ namespace Safeguard.Tests
             Assert.False(parameters.ContainsKey("log_archive_start"));
             Assert.False(parameters.ContainsKey("spfile"));
         }
-    
+
         [Fact]
         public void RMANJobRunsThroughTheAgentAndIsLogged()
         {
@@ -116,6 +116,28 @@ namespace Safeguard.Tests
             Assert.Equal(0, result.ReturnCode);
             Assert.Contains("delete noprompt obsolete;", result.Output);
             Assert.Equal("Delete Backup", Assert.Single(catalog.NewHistoryTableAdapter().GetExecution(result.ExecutionUID)).DESCRIPTION);
+        }
+
+        [Fact]
+        public void SentImmediateJobIsUploadedWhenCompleted()
+        {
+            RemoteJob job = target.NewRMANJob();
+            job.XMLScript = new DeleteScript { Target = target };
+            target.Schedule(job, true);
+            target.SendSchedules();
+            for (int i = 0; i < 100 && (target.Agent.ListCompletedJobs() ?? new string[0]).Length == 0; i++) System.Threading.Thread.Sleep(100);
+            target.UploadCompletedJobs();
+            Assert.Empty(target.Agent.ListCompletedJobs() ?? new string[0]);
+            Assert.Single(catalog.NewSummaryTableAdapter().GetCatalogSummary(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(2)));
+            Assert.Empty(catalog.NewSchedulesTableAdapter().GetAgentSchedules("localhost", 1));
+        }
+
+        [Fact]
+        public void AgentDirectoryIsRead()
+        {
+            File.WriteAllText(Path.Combine(folder, "init.ora"), "db_name=ORCL");
+            DirectoryEntries entries = DirectoryEntries.FromXML(target.Agent.ListDirectory(folder));
+            Assert.Contains(entries, entry => entry.Name == "init.ora" && entry.Size == 12 && !entry.IsDirectory);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Safeguard.Tests
     /// The catalog's Target-side jobs against stand-in files: a stand-in target database made from
     /// stubs/targetdb.sql and an empty catalog.
     /// </summary>
-    public class TargetCatalogTests : IDisposable
+    public partial class TargetCatalogTests : IDisposable
     {
         readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-target-" + Guid.NewGuid().ToString("N"));
         readonly Catalog catalog = new Catalog();

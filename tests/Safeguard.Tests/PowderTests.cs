@@ -22,12 +22,28 @@ public class PowderTests
     }
 
     [Fact]
-    public void XmlNamesItsOwnTypeByTheRootElement()
+    public void RemoteJobComesBackFromItsXmlWithItsScript()
     {
-        var entry = new DirectoryEntry { Name = "redo01.log", Size = 52428800 };
-        var back = (DirectoryEntry)XMLType.FromXML(typeof(DirectoryEntry).Assembly, "Safeguard", entry.ToXML());
-        Assert.Equal(52428800, back.Size);
-        Assert.Equal("redo01.log", back.Name);
+        var script = new ExportScript { Path = "/exp", Direct = true };
+        script.Owners.Add("SCOTT");
+        var job = new RemoteJob { DatabaseUID = "DB-1", Command = "exp parfile = $input$", XML = script.ToXML() };
+        job.Schedule.Cron = "0 0 22 ? * MON-FRI";
+        job.Schedule.DateTime = 1234567890000L;
+        job.EnvironmentVariables.Add("ORACLE_SID", "ORCL");
+        job.TemplateVariables.Add("timestamp", "20261214");
+        job.FileTransferCommands.Add(new FileTransferCommand { TransferAction = FileTransferCommand.FILE_SIZE_REQUEST, SourceDirectory = "/exp",
+            FileTransfers = new FileTransfers { new FileTransfer { Source = "/exp/a.dmp", Size = 4096 } } });
+
+        RemoteJob back = RemoteJob.FromXML(job.ToXML().AsBytes());
+        Assert.Equal("DB-1", back.DatabaseUID);
+        Assert.Equal("0 0 22 ? * MON-FRI", back.Schedule.Cron);
+        Assert.Equal(1234567890000L, back.Schedule.DateTime);
+        Assert.Equal("ORCL", Assert.Single(back.EnvironmentVariables, v => v.Name == "ORACLE_SID").Value);
+        Assert.Equal("20261214", Assert.Single(back.TemplateVariables).Value);
+        Assert.Equal(4096, back.FileTransferCommands.TotalBytes("a.dmp"));
+        ExportScript backScript = Assert.IsType<ExportScript>(back.XMLScript);
+        Assert.True(backScript.Direct);
+        Assert.Equal(new[] { "SCOTT" }, backScript.Owners);
     }
 
     [Fact]

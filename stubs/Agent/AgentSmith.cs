@@ -24,10 +24,11 @@ namespace Safeguard.AgentSmithWebService
 
         public void PutFile(string path, byte[] bytes, bool binary) { File.WriteAllBytes(path, bytes); }
 
+        /// <summary>A missing path is left alone: Target.UpdateConfigFile renames a file it may have found absent.</summary>
         public void Rename(string from, string to)
         {
             if (Directory.Exists(from)) Directory.Move(from, to);
-            else File.Move(from, to);
+            else if (File.Exists(from)) File.Move(from, to);
         }
 
         /// <summary>Null for a root, as the agent's own runtime answers.</summary>

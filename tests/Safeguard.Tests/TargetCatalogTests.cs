@@ -139,5 +139,14 @@ namespace Safeguard.Tests
             DirectoryEntries entries = DirectoryEntries.FromXML(target.Agent.ListDirectory(folder));
             Assert.Contains(entries, entry => entry.Name == "init.ora" && entry.Size == 12 && !entry.IsDirectory);
         }
+
+        [Fact]
+        public void TNSNamesEntryIsWrittenWhereNoTNSNamesOraWas()
+        {
+            target.Database.ORACLE_HOME = folder;
+            Directory.CreateDirectory(Path.Combine(folder, "network", "admin"));
+            target.UpdateTNSNamesOra(target);
+            Assert.Contains("SERVICE_NAME", File.ReadAllText(target.TNSNamesConfigFileName));
+        }
     }
 }

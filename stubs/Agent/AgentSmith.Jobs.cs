@@ -142,7 +142,7 @@ namespace Safeguard.AgentSmithWebService
         }
 
         /// <summary>
-        /// Writes the Template (its TemplateVariables put in) to a file, puts that file's path for $input$
+        /// Writes the Template (its $timestamp$ and TemplateVariables put in) to a file, puts that file's path for $input$
         /// in the Command and runs it through /bin/sh with the EnvironmentVariables set, then carries out
         /// the FileTransferCommands. keepIn names the state folder the finished job is kept in, if any.
         /// </summary>
@@ -154,9 +154,11 @@ namespace Safeguard.AgentSmithWebService
             string pid = Path.Combine(State("running"), uid + ".pid");
             Set(job, new XElement("ExecutionUID", uid));
             Set(job, new XElement("Started", JavaTime(DateTime.UtcNow)));
+            Set(job, new XElement("Timestamp", (string)job.Element("Started")));
             try
             {
-                string input = (string)job.Element("Template") ?? "";
+                // The scripts leave $timestamp$ in their names and tags for the agent to fill with the run's Timestamp.
+                string input = ((string)job.Element("Template") ?? "").Replace("$timestamp$", (string)job.Element("Timestamp"));
                 foreach (XElement variable in Variables(job, "TemplateVariables"))
                     input = input.Replace("$" + (string)variable.Element("Name") + "$", (string)variable.Element("Value"));
                 Set(job, new XElement("Input", input));

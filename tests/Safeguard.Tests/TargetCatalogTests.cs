@@ -148,5 +148,15 @@ namespace Safeguard.Tests
             target.UpdateTNSNamesOra(target);
             Assert.Contains("SERVICE_NAME", File.ReadAllText(target.TNSNamesConfigFileName));
         }
+
+        [Fact]
+        public void ExportJobFileIsNamedWithTheRunsTimestamp()
+        {
+            RemoteJob job = target.NewExportJob();
+            job.XMLScript = new ExportScript { Target = target, Path = "/exp" };
+            RemoteJob result = target.Run(job);
+            Assert.NotEqual(0, result.Timestamp);
+            Assert.Contains("file=/exp/" + result.Timestamp + "-EXPORT-ORCL-FULL.dmp", result.Output);
+        }
     }
 }

@@ -30,6 +30,8 @@ namespace Safeguard.Tests
             }
             Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
             Environment.SetEnvironmentVariable("SAFEGUARD_AGENT_STATE", Path.Combine(folder, "agent"));
+            // The agent's jobs call no reporting service that may be set in the environment.
+            Environment.SetEnvironmentVariable("SAFEGUARD_REPORTING_URL", null);
             catalog.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
             Catalog.DATABASESRow row = catalog.DATABASES.NewDATABASESRow();
             row.DATABASE_UID = Guid.NewGuid().ToString();

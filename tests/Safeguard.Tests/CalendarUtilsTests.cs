@@ -4,8 +4,11 @@ using Xunit;
 
 namespace Safeguard.Tests
 {
-    public class CalendarUtilsTests
+    public class CalendarUtilsTests : IDisposable
     {
+        // as the program does when it closes: the scheduler's thread would outlive the tests
+        public void Dispose() { CalendarUtils.ShutdownScheduler(); }
+
         [Fact]
         public void DailyCronIsForecastUntilTheEnd()
         {

@@ -1405,7 +1405,7 @@ namespace Safeguard
 
         protected RemoteJob generateRecoveryJob()
         {
-            RemoteJob job = this.target.NewRMANJob();
+            RemoteJob job = this.ActionableTarget.NewRMANJob();
             job.XMLScript = this.generateRecoveryScript();
             return job;
         }
@@ -1591,13 +1591,13 @@ namespace Safeguard
         protected void relocateSelectedFiles(GridView gridView, OracleFile[] files)
         {
             Target actionableTarget = this.ActionableTarget;
-            DataRow[] selectedRows = Powder.Utilities.Utilities.GetSelectedRows(gridView);
+            int[] selectedRows = gridView.GetSelectedRows();
             if (selectedRows.Length > 0)
             {
                 string str = FileBrowser.ChooseDirectory(actionableTarget, null);
                 if (str != null)
                 {
-                    foreach (OracleFile file in files)
+                    foreach (OracleFile file in selectedRows.Select(h => gridView.GetRow(h)).OfType<OracleFile>())
                     {
                         file.NewName = actionableTarget.AddTrailingPathSeparator(str) + actionableTarget.Agent.GetFileName(file.OldName);
                     }

@@ -1,0 +1,184 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraWizard;
+using Mono.Data.Sqlite;
+using Powder.Utilities;
+using Safeguard;
+using Safeguard.Datasets;
+using Xunit;
+
+namespace Safeguard.Tests
+{
+    /// <summary>
+    /// The register and recover wizards, driven page by page over a stand-in catalog, agent and
+    /// target databases (ORCL and AUX from stubs/targetdb.sql, their files under the test folder).
+    /// </summary>
+    public class RecoveryWizardsTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-wizards2-" + Guid.NewGuid().ToString("N"));
+        readonly string oracleHome = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/oracle_home"));
+        readonly Catalog catalog = new Catalog();
+        readonly MainForm mainForm = new MainForm();
+
+        public RecoveryWizardsTests()
+        {
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "CATALOG.db"), new byte[0]);
+            string sql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")).Replace("'/u01/", "'" + folder + "/u01/");
+            foreach (string service in new[] { "ORCL", "AUX" })
+                using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, service + ".db")))
+                {
+                    connection.Open();
+                    new SqliteCommand(sql, connection).ExecuteNonQuery();
+                }
+            Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
+            Environment.SetEnvironmentVariable("SAFEGUARD_AGENT_STATE", Path.Combine(folder, "agent"));
+            catalog.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
+            typeof(MainForm).GetField("catalog", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mainForm, catalog);
+        }
+
+        public void Dispose()
+        {
+            mainForm.Dispose();
+            catalog.Disconnect();
+            // The agent may still be finishing the job it was sent at once.
+            for (int i = 0; ; i++)
+                try { Directory.Delete(folder, true); break; }
+                catch (IOException) when (i < 40) { System.Threading.Thread.Sleep(250); }
+        }
+
+        static T control<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static WizardControl next(object form, int times)
+        {
+            WizardControl wizard = control<WizardControl>(form, "wizardControl");
+            for (int i = 0; i < times; i++) Assert.True(wizard.ClickNext(), wizard.ErrorMessage);
+            return wizard;
+        }
+
+        Target register(string service)
+        {
+            Catalog.DATABASESRow row = catalog.DATABASES.NewDATABASESRow();
+            row.DATABASE_UID = Guid.NewGuid().ToString();
+            row.AGENT_HOST_NAME = "localhost";
+            row.AGENT_USER_NAME = "agent";
+            row.AGENT_PASSWORD = "agent".Encrypt();
+            row.AGENT_PORT_NUMBER = 40000;
+            row.OPERATING_SYSTEM = "Linux";
+            row.SEPARATOR = "/";
+            row.ORACLE_HOME = oracleHome;
+            row.CLIENT_TNS = row.SERVER_TNS = row.SERVICE = service;
+            row.CONNECTION_METHOD = 0;
+            row.SYS_PASSWORD = "sys".Encrypt();
+            row.SYSTEM_PASSWORD = "system".Encrypt();
+            row.THIN_CLIENT = 0;
+            row.LISTENER_PORT_NUMBER = 1521;
+            row.LAST_MODIFY_DT_TM = DateTime.Now;
+            catalog.DATABASES.AddDATABASESRow(row);
+            catalog.Commit();
+            return catalog.GetTarget(row.DATABASE_UID);
+        }
+
+        /// <summary>A database with a logged backup (and so its data dictionary) in HISTORY.</summary>
+        Target backedUp(string service)
+        {
+            Target target = register(service);
+            RemoteJob backup = target.NewRMANJob();
+            backup.XMLScript = new BackupScript { Target = target };
+            backup.ExecutionUID = backup.ScheduleUID = Guid.NewGuid().ToString();
+            backup.Started = (long)(DateTime.UtcNow.AddHours(-1) - new DateTime(1970, 1, 1)).TotalMilliseconds;
+            backup.Completed = backup.Started + 60000;
+            catalog.LogRemoteJob(backup);
+            target.Disconnect();
+            return catalog.GetTarget(target.Database.DATABASE_UID);
+        }
+
+        /// <summary>The job sent at once, so disabled once sent.</summary>
+        string scheduledScript(Target target)
+        {
+            Catalog.SCHEDULESRow schedule = Assert.Single(catalog.NewSchedulesTableAdapter().GetAgentSchedules("localhost", 0), s => s.DATABASE_UID == target.Database.DATABASE_UID);
+            return RemoteJob.FromXML(schedule.XML).Template;
+        }
+
+        [Fact]
+        public void RegisterWizardCommitsTheDatabaseAndRefusesAnEmptyService()
+        {
+            RegisterDatabaseWizard wizard = new RegisterDatabaseWizard();
+            wizard.edit(catalog, null);
+            wizard.Show();
+            WizardControl pages = next(wizard, 1);
+            control<TextEdit>(wizard, "agentHostName").Text = "localhost";
+            control<TextEdit>(wizard, "agentUserName").Text = "agent";
+            control<TextEdit>(wizard, "agentPassword").Text = "agent";
+            control<SpinEdit>(wizard, "agentPortNumber").Value = 40000;
+            control<TextEdit>(wizard, "oracleHome").Text = oracleHome;
+            next(wizard, 1);
+            control<TextEdit>(wizard, "clientTNSAlias").Text = "ORCL";
+            control<TextEdit>(wizard, "sysPassword").Text = "sys";
+            control<TextEdit>(wizard, "systemPassword").Text = "system";
+            Assert.False(pages.ClickNext());
+            Assert.Equal("oraclePage", pages.SelectedPage.Name);
+            control<TextEdit>(wizard, "service").Text = "ORCL";
+            next(wizard, 1);
+            control<ComboBoxEdit>(wizard, "tagValue1").Text = "Production";
+            pages.ClickNext();
+
+            Catalog reread = new Catalog();
+            reread.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
+            Catalog.DATABASESRow row = Assert.Single(reread.DATABASES);
+            reread.Disconnect();
+            Assert.Equal("ORCL", row.SERVICE);
+            Assert.Equal("10.2.0.4.0", row.ORACLE_VERSION);
+            Assert.Equal("/", row.SEPARATOR);
+            Assert.Equal("sys", row.SYS_PASSWORD.Decrypt());
+            Assert.Equal("Production", row.TAG1);
+        }
+
+        [Fact]
+        public void TablespaceRecoveryInPlaceIsScheduledAsRestoreAndRecover()
+        {
+            Target target = backedUp("ORCL");
+            RecoverDatabaseWizard wizard = new RecoverDatabaseWizard();
+            wizard.Target = target;
+            wizard.Show();
+            next(wizard, 1);
+            control<CheckEdit>(wizard, "recoverTablespaces").Checked = true;
+            next(wizard, 1);
+            ((RecoverableObjects)control<DevExpress.XtraGrid.GridControl>(wizard, "recoverableObjectsGrid").DataSource).First(o => o.Name == "USERS").Selected = true;
+            next(wizard, 2);
+
+            string script = scheduledScript(target);
+            Assert.Contains("restore tablespace USERS;", script);
+            Assert.Contains("recover tablespace USERS;", script);
+            Assert.Contains("sql 'alter tablespace USERS online';", script);
+        }
+
+        [Fact]
+        public void DuplicateIsScheduledOnTheSourceToTheChosenAuxiliary()
+        {
+            Target target = backedUp("ORCL");
+            register("AUX");
+            RecoverDatabaseWizard wizard = new RecoverDatabaseWizard();
+            wizard.RecoveryType = RecoverDatabaseWizard.DUPLICATION;
+            wizard.Target = target;
+            wizard.Show();
+            next(wizard, 3);
+            GridView auxiliaries = control<GridView>(wizard, "auxiliaryGridView");
+            auxiliaries.FocusedRowHandle = Enumerable.Range(0, auxiliaries.RowCount).First(h => auxiliaries.GetDataRow(h) != null && (string)auxiliaries.GetDataRow(h)["SERVICE"] == "AUX");
+            next(wizard, 8);
+            Assert.Equal("completionPage", control<WizardControl>(wizard, "wizardControl").SelectedPage.Name);
+            next(wizard, 1);
+
+            string script = scheduledScript(target);
+            Assert.Contains("connect auxiliary sys/sys@AUX;", script);
+            Assert.Contains("duplicate target database to AUX", script);
+        }
+    }
+}

@@ -222,7 +222,7 @@ namespace Safeguard {
         DirectoryEntry entry = (DirectoryEntry)node.Tag;
         string name = InputBox.Show("Edit Folder", "Please enter the name name for this folder", entry.Name);
         if (name.Length > 0) {
-          target.Agent.Rename(entry.Name, name);
+          target.Agent.Rename(entry.AbsolutePath, fullPath(name));
           refreshPath();
         }
       }

@@ -71,6 +71,11 @@ namespace Powder.Utilities
             return !Utilities.IsNull(text);
         }
 
+        public static bool IsValidEmailAddress(this string address)
+        {
+            return Utilities.IsValidEmailAddress(address);
+        }
+
         public static object ToXMLType(this string xml, Type type)
         {
             return XMLType.FromXML(type, xml);

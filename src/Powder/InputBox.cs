@@ -23,11 +23,11 @@ namespace Powder.Utilities
             Controls.AddRange(new Control[] { new Label { Text = prompt, Left = 12, Top = 12, Width = 360 }, input, ok, cancel });
         }
 
-        /// <summary>The text entered, or null on Cancel.</summary>
+        /// <summary>The text entered, or an empty string on Cancel.</summary>
         public static string Show(string title, string prompt, string value)
         {
             using (var box = new InputBox(title, prompt, value))
-                return box.ShowDialog() == DialogResult.OK ? box.input.Text : null;
+                return box.ShowDialog() == DialogResult.OK ? box.input.Text : "";
         }
     }
 }

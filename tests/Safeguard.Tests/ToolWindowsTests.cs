@@ -1,0 +1,151 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Powder.Utilities;
+using Safeguard;
+using Safeguard.Datasets;
+using Xunit;
+
+namespace Safeguard.Tests
+{
+    /// <summary>
+    /// The tool windows (file browser and editor, agent updater) over the stand-in agent and an
+    /// empty catalog holding one database whose ORACLE_HOME is a temporary folder.
+    /// </summary>
+    public class ToolWindowsTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-tools-" + Guid.NewGuid().ToString("N"));
+        readonly Catalog catalog = new Catalog();
+        readonly Target target;
+
+        public ToolWindowsTests()
+        {
+            Directory.CreateDirectory(Path.Combine(folder, "home", "network", "admin"));
+            File.WriteAllBytes(Path.Combine(folder, "CATALOG.db"), new byte[0]);
+            Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
+            Environment.SetEnvironmentVariable("SAFEGUARD_AGENT_STATE", Path.Combine(folder, "agent"));
+            catalog.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
+            Catalog.DATABASESRow row = catalog.DATABASES.NewDATABASESRow();
+            row.DATABASE_UID = Guid.NewGuid().ToString();
+            row.AGENT_HOST_NAME = "localhost";
+            row.AGENT_USER_NAME = "agent";
+            row.AGENT_PASSWORD = "agent".Encrypt();
+            row.AGENT_PORT_NUMBER = 40000;
+            row.OPERATING_SYSTEM = "Linux";
+            row.SEPARATOR = "/";
+            row.ORACLE_HOME = Path.Combine(folder, "home");
+            row.SERVICE = "ORCL";
+            row.CONNECTION_METHOD = 0;
+            row.SYS_PASSWORD = "sys".Encrypt();
+            row.SYSTEM_PASSWORD = "system".Encrypt();
+            row.THIN_CLIENT = 0;
+            row.LISTENER_PORT_NUMBER = 1521;
+            row.LAST_MODIFY_DT_TM = DateTime.Now;
+            catalog.DATABASES.AddDATABASESRow(row);
+            catalog.Commit();
+            target = catalog.GetTarget(row.DATABASE_UID);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+            catalog.Disconnect();
+            Directory.Delete(folder, true);
+        }
+
+        /// <summary>Answers the next modal dialog (InputBox or MessageBox) with text, then OK / Yes.</summary>
+        static void answer(string text)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                timer.Dispose();
+                TextBox box = dialog.Controls.OfType<TextBox>().FirstOrDefault();
+                if (box != null) box.Text = text;
+                dialog.DialogResult = box != null ? DialogResult.OK : DialogResult.Yes;
+            };
+            timer.Start();
+        }
+
+        static T field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static void click(object owner, string item)
+        {
+            field<DevExpress.XtraBars.BarItem>(owner, item).PerformClick();
+        }
+
+        static string[] names(TreeList tree)
+        {
+            return tree.Nodes.Cast<TreeListNode>().Select(n => ((DirectoryEntry)n.Tag).Name).ToArray();
+        }
+
+        [Fact]
+        public void FileBrowserMakesRenamesAndDeletesAFolder()
+        {
+            FileBrowser browser = new FileBrowser { DirectoriesOnly = false };
+            browser.Target = target;
+            browser.Path = folder;
+            browser.Show();
+            TreeList tree = field<TreeList>(browser, "treeList");
+            Assert.Equal(new[] { "CATALOG.db", "home" }, names(tree).OrderBy(n => n, StringComparer.Ordinal));
+
+            answer("backups");
+            click(browser, "newFolderItem");
+            Assert.True(Directory.Exists(Path.Combine(folder, "backups")));
+
+            tree.FocusedNode = tree.Nodes.Cast<TreeListNode>().First(n => ((DirectoryEntry)n.Tag).Name == "backups");
+            answer("archive");
+            click(browser, "editFolderItem");
+            Assert.True(Directory.Exists(Path.Combine(folder, "archive")));
+            Assert.Contains("archive", names(tree));
+
+            tree.FocusedNode = tree.Nodes.Cast<TreeListNode>().First(n => ((DirectoryEntry)n.Tag).Name == "archive");
+            answer(null);
+            click(browser, "deleteFolderItem");
+            Assert.False(Directory.Exists(Path.Combine(folder, "archive")));
+            Assert.DoesNotContain("archive", names(tree));
+        }
+
+        [Fact]
+        public void FileEditorSavesAnEditedFileAndANewOne()
+        {
+            string tnsnames = Path.Combine(folder, "home", "network", "admin", "tnsnames.ora");
+            File.WriteAllText(tnsnames, "ORCL = (DESCRIPTION = (ADDRESS = (HOST = db1)))");
+            FileEditor.EditFile(target, target.TNSNamesConfigFileName);
+            FileEditor editor = Application.OpenForms.OfType<FileEditor>().Single();
+            ActiproSoftware.SyntaxEditor.SyntaxEditor text = editor.Controls.OfType<ActiproSoftware.SyntaxEditor.SyntaxEditor>().Single();
+            Assert.Contains("HOST = db1", text.Document.Text);
+            text.Document.Text = text.Document.Text.Replace("db1", "db2");
+            editor.Save();
+            Assert.Contains("HOST = db2", File.ReadAllText(tnsnames));
+
+            FileBrowser browser = new FileBrowser();
+            browser.Target = target;
+            browser.Path = folder;
+            answer("notes.txt");
+            click(browser, "newFileItem");
+            editor = Application.OpenForms.OfType<FileEditor>().Last();
+            editor.Controls.OfType<ActiproSoftware.SyntaxEditor.SyntaxEditor>().Single().Document.Text = "remember";
+            editor.Save();
+            Assert.Equal("remember", File.ReadAllText(Path.Combine(folder, "notes.txt")));
+        }
+
+        [Fact]
+        public void AgentUpdaterUpdatesEachRegisteredAgent()
+        {
+            AgentUpdaterForm updater = new AgentUpdaterForm { Catalog = catalog };
+            updater.Show();
+            Application.DoEvents();
+            Assert.Equal(new[] { "ORCL on localhost: updated" }, field<ListBox>(updater, "results").Items.Cast<string>());
+        }
+    }
+}

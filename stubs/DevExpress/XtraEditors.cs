@@ -71,7 +71,7 @@ namespace DevExpress.XtraEditors
     {
         public MemoEdit() { Size = new Size(100, 96); }
         protected override TextBox CreateBox() { return new TextBox { AutoSize = false, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, AcceptsReturn = true }; }
-        public string[] Lines { get { return box.Lines; } set { box.Lines = value; } }
+        public string[] Lines { get { return box.Lines; } set { box.Lines = value ?? new string[0]; } }
     }
 
     /// <summary>A drop-down list of Properties.Items; typing is allowed unless TextEditStyle says otherwise.</summary>

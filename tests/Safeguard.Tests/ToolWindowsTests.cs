@@ -13,16 +13,16 @@ using Xunit;
 namespace Safeguard.Tests
 {
     /// <summary>
-    /// The tool windows (file browser and editor, agent updater) over the stand-in agent and an
-    /// empty catalog holding one database whose ORACLE_HOME is a temporary folder.
+    /// The stand-in agent and an empty catalog holding one database whose ORACLE_HOME is a
+    /// temporary folder, for the tool windows' tests.
     /// </summary>
-    public class ToolWindowsTests : IDisposable
+    public abstract class ToolWindowsFixture : IDisposable
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-tools-" + Guid.NewGuid().ToString("N"));
-        readonly Catalog catalog = new Catalog();
-        readonly Target target;
+        protected readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-tools-" + Guid.NewGuid().ToString("N"));
+        protected readonly Catalog catalog = new Catalog();
+        protected readonly Target target;
 
-        public ToolWindowsTests()
+        protected ToolWindowsFixture()
         {
             Directory.CreateDirectory(Path.Combine(folder, "home", "network", "admin"));
             File.WriteAllBytes(Path.Combine(folder, "CATALOG.db"), new byte[0]);
@@ -58,7 +58,7 @@ namespace Safeguard.Tests
         }
 
         /// <summary>Answers the next modal dialog (InputBox or MessageBox) with text, then OK / Yes.</summary>
-        static void answer(string text)
+        protected static void answer(string text)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
@@ -73,21 +73,31 @@ namespace Safeguard.Tests
             timer.Start();
         }
 
-        static T field<T>(object owner, string name)
+        protected static T field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        static void click(object owner, string item)
+        protected static void click(object owner, string item)
         {
             field<DevExpress.XtraBars.BarItem>(owner, item).PerformClick();
         }
 
-        static string[] names(TreeList tree)
+        /// <summary>Runs a button's Click handler, as a click on it does on any tab page.</summary>
+        protected static void press(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        protected static string[] names(TreeList tree)
         {
             return tree.Nodes.Cast<TreeListNode>().Select(n => ((DirectoryEntry)n.Tag).Name).ToArray();
         }
+    }
 
+    /// <summary>The file browser and editor and the agent updater.</summary>
+    public class ToolWindowsTests : ToolWindowsFixture
+    {
         [Fact]
         public void FileBrowserMakesRenamesAndDeletesAFolder()
         {

@@ -7,6 +7,9 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Mono.Data.Sqlite;
+using Powder.Utilities;
 using Safeguard;
 using Safeguard.Datasets;
 using Xunit;
@@ -22,18 +25,29 @@ namespace Safeguard.Tests
         }
 
         [Fact]
-        public void ViewerShowsACompletedJobsOutput()
+        public void ViewerShowsACompletedJobWithItsDataDictionary()
         {
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, "ORCL.db")))
+            {
+                connection.Open();
+                new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")), connection).ExecuteNonQuery();
+            }
             RemoteJob job = target.NewOracleJob("lsnrctl stop");
             job.XMLScript = new StopListenerScript();
             job.Command = "echo listener stopped";
             RemoteJob result = target.Run(job);
+            Catalog.HISTORYRow row = catalog.NewHistoryTableAdapter().GetExecution(result.ExecutionUID)[0];
+            target.Connect(true, false);
+            row.DATA_DICTIONARY = target.DataDictionary.WriteXMLWithSchema().AsBytes();
             RemoteJobViewer viewer = new RemoteJobViewer();
             viewer.Catalog = catalog;
-            viewer.HISTORYRow = catalog.NewHistoryTableAdapter().GetExecution(result.ExecutionUID)[0];
+            viewer.HISTORYRow = row;
             Assert.Contains("listener stopped", field<ActiproSoftware.SyntaxEditor.SyntaxEditor>(viewer, "output").Document.Text);
             Assert.Contains(result.ExecutionUID, field<ActiproSoftware.SyntaxEditor.SyntaxEditor>(viewer, "remoteJobXML").Text);
             Assert.False(viewer.Killable);
+            Assert.Equal("DATABASE_PROPERTIES", field<GridView>(viewer, "tablesGridView").GetFocusedValue());
+            click(viewer, "copyParametersItem");
+            Assert.Contains("db_block_size=8192", Clipboard.GetText());
         }
 
         [Fact]

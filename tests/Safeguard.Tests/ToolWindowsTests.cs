@@ -38,6 +38,7 @@ namespace Safeguard.Tests
             row.OPERATING_SYSTEM = "Linux";
             row.SEPARATOR = "/";
             row.ORACLE_HOME = Path.Combine(folder, "home");
+            row.CLIENT_TNS = "ORCL";
             row.SERVICE = "ORCL";
             row.CONNECTION_METHOD = 0;
             row.SYS_PASSWORD = "sys".Encrypt();

@@ -100,7 +100,7 @@ namespace Safeguard.Tests
     public class ToolWindowsTests : ToolWindowsFixture
     {
         [Fact]
-        public void FileBrowserMakesRenamesAndDeletesAFolder()
+        public void FileBrowserMakesRenamesAndDeletesAFolderAndWritesANewFile()
         {
             FileBrowser browser = new FileBrowser { DirectoriesOnly = false };
             browser.Target = target;
@@ -124,10 +124,17 @@ namespace Safeguard.Tests
             click(browser, "deleteFolderItem");
             Assert.False(Directory.Exists(Path.Combine(folder, "archive")));
             Assert.DoesNotContain("archive", names(tree));
+
+            answer("notes.txt");
+            click(browser, "newFileItem");
+            FileEditor editor = Application.OpenForms.OfType<FileEditor>().Single();
+            editor.Controls.OfType<ActiproSoftware.SyntaxEditor.SyntaxEditor>().Single().Document.Text = "remember";
+            editor.Save();
+            Assert.Equal("remember", File.ReadAllText(Path.Combine(folder, "notes.txt")));
         }
 
         [Fact]
-        public void FileEditorSavesAnEditedFileAndANewOne()
+        public void NetworkFileIsEditedAndTheListenerRestarted()
         {
             string tnsnames = Path.Combine(folder, "home", "network", "admin", "tnsnames.ora");
             File.WriteAllText(tnsnames, "ORCL = (DESCRIPTION = (ADDRESS = (HOST = db1)))");
@@ -139,15 +146,12 @@ namespace Safeguard.Tests
             editor.Save();
             Assert.Contains("HOST = db2", File.ReadAllText(tnsnames));
 
-            FileBrowser browser = new FileBrowser();
-            browser.Target = target;
-            browser.Path = folder;
-            answer("notes.txt");
-            click(browser, "newFileItem");
-            editor = Application.OpenForms.OfType<FileEditor>().Last();
-            editor.Controls.OfType<ActiproSoftware.SyntaxEditor.SyntaxEditor>().Single().Document.Text = "remember";
-            editor.Save();
-            Assert.Equal("remember", File.ReadAllText(Path.Combine(folder, "notes.txt")));
+            string checkout = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(checkout, "Safeguard.sln"))) checkout = Path.GetDirectoryName(checkout.TrimEnd('/'));
+            target.Database.ORACLE_HOME = Path.Combine(checkout, "stubs", "oracle_home");
+            target.RestartListener();
+            Assert.Equal(new[] { "Start Listener", "Stop Listener" }, catalog.NewSummaryTableAdapter().GetCatalogSummary(DateTime.Today.AddDays(-1), DateTime.Now.AddDays(1))
+                .Select(row => (string)row["DESCRIPTION"]).OrderBy(description => description));
         }
 
         [Fact]

@@ -53,26 +53,35 @@ namespace Safeguard.Tests
 
         public void Dispose()
         {
+            dialogs.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
             catalog.Disconnect();
             Directory.Delete(folder, true);
         }
 
-        /// <summary>Answers the next modal dialog (InputBox or MessageBox) with text, then OK / Yes.</summary>
-        protected static void answer(string text)
+        readonly Timer dialogs = new Timer { Interval = 50 };
+
+        /// <summary>
+        /// Queues the text for the next modal InputBox; every modal dialog, an error message too,
+        /// is answered with OK / Yes, so a failing step fails its test instead of hanging it.
+        /// </summary>
+        protected void answer(string text)
         {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            answers.Enqueue(text);
+            if (dialogs.Enabled) return;
+            dialogs.Tick += delegate
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
                 if (dialog == null) return;
-                timer.Dispose();
+                string next = answers.Count > 0 ? answers.Dequeue() : "";
                 TextBox box = dialog.Controls.OfType<TextBox>().FirstOrDefault();
-                if (box != null) box.Text = text;
+                if (box != null) box.Text = next;
                 dialog.DialogResult = box != null ? DialogResult.OK : DialogResult.Yes;
             };
-            timer.Start();
+            dialogs.Start();
         }
+
+        readonly System.Collections.Generic.Queue<string> answers = new System.Collections.Generic.Queue<string>();
 
         protected static T field<T>(object owner, string name)
         {

@@ -513,9 +513,9 @@ namespace Safeguard
 							break;
 					}
 				}
-				// The user and table pages always continue to the options page, whatever their
-				// place in the stacked page order.
-				if (e.PrevPage == usersPage || e.PrevPage == tablesPage)
+				// A table import goes on from the mapping page to the table list; otherwise the
+				// user and table pages continue to the options page.
+				if ((e.PrevPage == usersPage && !tablesImport.Checked) || e.PrevPage == tablesPage)
 				{
 					e.Page	= optionsPage;
 				}

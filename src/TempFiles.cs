@@ -3,13 +3,13 @@ using System.Collections.Generic;
 namespace Safeguard
 {
     /// <summary>
-    /// Size is a decimal whose unit the code does not fix.
+    /// Size is in megabytes, as TempFilesWizard lists and adds them.
     /// </summary>
     public class TempFile
     {
-        public string Tablespace;
-        public string Name;
-        public decimal Size;
+        public string Tablespace { get; set; }
+        public string Name { get; set; }
+        public decimal Size { get; set; }
     }
 
     /// <summary>

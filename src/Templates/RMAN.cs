@@ -122,6 +122,10 @@ exit
 exit
 ";
 
+        public const string AddTempFiles = connectSysdba + @"$tempfiles:{f|alter tablespace $f.Tablespace$ add tempfile '$f.Name$' size $f.Size$M reuse;
+}$exit
+";
+
         public const string Startup = connectSysdba + @"startup$if(state)$ $state$$endif$
 exit
 ";

@@ -13,7 +13,7 @@ namespace Safeguard.Tests
     /// The catalog's Target-side jobs against stand-in files: a stand-in target database made from
     /// stubs/targetdb.sql and an empty catalog.
     /// </summary>
-    public class TargetCatalogTests : IDisposable
+    public partial class TargetCatalogTests : IDisposable
     {
         readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-target-" + Guid.NewGuid().ToString("N"));
         readonly Catalog catalog = new Catalog();
@@ -30,6 +30,8 @@ namespace Safeguard.Tests
             }
             Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
             Environment.SetEnvironmentVariable("SAFEGUARD_AGENT_STATE", Path.Combine(folder, "agent"));
+            // The agent's jobs call no reporting service that may be set in the environment.
+            Environment.SetEnvironmentVariable("SAFEGUARD_REPORTING_URL", null);
             catalog.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
             Catalog.DATABASESRow row = catalog.DATABASES.NewDATABASESRow();
             row.DATABASE_UID = Guid.NewGuid().ToString();
@@ -106,7 +108,7 @@ namespace Safeguard.Tests
             Assert.False(parameters.ContainsKey("log_archive_start"));
             Assert.False(parameters.ContainsKey("spfile"));
         }
-    
+
         [Fact]
         public void RMANJobRunsThroughTheAgentAndIsLogged()
         {
@@ -116,6 +118,47 @@ namespace Safeguard.Tests
             Assert.Equal(0, result.ReturnCode);
             Assert.Contains("delete noprompt obsolete;", result.Output);
             Assert.Equal("Delete Backup", Assert.Single(catalog.NewHistoryTableAdapter().GetExecution(result.ExecutionUID)).DESCRIPTION);
+        }
+
+        [Fact]
+        public void SentImmediateJobIsUploadedWhenCompleted()
+        {
+            RemoteJob job = target.NewRMANJob();
+            job.XMLScript = new DeleteScript { Target = target };
+            target.Schedule(job, true);
+            target.SendSchedules();
+            for (int i = 0; i < 100 && (target.Agent.ListCompletedJobs() ?? new string[0]).Length == 0; i++) System.Threading.Thread.Sleep(100);
+            target.UploadCompletedJobs();
+            Assert.Empty(target.Agent.ListCompletedJobs() ?? new string[0]);
+            Assert.Single(catalog.NewSummaryTableAdapter().GetCatalogSummary(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(2)));
+            Assert.Empty(catalog.NewSchedulesTableAdapter().GetAgentSchedules("localhost", 1));
+        }
+
+        [Fact]
+        public void AgentDirectoryIsRead()
+        {
+            File.WriteAllText(Path.Combine(folder, "init.ora"), "db_name=ORCL");
+            DirectoryEntries entries = DirectoryEntries.FromXML(target.Agent.ListDirectory(folder));
+            Assert.Contains(entries, entry => entry.Name == "init.ora" && entry.Size == 12 && !entry.IsDirectory);
+        }
+
+        [Fact]
+        public void TNSNamesEntryIsWrittenWhereNoTNSNamesOraWas()
+        {
+            target.Database.ORACLE_HOME = folder;
+            Directory.CreateDirectory(Path.Combine(folder, "network", "admin"));
+            target.UpdateTNSNamesOra(target);
+            Assert.Contains("SERVICE_NAME", File.ReadAllText(target.TNSNamesConfigFileName));
+        }
+
+        [Fact]
+        public void ExportJobFileIsNamedWithTheRunsTimestamp()
+        {
+            RemoteJob job = target.NewExportJob();
+            job.XMLScript = new ExportScript { Target = target, Path = "/exp" };
+            RemoteJob result = target.Run(job);
+            Assert.NotEqual(0, result.Timestamp);
+            Assert.Contains("file=/exp/" + result.Timestamp + "-EXPORT-ORCL-FULL.dmp", result.Output);
         }
     }
 }

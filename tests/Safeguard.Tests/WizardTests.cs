@@ -16,7 +16,7 @@ namespace Safeguard.Tests
     /// The wizards opened on a Target over a stand-in catalog, target database and agent, their pages
     /// filled as a user would, and the job they leave in HISTORY or SCHEDULES.
     /// </summary>
-    public class WizardTests : IDisposable
+    public partial class WizardTests : IDisposable
     {
         readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-wizards-" + Guid.NewGuid().ToString("N"));
         readonly Catalog catalog = new Catalog();

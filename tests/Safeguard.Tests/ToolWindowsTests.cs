@@ -53,26 +53,35 @@ namespace Safeguard.Tests
 
         public void Dispose()
         {
+            dialogs.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
             catalog.Disconnect();
             Directory.Delete(folder, true);
         }
 
-        /// <summary>Answers the next modal dialog (InputBox or MessageBox) with text, then OK / Yes.</summary>
-        protected static void answer(string text)
+        readonly Timer dialogs = new Timer { Interval = 50 };
+
+        /// <summary>
+        /// Queues the text for the next modal InputBox; every modal dialog, an error message too,
+        /// is answered with OK / Yes, so a failing step fails its test instead of hanging it.
+        /// </summary>
+        protected void answer(string text)
         {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            answers.Enqueue(text);
+            if (dialogs.Enabled) return;
+            dialogs.Tick += delegate
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
                 if (dialog == null) return;
-                timer.Dispose();
+                string next = answers.Count > 0 ? answers.Dequeue() : "";
                 TextBox box = dialog.Controls.OfType<TextBox>().FirstOrDefault();
-                if (box != null) box.Text = text;
+                if (box != null) box.Text = next;
                 dialog.DialogResult = box != null ? DialogResult.OK : DialogResult.Yes;
             };
-            timer.Start();
+            dialogs.Start();
         }
+
+        readonly System.Collections.Generic.Queue<string> answers = new System.Collections.Generic.Queue<string>();
 
         protected static T field<T>(object owner, string name)
         {
@@ -100,7 +109,7 @@ namespace Safeguard.Tests
     public class ToolWindowsTests : ToolWindowsFixture
     {
         [Fact]
-        public void FileBrowserMakesRenamesAndDeletesAFolder()
+        public void FileBrowserMakesRenamesAndDeletesAFolderAndWritesANewFile()
         {
             FileBrowser browser = new FileBrowser { DirectoriesOnly = false };
             browser.Target = target;
@@ -124,10 +133,17 @@ namespace Safeguard.Tests
             click(browser, "deleteFolderItem");
             Assert.False(Directory.Exists(Path.Combine(folder, "archive")));
             Assert.DoesNotContain("archive", names(tree));
+
+            answer("notes.txt");
+            click(browser, "newFileItem");
+            FileEditor editor = Application.OpenForms.OfType<FileEditor>().Single();
+            editor.Controls.OfType<ActiproSoftware.SyntaxEditor.SyntaxEditor>().Single().Document.Text = "remember";
+            editor.Save();
+            Assert.Equal("remember", File.ReadAllText(Path.Combine(folder, "notes.txt")));
         }
 
         [Fact]
-        public void FileEditorSavesAnEditedFileAndANewOne()
+        public void NetworkFileIsEditedAndTheListenerRestarted()
         {
             string tnsnames = Path.Combine(folder, "home", "network", "admin", "tnsnames.ora");
             File.WriteAllText(tnsnames, "ORCL = (DESCRIPTION = (ADDRESS = (HOST = db1)))");
@@ -139,15 +155,12 @@ namespace Safeguard.Tests
             editor.Save();
             Assert.Contains("HOST = db2", File.ReadAllText(tnsnames));
 
-            FileBrowser browser = new FileBrowser();
-            browser.Target = target;
-            browser.Path = folder;
-            answer("notes.txt");
-            click(browser, "newFileItem");
-            editor = Application.OpenForms.OfType<FileEditor>().Last();
-            editor.Controls.OfType<ActiproSoftware.SyntaxEditor.SyntaxEditor>().Single().Document.Text = "remember";
-            editor.Save();
-            Assert.Equal("remember", File.ReadAllText(Path.Combine(folder, "notes.txt")));
+            string checkout = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(checkout, "Safeguard.sln"))) checkout = Path.GetDirectoryName(checkout.TrimEnd('/'));
+            target.Database.ORACLE_HOME = Path.Combine(checkout, "stubs", "oracle_home");
+            target.RestartListener();
+            Assert.Equal(new[] { "Start Listener", "Stop Listener" }, catalog.NewSummaryTableAdapter().GetCatalogSummary(DateTime.Today.AddDays(-1), DateTime.Now.AddDays(1))
+                .Select(row => (string)row["DESCRIPTION"]).OrderBy(description => description));
         }
 
         [Fact]

@@ -96,7 +96,7 @@ namespace Safeguard
         {
             logins.BeginUpdate();
             logins.Items.Clear();
-            logins.Items.AddRange(Preferences.Logins.Select(l => (object)l.Description).ToArray());
+            logins.Items.AddRange(Preferences.Logins.Select(l => (object)(l.Description ?? string.Format("{0}@{1}", l.UserName, l.Service))).ToArray());
             logins.EndUpdate();
         }
 

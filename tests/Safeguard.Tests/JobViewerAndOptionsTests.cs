@@ -21,7 +21,7 @@ namespace Safeguard.Tests
     {
         public JobViewerAndOptionsTests()
         {
-            if (MainForm.Instance == null) new MainForm();
+            if (MainForm.Instance == null) Dialogs.OpenMainForm();
         }
 
         [Fact]

@@ -22,7 +22,7 @@ namespace Safeguard.Tests
         readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-wizards2-" + Guid.NewGuid().ToString("N"));
         readonly string oracleHome = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/oracle_home"));
         readonly Catalog catalog = new Catalog();
-        readonly MainForm mainForm = new MainForm();
+        readonly MainForm mainForm = Dialogs.OpenMainForm();
 
         public RecoveryWizardsTests()
         {

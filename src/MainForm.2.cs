@@ -439,6 +439,7 @@ namespace Safeguard
 				if (components != null) {
 					components.Dispose();
 				}
+				CalendarUtils.ShutdownScheduler();
 			}
 			base.Dispose(disposing);
 		}

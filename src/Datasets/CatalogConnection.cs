@@ -89,6 +89,7 @@ namespace Safeguard.Datasets
         {
             if (connection != null) connection.Close();
             connection = null;
+            targets.Clear();
         }
 
         /// <summary>

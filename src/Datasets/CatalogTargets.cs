@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using Powder.Utilities;
 
@@ -9,14 +10,25 @@ namespace Safeguard.Datasets
     /// </summary>
     public partial class Catalog
     {
+        /// <summary>
+        /// One Target per database, kept while the catalog is connected, so its connection, data
+        /// dictionary and agent carry from one call to the next (PingDatabase, Disconnect).
+        /// </summary>
         public Target GetTarget(DATABASESRow database)
         {
             if (database == null) return null;
-            Target target = new Target();
-            target.Catalog = this;
+            Target target;
+            if (!targets.TryGetValue(database.DATABASE_UID, out target))
+            {
+                target = new Target();
+                target.Catalog = this;
+                targets[database.DATABASE_UID] = target;
+            }
             target.Database = database;
             return target;
         }
+
+        protected Dictionary<string, Target> targets = new Dictionary<string, Target>();
 
         public Target GetTarget(string databaseUID)
         {

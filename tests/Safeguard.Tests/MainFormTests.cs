@@ -203,12 +203,20 @@ namespace Safeguard.Tests
         }
 
         [Fact]
-        public void PingAgentReportsItsVersionAndDisconnectNeedsNoConnection()
+        public void PingAgentReportsItsVersionAndDisconnectClosesTheDatabase()
         {
             call("pingAgentItem_ItemClick", null, null);
+            using (var connection = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(folder, "ORCL.db")))
+            {
+                connection.Open();
+                new Mono.Data.Sqlite.SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")), connection).ExecuteNonQuery();
+            }
+            Target target = form.Catalog.GetTarget(form.Catalog.DATABASES[0]);
+            Assert.True(target.PingDatabase());
             call("disconnectItem_ItemClick", null, null);
 
             Assert.Contains("running version: " + Safeguard.AgentSmithWebService.AgentSmith.Version, Assert.Single(dialogs.Shown));
+            Assert.Equal(System.Data.ConnectionState.Closed, target.OracleConnection.State);
         }
     }
 }

@@ -59,12 +59,13 @@ namespace Safeguard
             this.DataSource = this.pieces;
         }
 
-        static XRLabel label(string text, int left, int top, int width)
+        /// <summary>A plain label; the uptime report lays its bands out with these too.</summary>
+        internal static XRLabel label(string text, int left, int top, int width)
         {
             return new XRLabel { Text = text, Location = new Point(left, top), Size = new Size(width, 17) };
         }
 
-        static XRLabel field(string member, string format, int left, int width)
+        internal static XRLabel field(string member, string format, int left, int width)
         {
             XRLabel field = label("", left, 0, width);
             field.DataBindings.Add(new XRBinding("Text", null, member, format));

@@ -28,7 +28,7 @@ namespace Safeguard
         {
             this.ReportHeader = new ReportHeaderBand();
             this.Detail = new DetailBand();
-            this.title = label("Uptime Report", 0, 0, 650);
+            this.title = BackupFilesReport.label("Uptime Report", 0, 0, 650);
             this.title.TextAlignment = TextAlignment.MiddleCenter;
             this.uptime = new DataTable("Uptime");
             this.uptime.Columns.Add("SERVICE", typeof(string));
@@ -37,26 +37,14 @@ namespace Safeguard
             this.uptime.Columns.Add("SUCCEEDED", typeof(int));
             this.uptime.Columns.Add("SUCCESS_RATE", typeof(double));
             this.ReportHeader.Controls.AddRange(new XRControl[] {
-                this.title, label("Database", 0, 33, 142), label("Host", 150, 33, 192),
-                label("Operations", 350, 33, 92), label("Succeeded", 450, 33, 92), label("Success", 550, 33, 92)});
+                this.title, BackupFilesReport.label("Database", 0, 33, 142), BackupFilesReport.label("Host", 150, 33, 192),
+                BackupFilesReport.label("Operations", 350, 33, 92), BackupFilesReport.label("Succeeded", 450, 33, 92), BackupFilesReport.label("Success", 550, 33, 92)});
             this.Detail.Controls.AddRange(new XRControl[] {
-                field("Uptime.SERVICE", null, 0, 142), field("Uptime.AGENT_HOST_NAME", null, 150, 192),
-                field("Uptime.OPERATIONS", null, 350, 92), field("Uptime.SUCCEEDED", null, 450, 92), field("Uptime.SUCCESS_RATE", "{0:0%}", 550, 92)});
+                BackupFilesReport.field("Uptime.SERVICE", null, 0, 142), BackupFilesReport.field("Uptime.AGENT_HOST_NAME", null, 150, 192),
+                BackupFilesReport.field("Uptime.OPERATIONS", null, 350, 92), BackupFilesReport.field("Uptime.SUCCEEDED", null, 450, 92), BackupFilesReport.field("Uptime.SUCCESS_RATE", "{0:0%}", 550, 92)});
             this.Detail.SortFields.Add(new GroupField("SERVICE", XRColumnSortOrder.Ascending));
             this.Bands.AddRange(new Band[] { this.ReportHeader, this.Detail });
             this.DataSource = this.uptime;
-        }
-
-        static XRLabel label(string text, int left, int top, int width)
-        {
-            return new XRLabel { Text = text, Location = new Point(left, top), Size = new Size(width, 17) };
-        }
-
-        static XRLabel field(string member, string format, int left, int width)
-        {
-            XRLabel field = label("", left, 0, width);
-            field.DataBindings.Add(new XRBinding("Text", null, member, format));
-            return field;
         }
 
         /// <summary>

@@ -8,7 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using Mono.Data.Sqlite;
 using Powder.Utilities;
 using Safeguard;
 using Safeguard.Datasets;
@@ -27,11 +26,7 @@ namespace Safeguard.Tests
         [Fact]
         public void ViewerShowsACompletedJobWithItsDataDictionary()
         {
-            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, "ORCL.db")))
-            {
-                connection.Open();
-                new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")), connection).ExecuteNonQuery();
-            }
+            CreateTargetDatabase("ORCL");
             RemoteJob job = target.NewOracleJob("lsnrctl stop");
             job.XMLScript = new StopListenerScript();
             job.Command = "echo listener stopped";
@@ -115,7 +110,7 @@ namespace Safeguard.Tests
 
             press(editor, "okButton_Click");
             catalog.Disconnect();
-            catalog.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
+            catalog.Connect(CatalogLogin());
             CatalogProperties saved = catalog.CatalogProperties;
             Assert.True(saved.ReportingOptions.DailyReport);
             Assert.Equal(new[] { "dba@example.com" }, saved.ReportingOptions.Recipients);

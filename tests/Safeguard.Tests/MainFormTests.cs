@@ -55,63 +55,25 @@ namespace Safeguard.Tests
     /// The main window over a stand-in catalog holding one database (ORCL) with a backup schedule, a
     /// successful backup today and a failed one yesterday, reached through a saved login.
     /// </summary>
-    public class MainFormTests : IDisposable
+    public class MainFormTests : CatalogFixture
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-mainform-" + Guid.NewGuid().ToString("N"));
         readonly Dialogs dialogs;
         readonly MainForm form;
-        readonly string uid = Guid.NewGuid().ToString();
+        readonly string uid, todaysBackup;
 
         public MainFormTests()
         {
-            Directory.CreateDirectory(folder);
-            File.WriteAllBytes(Path.Combine(folder, "CATALOG.db"), new byte[0]);
-            Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
-            Environment.SetEnvironmentVariable("SAFEGUARD_AGENT_STATE", Path.Combine(folder, "agent"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
-            Login login = new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG", Description = "Test catalog" };
-            Catalog catalog = new Catalog();
-            catalog.Connect(login);
-            Catalog.DATABASESRow row = catalog.DATABASES.NewDATABASESRow();
-            row.DATABASE_UID = uid;
-            row.AGENT_HOST_NAME = "localhost";
-            row.AGENT_USER_NAME = "agent";
-            row.AGENT_PASSWORD = "agent".Encrypt();
-            row.AGENT_PORT_NUMBER = 40000;
-            row.OPERATING_SYSTEM = "Linux";
-            row.SEPARATOR = "/";
-            row.ORACLE_HOME = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/oracle_home"));
-            row.CLIENT_TNS = row.SERVICE = "ORCL";
-            row.CONNECTION_METHOD = row.THIN_CLIENT = 0;
-            row.SYS_PASSWORD = "sys".Encrypt();
-            row.SYSTEM_PASSWORD = "system".Encrypt();
-            row.LISTENER_PORT_NUMBER = 1521;
-            row.LAST_MODIFY_DT_TM = DateTime.Now;
-            catalog.DATABASES.AddDATABASESRow(row);
-            catalog.Commit();
-            Catalog.HISTORYDataTable history = new Catalog.HISTORYDataTable();
-            foreach (int day in new[] { 0, 1 })
-            {
-                Catalog.HISTORYRow run = history.NewHISTORYRow();
-                run.EXECUTION_UID = "E" + day;
-                run.DATABASE_UID = uid;
-                run.SCHEDULE_UID = "S" + day;
-                run.DESCRIPTION = "Backup";
-                run.START_DATE = DateTime.Today.AddDays(-day).AddMinutes(50);
-                run.END_DATE = DateTime.Today.AddDays(-day).AddHours(1);
-                run.RETURN_CODE = day;
-                run.FILE_TRANSFER_FAILURE = 0;
-                run.DATA_BYTES = 3145728;
-                run.LOG_BYTES = 1048576;
-                run.XML = new byte[] { 60 };
-                history.AddHISTORYRow(run);
-            }
-            catalog.NewHistoryTableAdapter().Update(history);
+            uid = Register("ORCL").DATABASE_UID;
+            foreach (int day in new[] { 1, 0 })
+                todaysBackup = Log(uid, "Backup", DateTime.Today.AddDays(-day).AddMinutes(50), DateTime.Today.AddDays(-day).AddHours(1), day, 3145728, 1048576, null).EXECUTION_UID;
             RemoteJob job = new RemoteJob();
             job.XML = new BackupScript { BackupObjects = BackupObjects.DatabaseAndLogs }.ToXML();
             job.Schedule.Cron = "0 0 22 * * ?";
             catalog.GetTarget(uid).Schedule(job, true);
             catalog.Disconnect();
+            Login login = CatalogLogin();
+            login.Description = "Test catalog";
             Preferences preferences = new Preferences();
             preferences.Logins.Add(login);
             preferences.Save();
@@ -120,12 +82,12 @@ namespace Safeguard.Tests
             dialogs = new Dialogs();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             dialogs.Dispose();
             form.Catalog.Disconnect();
             form.Dispose();
-            Directory.Delete(folder, true);
+            base.Dispose();
         }
 
         T field<T>(string name) { return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form); }
@@ -187,7 +149,7 @@ namespace Safeguard.Tests
             Assert.Equal(0, field<GridView>("targetsGridView").RowCount);
             Assert.Null(field<DevExpress.XtraGrid.GridControl>("targetOperationsGrid").DataSource);
             Assert.Empty(form.Catalog.NewSchedulesTableAdapter().GetDatabaseSchedules(uid));
-            Assert.Empty(form.Catalog.NewHistoryTableAdapter().GetExecution("E0"));
+            Assert.Empty(form.Catalog.NewHistoryTableAdapter().GetExecution(todaysBackup));
         }
 
         [Fact]
@@ -206,11 +168,7 @@ namespace Safeguard.Tests
         public void PingAgentReportsItsVersionAndDisconnectClosesTheDatabase()
         {
             call("pingAgentItem_ItemClick", null, null);
-            using (var connection = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(folder, "ORCL.db")))
-            {
-                connection.Open();
-                new Mono.Data.Sqlite.SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")), connection).ExecuteNonQuery();
-            }
+            CreateTargetDatabase("ORCL");
             Target target = form.Catalog.GetTarget(form.Catalog.DATABASES[0]);
             Assert.True(target.PingDatabase());
             call("disconnectItem_ItemClick", null, null);

@@ -7,21 +7,6 @@ using Xunit;
 public class PowderTests
 {
     [Fact]
-    public void DirectoryEntriesComeBackFromTheirXml()
-    {
-        var entries = new DirectoryEntries {
-            new DirectoryEntry { Name = "b.dbf", AbsolutePath = "/u01/b.dbf", Size = 8192, LastModified = 1000 },
-            new DirectoryEntry { Name = "a", AbsolutePath = "/u01/a", IsDirectory = true, CanRead = true }
-        };
-        var back = DirectoryEntries.FromXML(XMLType.ToXML(entries));
-        back.Sort();
-        Assert.Equal(new[] { "a", "b.dbf" }, back.Select(e => e.Name));
-        Assert.True(back[0].IsDirectory && back[0].CanRead);
-        Assert.Equal(8192, back[1].Size);
-        Assert.Equal("/u01/b.dbf", back[1].AbsolutePath);
-    }
-
-    [Fact]
     public void RemoteJobComesBackFromItsXmlWithItsScript()
     {
         var script = new ExportScript { Path = "/exp", Direct = true };

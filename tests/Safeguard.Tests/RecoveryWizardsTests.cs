@@ -5,7 +5,6 @@ using System.Reflection;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraWizard;
-using Mono.Data.Sqlite;
 using Powder.Utilities;
 using Safeguard;
 using Safeguard.Datasets;
@@ -17,38 +16,21 @@ namespace Safeguard.Tests
     /// The register and recover wizards, driven page by page over a stand-in catalog, agent and
     /// target databases (ORCL and AUX from stubs/targetdb.sql, their files under the test folder).
     /// </summary>
-    public class RecoveryWizardsTests : IDisposable
+    public class RecoveryWizardsTests : CatalogFixture
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-wizards2-" + Guid.NewGuid().ToString("N"));
-        readonly string oracleHome = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/oracle_home"));
-        readonly Catalog catalog = new Catalog();
         readonly MainForm mainForm = Dialogs.OpenMainForm();
 
         public RecoveryWizardsTests()
         {
-            Directory.CreateDirectory(folder);
-            File.WriteAllBytes(Path.Combine(folder, "CATALOG.db"), new byte[0]);
-            string sql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")).Replace("'/u01/", "'" + folder + "/u01/");
-            foreach (string service in new[] { "ORCL", "AUX" })
-                using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, service + ".db")))
-                {
-                    connection.Open();
-                    new SqliteCommand(sql, connection).ExecuteNonQuery();
-                }
-            Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
-            Environment.SetEnvironmentVariable("SAFEGUARD_AGENT_STATE", Path.Combine(folder, "agent"));
-            catalog.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
+            CreateTargetDatabase("ORCL", folder);
+            CreateTargetDatabase("AUX", folder);
             typeof(MainForm).GetField("catalog", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mainForm, catalog);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             mainForm.Dispose();
-            catalog.Disconnect();
-            // The agent may still be finishing the job it was sent at once.
-            for (int i = 0; ; i++)
-                try { Directory.Delete(folder, true); break; }
-                catch (IOException) when (i < 40) { System.Threading.Thread.Sleep(250); }
+            base.Dispose();
         }
 
         static T control<T>(object form, string name)
@@ -65,25 +47,7 @@ namespace Safeguard.Tests
 
         Target register(string service)
         {
-            Catalog.DATABASESRow row = catalog.DATABASES.NewDATABASESRow();
-            row.DATABASE_UID = Guid.NewGuid().ToString();
-            row.AGENT_HOST_NAME = "localhost";
-            row.AGENT_USER_NAME = "agent";
-            row.AGENT_PASSWORD = "agent".Encrypt();
-            row.AGENT_PORT_NUMBER = 40000;
-            row.OPERATING_SYSTEM = "Linux";
-            row.SEPARATOR = "/";
-            row.ORACLE_HOME = oracleHome;
-            row.CLIENT_TNS = row.SERVER_TNS = row.SERVICE = service;
-            row.CONNECTION_METHOD = 0;
-            row.SYS_PASSWORD = "sys".Encrypt();
-            row.SYSTEM_PASSWORD = "system".Encrypt();
-            row.THIN_CLIENT = 0;
-            row.LISTENER_PORT_NUMBER = 1521;
-            row.LAST_MODIFY_DT_TM = DateTime.Now;
-            catalog.DATABASES.AddDATABASESRow(row);
-            catalog.Commit();
-            return catalog.GetTarget(row.DATABASE_UID);
+            return catalog.GetTarget(Register(service).DATABASE_UID);
         }
 
         /// <summary>A database with a logged backup (and so its data dictionary) in HISTORY.</summary>
@@ -118,7 +82,7 @@ namespace Safeguard.Tests
             control<TextEdit>(wizard, "agentUserName").Text = "agent";
             control<TextEdit>(wizard, "agentPassword").Text = "agent";
             control<SpinEdit>(wizard, "agentPortNumber").Value = 40000;
-            control<TextEdit>(wizard, "oracleHome").Text = oracleHome;
+            control<TextEdit>(wizard, "oracleHome").Text = OracleHome;
             next(wizard, 1);
             control<TextEdit>(wizard, "clientTNSAlias").Text = "ORCL";
             control<TextEdit>(wizard, "sysPassword").Text = "sys";
@@ -131,7 +95,7 @@ namespace Safeguard.Tests
             pages.ClickNext();
 
             Catalog reread = new Catalog();
-            reread.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
+            reread.Connect(CatalogLogin());
             Catalog.DATABASESRow row = Assert.Single(reread.DATABASES);
             reread.Disconnect();
             Assert.Equal("ORCL", row.SERVICE);

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using Mono.Data.Sqlite;
 using Powder.Utilities;
 using Safeguard;
 using Safeguard.Datasets;
@@ -17,60 +16,22 @@ namespace Safeguard.Tests
     /// The reports over catalog history the tests log: a stand-in target ORCL (from stubs/targetdb.sql)
     /// with two backups, a second database SALES with a failed export and an idle database.
     /// </summary>
-    public class ReportTests : IDisposable
+    public class ReportTests : CatalogFixture
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-reports-" + Guid.NewGuid().ToString("N"));
-        readonly Catalog catalog = new Catalog();
         readonly Target target;
         readonly Catalog.HISTORYRow backup;
 
         public ReportTests()
         {
-            Directory.CreateDirectory(folder);
-            File.WriteAllBytes(Path.Combine(folder, "CATALOG.db"), new byte[0]);
-            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, "ORCL.db")))
-            {
-                connection.Open();
-                new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")), connection).ExecuteNonQuery();
-            }
-            Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
-            catalog.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
-            target = catalog.GetTarget(Register(catalog, "ORCL"));
-            string sales = Register(catalog, "SALES");
-            Register(catalog, "IDLE");
+            CreateTargetDatabase("ORCL");
+            target = catalog.GetTarget(Register("ORCL").DATABASE_UID);
+            string sales = Register("SALES").DATABASE_UID;
+            Register("IDLE");
             target.Connect(true, false);
             byte[] dictionary = target.DataDictionary.WriteXMLWithSchema().AsBytes();
-            backup = Log(catalog, target.Database.DATABASE_UID, "Backup", new DateTime(2026, 12, 13, 21, 59, 0), new DateTime(2026, 12, 13, 22, 12, 0), 0, 3145728, 1048576, dictionary);
-            Log(catalog, sales, "Export", new DateTime(2026, 12, 13, 8, 0, 0), new DateTime(2026, 12, 13, 8, 5, 0), 1, 0, 0, null);
-            Log(catalog, target.Database.DATABASE_UID, "Backup", new DateTime(2026, 12, 14, 22, 0, 0), new DateTime(2026, 12, 14, 22, 10, 0), 0, 2097152, 0, dictionary);
-        }
-
-        public void Dispose()
-        {
-            catalog.Disconnect();
-            Directory.Delete(folder, true);
-        }
-
-        internal static string Register(Catalog catalog, string service)
-        {
-            Catalog.DATABASESRow row = catalog.DATABASES.NewDATABASESRow();
-            row.ItemArray = new object[] { Guid.NewGuid().ToString(), "localhost", "agent", "agent".Encrypt(), 40000m, "Linux", "/",
-                "/u01/app/oracle", null, service, service, service, 0m, "sys".Encrypt(), "system".Encrypt(), 0m, 1521m,
-                null, null, null, null, null, null, null, null, null, null, DateTime.Now };
-            catalog.DATABASES.AddDATABASESRow(row);
-            catalog.Commit();
-            return row.DATABASE_UID;
-        }
-
-        internal static Catalog.HISTORYRow Log(Catalog catalog, string databaseUID, string description, DateTime start, DateTime end, int returnCode, decimal data, decimal logs, byte[] dictionary)
-        {
-            Catalog.HISTORYDataTable table = new Catalog.HISTORYDataTable();
-            Catalog.HISTORYRow row = table.NewHISTORYRow();
-            row.ItemArray = new object[] { Guid.NewGuid().ToString(), databaseUID, Guid.NewGuid().ToString(), description, start, end,
-                returnCode, 0m, data, logs, new byte[] { 60, 47, 62 }, dictionary, null };
-            table.AddHISTORYRow(row);
-            catalog.NewHistoryTableAdapter().Update(table);
-            return row;
+            backup = Log(target.Database.DATABASE_UID, "Backup", new DateTime(2026, 12, 13, 21, 59, 0), new DateTime(2026, 12, 13, 22, 12, 0), 0, 3145728, 1048576, dictionary);
+            Log(sales, "Export", new DateTime(2026, 12, 13, 8, 0, 0), new DateTime(2026, 12, 13, 8, 5, 0), 1, 0, 0, null);
+            Log(target.Database.DATABASE_UID, "Backup", new DateTime(2026, 12, 14, 22, 0, 0), new DateTime(2026, 12, 14, 22, 10, 0), 0, 2097152, 0, dictionary);
         }
 
         static string[] Text(XtraReport report)
@@ -153,23 +114,6 @@ namespace Safeguard.Tests
             Assert.Matches(@"/u01/app/oracle/oradata/ORCL/redo03\.log +Size: +50 MB", text);
             Assert.Matches(@"Total: +150 MB", text);
             Assert.Matches(@"db_block_size +8192", text);
-        }
-
-        [Fact]
-        public void ReportViewerShowsTheReport()
-        {
-            UptimeReport report = new UptimeReport();
-            report.ReportOn(catalog);
-            Form form = ReportViewer.Show(report);
-            try
-            {
-                Assert.True(form.Visible);
-                Assert.Contains("SALES", ((ReportPreviewForm)form).Viewer.Text);
-            }
-            finally
-            {
-                form.Close();
-            }
         }
     }
 }

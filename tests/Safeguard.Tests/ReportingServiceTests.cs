@@ -15,33 +15,24 @@ namespace Safeguard.Tests
     /// The reporting service's jobs against a stand-in catalog named by its preferences file (kept
     /// and put back), a stand-in agent state folder and an SMTP sink on a loopback port.
     /// </summary>
-    public class ReportingServiceTests : IDisposable
+    public class ReportingServiceTests : CatalogFixture
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-service-" + Guid.NewGuid().ToString("N"));
         readonly string savedPreferences;
-        readonly Login login = new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" };
-        readonly Catalog catalog = new Catalog();
         readonly int port = FreePort();
 
         public ReportingServiceTests()
         {
-            Directory.CreateDirectory(folder);
-            File.WriteAllBytes(Path.Combine(folder, "CATALOG.db"), new byte[0]);
-            Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
-            Environment.SetEnvironmentVariable("SAFEGUARD_AGENT_STATE", Path.Combine(folder, "agent"));
             string file = ReportingServicePreferences.PreferencesFileName;
             savedPreferences = File.Exists(file) ? File.ReadAllText(file) : null;
-            new ReportingServicePreferences { HostName = "localhost", Port = port, Login = login }.Save();
-            catalog.Connect(login);
+            new ReportingServicePreferences { HostName = "localhost", Port = port, Login = CatalogLogin() }.Save();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            catalog.Disconnect();
             Environment.SetEnvironmentVariable("SAFEGUARD_REPORTING_URL", null);
             if (savedPreferences == null) File.Delete(ReportingServicePreferences.PreferencesFileName);
             else File.WriteAllText(ReportingServicePreferences.PreferencesFileName, savedPreferences);
-            Directory.Delete(folder, true);
+            base.Dispose();
         }
 
         static int FreePort()
@@ -56,7 +47,7 @@ namespace Safeguard.Tests
         [Fact]
         public void JobCompletedByTheAgentIsUploadedIntoHistory()
         {
-            string uid = ReportTests.Register(catalog, "ORCL");
+            string uid = Register("ORCL").DATABASE_UID;
             ReportingService service = new ReportingService();
             OnOwnThread(service.Start);
             try
@@ -98,8 +89,8 @@ namespace Safeguard.Tests
         [Fact]
         public void ReportJobMailsTheSummaryTextWithAPdf()
         {
-            string uid = ReportTests.Register(catalog, "ORCL");
-            ReportTests.Log(catalog, uid, "Backup", DateTime.Now.AddHours(-2), DateTime.Now.AddHours(-1), 0, 3145728, 0, null);
+            string uid = Register("ORCL").DATABASE_UID;
+            Log(uid, "Backup", DateTime.Now.AddHours(-2), DateTime.Now.AddHours(-1), 0, 3145728, 0, null);
             catalog.CatalogProperties.ReportingOptions.Sender = "safeguard@localhost";
             catalog.CatalogProperties.ReportingOptions.Recipients = new[] { "dba@localhost" };
             catalog.CatalogProperties.MailServerSettings.Server = "localhost";

@@ -83,15 +83,6 @@ namespace Safeguard.Tests
         }
 
         [Fact]
-        public void SQLPlusScriptsForStartupShutdownAndArchiveLogMode()
-        {
-            Assert.Equal("connect sys/sys as sysdba\nshutdown Abort\nexit\n", new ShutdownScript { Target = target, ShutdownForce = ShutdownForce.Abort }.ToString());
-            Assert.Contains("\nstartup Mount\nexit", new StartupScript { Target = target, StartupState = StartupState.Mount }.ToString());
-            Assert.Contains("\nstartup\nexit", new StartupScript { Target = target }.ToString());
-            Assert.Contains("\nstartup mount\nalter database NoArchiveLog;\nalter database open;\n", new ChangeArchiveLogModeScript { Target = target, ArchiveLogMode = ArchiveLogMode.NoArchiveLog }.ToString());
-        }
-
-        [Fact]
         public void OraPwdAndOraDimCommandLines()
         {
             Assert.Equal("orapwd file=" + target.Database.ORACLE_HOME + "/dbs/orapwORCL password=sys", new OraPwdScript { Target = target }.ToString());

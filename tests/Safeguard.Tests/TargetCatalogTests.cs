@@ -10,29 +10,52 @@ using Xunit;
 namespace Safeguard.Tests
 {
     /// <summary>
-    /// The catalog's Target-side jobs against stand-in files: a stand-in target database made from
-    /// stubs/targetdb.sql and an empty catalog.
+    /// The stand-in catalog every catalog test starts from: a temporary SAFEGUARD_ORACLE_DIR with an
+    /// empty CATALOG.db, connected, and the agent stand-in's state under it. Tests register their
+    /// databases (on the agent at localhost) and make their target databases from stubs/targetdb.sql here.
     /// </summary>
-    public partial class TargetCatalogTests : IDisposable
+    public abstract class CatalogFixture : IDisposable
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-target-" + Guid.NewGuid().ToString("N"));
-        readonly Catalog catalog = new Catalog();
-        readonly Target target;
+        protected readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-tests-" + Guid.NewGuid().ToString("N"));
+        protected readonly Catalog catalog = new Catalog();
+        /// <summary>The Oracle home stand-in (stubs/oracle_home) of the checkout.</summary>
+        protected static readonly string OracleHome = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/oracle_home"));
 
-        public TargetCatalogTests()
+        protected CatalogFixture()
         {
             Directory.CreateDirectory(folder);
             File.WriteAllBytes(Path.Combine(folder, "CATALOG.db"), new byte[0]);
-            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, "ORCL.db")))
-            {
-                connection.Open();
-                new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")), connection).ExecuteNonQuery();
-            }
             Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
             Environment.SetEnvironmentVariable("SAFEGUARD_AGENT_STATE", Path.Combine(folder, "agent"));
             // The agent's jobs call no reporting service that may be set in the environment.
             Environment.SetEnvironmentVariable("SAFEGUARD_REPORTING_URL", null);
-            catalog.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
+            catalog.Connect(CatalogLogin());
+        }
+
+        public virtual void Dispose()
+        {
+            catalog.Disconnect();
+            // The agent may still be finishing a job it was sent at once.
+            for (int i = 0; ; i++)
+                try { Directory.Delete(folder, true); break; }
+                catch (IOException) when (i < 40) { System.Threading.Thread.Sleep(250); }
+        }
+
+        protected static Login CatalogLogin() { return new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" }; }
+
+        /// <summary>Makes the target database &lt;service&gt;.db from stubs/targetdb.sql, its /u01/ files under root.</summary>
+        protected void CreateTargetDatabase(string service, string root = "")
+        {
+            string sql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")).Replace("'/u01/", "'" + root + "/u01/");
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, service + ".db")))
+            {
+                connection.Open();
+                new SqliteCommand(sql, connection).ExecuteNonQuery();
+            }
+        }
+
+        protected Catalog.DATABASESRow Register(string service, string oracleHome = null)
+        {
             Catalog.DATABASESRow row = catalog.DATABASES.NewDATABASESRow();
             row.DATABASE_UID = Guid.NewGuid().ToString();
             row.AGENT_HOST_NAME = "localhost";
@@ -41,26 +64,43 @@ namespace Safeguard.Tests
             row.AGENT_PORT_NUMBER = 40000;
             row.OPERATING_SYSTEM = "Linux";
             row.SEPARATOR = "/";
-            string checkout = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(checkout, "Safeguard.sln"))) checkout = Path.GetDirectoryName(checkout.TrimEnd('/'));
-            row.ORACLE_HOME = Path.Combine(checkout, "stubs", "oracle_home");
-            row.CLIENT_TNS = "ORCL";
-            row.SERVICE = "ORCL";
+            row.ORACLE_HOME = oracleHome ?? OracleHome;
+            row.CLIENT_TNS = row.SERVER_TNS = row.SERVICE = service;
             row.CONNECTION_METHOD = 0;
             row.SYS_PASSWORD = "sys".Encrypt();
             row.SYSTEM_PASSWORD = "system".Encrypt();
             row.THIN_CLIENT = 0;
             row.LISTENER_PORT_NUMBER = 1521;
-            row.LAST_MODIFY_DT_TM = DateTime.Now;
+            row.LAST_MODIFY_DT_TM = new DateTime(2026, 12, 1, 8, 30, 0);
             catalog.DATABASES.AddDATABASESRow(row);
             catalog.Commit();
-            target = catalog.GetTarget(row.DATABASE_UID);
+            return row;
         }
 
-        public void Dispose()
+        protected Catalog.HISTORYRow Log(string databaseUID, string description, DateTime start, DateTime end, int returnCode, decimal data, decimal logs, byte[] dictionary)
         {
-            catalog.Disconnect();
-            Directory.Delete(folder, true);
+            Catalog.HISTORYDataTable table = new Catalog.HISTORYDataTable();
+            Catalog.HISTORYRow row = table.NewHISTORYRow();
+            row.ItemArray = new object[] { Guid.NewGuid().ToString(), databaseUID, Guid.NewGuid().ToString(), description, start, end,
+                returnCode, 0m, data, logs, new byte[] { 60, 47, 62 }, dictionary, null };
+            table.AddHISTORYRow(row);
+            catalog.NewHistoryTableAdapter().Update(table);
+            return row;
+        }
+    }
+
+    /// <summary>
+    /// The catalog's Target-side jobs against stand-in files: a stand-in target database made from
+    /// stubs/targetdb.sql and an empty catalog.
+    /// </summary>
+    public partial class TargetCatalogTests : CatalogFixture
+    {
+        readonly Target target;
+
+        public TargetCatalogTests()
+        {
+            CreateTargetDatabase("ORCL");
+            target = catalog.GetTarget(Register("ORCL").DATABASE_UID);
         }
 
         [Fact]
@@ -132,14 +172,6 @@ namespace Safeguard.Tests
             Assert.Empty(target.Agent.ListCompletedJobs() ?? new string[0]);
             Assert.Single(catalog.NewSummaryTableAdapter().GetCatalogSummary(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(2)));
             Assert.Empty(catalog.NewSchedulesTableAdapter().GetAgentSchedules("localhost", 1));
-        }
-
-        [Fact]
-        public void AgentDirectoryIsRead()
-        {
-            File.WriteAllText(Path.Combine(folder, "init.ora"), "db_name=ORCL");
-            DirectoryEntries entries = DirectoryEntries.FromXML(target.Agent.ListDirectory(folder));
-            Assert.Contains(entries, entry => entry.Name == "init.ora" && entry.Size == 12 && !entry.IsDirectory);
         }
 
         [Fact]

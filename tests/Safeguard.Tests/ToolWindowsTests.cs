@@ -16,47 +16,21 @@ namespace Safeguard.Tests
     /// The stand-in agent and an empty catalog holding one database whose ORACLE_HOME is a
     /// temporary folder, for the tool windows' tests.
     /// </summary>
-    public abstract class ToolWindowsFixture : IDisposable
+    public abstract class ToolWindowsFixture : CatalogFixture
     {
-        protected readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-tools-" + Guid.NewGuid().ToString("N"));
-        protected readonly Catalog catalog = new Catalog();
         protected readonly Target target;
 
         protected ToolWindowsFixture()
         {
             Directory.CreateDirectory(Path.Combine(folder, "home", "network", "admin"));
-            File.WriteAllBytes(Path.Combine(folder, "CATALOG.db"), new byte[0]);
-            Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
-            Environment.SetEnvironmentVariable("SAFEGUARD_AGENT_STATE", Path.Combine(folder, "agent"));
-            catalog.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
-            Catalog.DATABASESRow row = catalog.DATABASES.NewDATABASESRow();
-            row.DATABASE_UID = Guid.NewGuid().ToString();
-            row.AGENT_HOST_NAME = "localhost";
-            row.AGENT_USER_NAME = "agent";
-            row.AGENT_PASSWORD = "agent".Encrypt();
-            row.AGENT_PORT_NUMBER = 40000;
-            row.OPERATING_SYSTEM = "Linux";
-            row.SEPARATOR = "/";
-            row.ORACLE_HOME = Path.Combine(folder, "home");
-            row.CLIENT_TNS = "ORCL";
-            row.SERVICE = "ORCL";
-            row.CONNECTION_METHOD = 0;
-            row.SYS_PASSWORD = "sys".Encrypt();
-            row.SYSTEM_PASSWORD = "system".Encrypt();
-            row.THIN_CLIENT = 0;
-            row.LISTENER_PORT_NUMBER = 1521;
-            row.LAST_MODIFY_DT_TM = DateTime.Now;
-            catalog.DATABASES.AddDATABASESRow(row);
-            catalog.Commit();
-            target = catalog.GetTarget(row.DATABASE_UID);
+            target = catalog.GetTarget(Register("ORCL", Path.Combine(folder, "home")).DATABASE_UID);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             dialogs.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
-            catalog.Disconnect();
-            Directory.Delete(folder, true);
+            base.Dispose();
         }
 
         readonly Timer dialogs = new Timer { Interval = 50 };
@@ -155,9 +129,7 @@ namespace Safeguard.Tests
             editor.Save();
             Assert.Contains("HOST = db2", File.ReadAllText(tnsnames));
 
-            string checkout = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(checkout, "Safeguard.sln"))) checkout = Path.GetDirectoryName(checkout.TrimEnd('/'));
-            target.Database.ORACLE_HOME = Path.Combine(checkout, "stubs", "oracle_home");
+            target.Database.ORACLE_HOME = OracleHome;
             target.RestartListener();
             Assert.Equal(new[] { "Start Listener", "Stop Listener" }, catalog.NewSummaryTableAdapter().GetCatalogSummary(DateTime.Today.AddDays(-1), DateTime.Now.AddDays(1))
                 .Select(row => (string)row["DESCRIPTION"]).OrderBy(description => description));

@@ -19,7 +19,7 @@ namespace Safeguard.Tests
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
             Preferences preferences = new Preferences();
-            preferences.Logins.Add(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
+            preferences.Logins.Add(CatalogLogin());
             preferences.Save();
             return Dialogs.OpenMainForm();
         }

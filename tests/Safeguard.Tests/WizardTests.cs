@@ -16,53 +16,15 @@ namespace Safeguard.Tests
     /// The wizards opened on a Target over a stand-in catalog, target database and agent, their pages
     /// filled as a user would, and the job they leave in HISTORY or SCHEDULES.
     /// </summary>
-    public partial class WizardTests : IDisposable
+    public partial class WizardTests : CatalogFixture
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "safeguard-wizards-" + Guid.NewGuid().ToString("N"));
-        readonly Catalog catalog = new Catalog();
         readonly Target target;
 
         public WizardTests()
         {
-            Directory.CreateDirectory(Path.Combine(folder, "agent"));
-            File.WriteAllBytes(Path.Combine(folder, "CATALOG.db"), new byte[0]);
-            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, "ORCL.db")))
-            {
-                connection.Open();
-                new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")), connection).ExecuteNonQuery();
-            }
-            Environment.SetEnvironmentVariable("SAFEGUARD_ORACLE_DIR", folder);
-            Environment.SetEnvironmentVariable("SAFEGUARD_AGENT_STATE", Path.Combine(folder, "agent"));
-            catalog.Connect(new Login { UserName = "SAFEGUARD", PlainTextPassword = "secret", Service = "CATALOG" });
-            Catalog.DATABASESRow row = catalog.DATABASES.NewDATABASESRow();
-            row.DATABASE_UID = Guid.NewGuid().ToString();
-            row.AGENT_HOST_NAME = "localhost";
-            row.AGENT_USER_NAME = "agent";
-            row.AGENT_PASSWORD = "agent".Encrypt();
-            row.AGENT_PORT_NUMBER = 40000;
-            row.OPERATING_SYSTEM = "Linux";
-            row.SEPARATOR = "/";
-            string home = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(home, "stubs", "oracle_home"))) home = Path.GetDirectoryName(home.TrimEnd('/'));
-            row.ORACLE_HOME = Path.Combine(home, "stubs", "oracle_home");
-            row.CLIENT_TNS = "ORCL";
-            row.SERVICE = "ORCL";
-            row.CONNECTION_METHOD = 0;
-            row.SYS_PASSWORD = "sys".Encrypt();
-            row.SYSTEM_PASSWORD = "system".Encrypt();
-            row.THIN_CLIENT = 0;
-            row.LISTENER_PORT_NUMBER = 1521;
-            row.LAST_MODIFY_DT_TM = DateTime.Now;
-            catalog.DATABASES.AddDATABASESRow(row);
-            catalog.Commit();
-            target = catalog.GetTarget(row.DATABASE_UID);
+            CreateTargetDatabase("ORCL");
+            target = catalog.GetTarget(Register("ORCL").DATABASE_UID);
             target.Connect(true, false);
-        }
-
-        public void Dispose()
-        {
-            catalog.Disconnect();
-            Directory.Delete(folder, true);
         }
 
         /// <summary>Shows the wizard on the target and clicks Next from the welcome page.</summary>

@@ -13,18 +13,11 @@ namespace ActiproSoftware.Shared
 
 namespace ActiproSoftware.SyntaxEditor
 {
-    public class SyntaxLanguage : Component
-    {
-        public SyntaxLanguage() { }
-        public SyntaxLanguage(IContainer container) { if (container != null) container.Add(this); }
-    }
-
     public class Document
     {
         string text = "";
         internal SyntaxEditor Editor;
-        public SyntaxLanguage Language { get; set; }
-        public bool ReadOnly { get; set; }
+        public Addons.Dynamic.DynamicSyntaxLanguage Language { get; set; }
         public string Text
         {
             get { return Editor != null ? Editor.Text : text; }
@@ -67,8 +60,8 @@ namespace ActiproSoftware.SyntaxEditor
             get { return document; }
             set
             {
-                if (document != null) { document.Editor = null; document.Text = Text; }
-                document = value ?? new Document();
+                if (document != null) document.Editor = null;
+                document = value;
                 Text = document.Text;
                 document.Editor = this;
             }
@@ -78,10 +71,9 @@ namespace ActiproSoftware.SyntaxEditor
 
 namespace ActiproSoftware.SyntaxEditor.Addons.Dynamic
 {
-    public class DynamicSyntaxLanguage : SyntaxLanguage
+    public class DynamicSyntaxLanguage : Component
     {
-        public DynamicSyntaxLanguage() { }
-        public DynamicSyntaxLanguage(IContainer container) : base(container) { }
+        public DynamicSyntaxLanguage(IContainer container) { container.Add(this); }
         /// <summary>The language definition; kept, no highlighting is done from it.</summary>
         public string DefinitionXml { get; set; }
     }

@@ -12,15 +12,10 @@ namespace BitFactory.Logging
 
         protected Logger(Func<string> path) { this.path = path; }
 
-        public string FileName { get { return path(); } }
-
-        public void LogDebug(string message) { Log("DEBUG", message, null); }
         public void LogInfo(string message) { Log("INFO", message, null); }
-        public void LogWarning(string message) { Log("WARNING", message, null); }
         public void LogError(string message) { Log("ERROR", message, null); }
         public void LogError(Exception e) { Log("ERROR", e.Message, e); }
         public void LogError(string message, Exception e) { Log("ERROR", message, e); }
-        public void LogFatal(string message) { Log("FATAL", message, null); }
 
         protected void Log(string severity, string message, Exception e)
         {

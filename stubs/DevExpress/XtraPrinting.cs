@@ -7,28 +7,16 @@ using System.Text;
 
 namespace DevExpress.XtraPrinting
 {
-    [Flags]
-    public enum BorderSide { None = 0, Left = 1, Top = 2, Right = 4, Bottom = 8, All = 15 }
+    public enum BorderSide { None }
 
-    public enum TextAlignment
-    {
-        TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight
-    }
+    public enum TextAlignment { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomRight }
 
-    public enum ImageSizeMode { Normal, StretchImage, AutoSize, CenterImage, ZoomImage }
+    public enum ImageSizeMode { AutoSize, ZoomImage }
 
+    /// <summary>Layout only: the reports print as text lines without padding.</summary>
     public struct PaddingInfo
     {
-        public PaddingInfo(int left, int right, int top, int bottom) : this(left, right, top, bottom, 100F) { }
-        public PaddingInfo(int left, int right, int top, int bottom, float dpi) : this()
-        {
-            Left = left; Right = right; Top = top; Bottom = bottom; Dpi = dpi;
-        }
-        public int Left { get; set; }
-        public int Right { get; set; }
-        public int Top { get; set; }
-        public int Bottom { get; set; }
-        public float Dpi { get; set; }
+        public PaddingInfo(int left, int right, int top, int bottom, float dpi) { }
     }
 
     /// <summary>Writes text lines as a PDF: Helvetica, one line per text line, as many pages as needed.</summary>

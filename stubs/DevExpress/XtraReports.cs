@@ -20,68 +20,37 @@ using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports.UI
 {
-    public enum XRColumnSortOrder { None, Ascending, Descending }
-    public enum SummaryFunc { Avg, Count, DCount, Max, Min, Sum }
-    public enum SummaryRunning { None, Group, Report }
+    public enum XRColumnSortOrder { Ascending, Descending }
+    public enum SummaryFunc { Count }
+    public enum SummaryRunning { Group, Report }
 
     public class GroupField
     {
-        public GroupField() { SortOrder = XRColumnSortOrder.Ascending; }
-        public GroupField(string fieldName) : this() { FieldName = fieldName; }
         public GroupField(string fieldName, XRColumnSortOrder sortOrder) { FieldName = fieldName; SortOrder = sortOrder; }
-        public string FieldName { get; set; }
-        public XRColumnSortOrder SortOrder { get; set; }
+        public string FieldName { get; private set; }
+        public XRColumnSortOrder SortOrder { get; private set; }
     }
-
-    public class GroupFieldCollection : List<GroupField> { }
 
     public class XRBinding
     {
-        public XRBinding(string propertyName, object dataSource, string dataMember) : this(propertyName, dataSource, dataMember, "") { }
-        public XRBinding(string propertyName, object dataSource, string dataMember, string formatString)
+        public XRBinding(string propertyName, object dataSource, string dataMember, string formatString = "")
         {
             PropertyName = propertyName; DataSource = dataSource; DataMember = dataMember; FormatString = formatString;
         }
-        public string PropertyName { get; set; }
-        public object DataSource { get; set; }
-        public string DataMember { get; set; }
-        public string FormatString { get; set; }
+        public string PropertyName { get; private set; }
+        public object DataSource { get; private set; }
+        public string DataMember { get; private set; }
+        public string FormatString { get; private set; }
     }
 
-    public class XRBindingCollection : List<XRBinding>
-    {
-        public XRBinding this[string propertyName]
-        {
-            get { return this.FirstOrDefault(b => string.Equals(b.PropertyName, propertyName, StringComparison.OrdinalIgnoreCase)); }
-        }
-        public XRBinding Add(string propertyName, object dataSource, string dataMember)
-        {
-            var binding = new XRBinding(propertyName, dataSource, dataMember);
-            Add(binding);
-            return binding;
-        }
-    }
-
+    /// <summary>Counts the rows of the group or of the report so far (the only summary the reports use).</summary>
     public class XRSummary
     {
         public SummaryFunc Func { get; set; }
         public SummaryRunning Running { get; set; }
-        public string FormatString { get; set; }
-        public bool IgnoreNullValues { get; set; }
     }
 
-    public class StylePriority
-    {
-        public StylePriority() { UseFont = UseForeColor = UseBackColor = UseBorders = UseBorderColor = UseBorderWidth = UseTextAlignment = UsePadding = true; }
-        public bool UseFont { get; set; }
-        public bool UseForeColor { get; set; }
-        public bool UseBackColor { get; set; }
-        public bool UseBorders { get; set; }
-        public bool UseBorderColor { get; set; }
-        public bool UseBorderWidth { get; set; }
-        public bool UseTextAlignment { get; set; }
-        public bool UsePadding { get; set; }
-    }
+    public class StylePriority { public bool UseFont { get; set; } }
 
     public class XRControlStyle
     {
@@ -96,17 +65,13 @@ namespace DevExpress.XtraReports.UI
         public PaddingInfo Padding { get; set; }
     }
 
-    public class XRControlStyleSheet : List<XRControlStyle>
-    {
-        public XRControlStyle this[string name] { get { return this.FirstOrDefault(s => s.Name == name); } }
-    }
-
-    public class XRControlCollection : Collection<XRControl>
+    /// <summary>Controls of a control or bands of a report: each added one gets the owner as Parent.</summary>
+    public class XRControlCollection<T> : Collection<T> where T : XRControl
     {
         readonly XRControl owner;
         public XRControlCollection(XRControl owner) { this.owner = owner; }
-        public void AddRange(XRControl[] controls) { foreach (var c in controls) Add(c); }
-        protected override void InsertItem(int index, XRControl item) { item.Parent = owner; base.InsertItem(index, item); }
+        public void AddRange(T[] items) { foreach (var c in items) Add(c); }
+        protected override void InsertItem(int index, T item) { item.Parent = owner; base.InsertItem(index, item); }
     }
 
     public class XRControl : Component
@@ -114,22 +79,19 @@ namespace DevExpress.XtraReports.UI
         public XRControl()
         {
             Text = ""; Visible = true;
-            DataBindings = new XRBindingCollection();
-            Controls = new XRControlCollection(this);
+            DataBindings = new List<XRBinding>();
+            Controls = new XRControlCollection<XRControl>(this);
             StylePriority = new StylePriority();
         }
         public string Name { get; set; }
         public virtual string Text { get; set; }
         public bool Visible { get; set; }
         public XRControl Parent { get; internal set; }
-        public XRControlCollection Controls { get; private set; }
-        public XRBindingCollection DataBindings { get; private set; }
+        public XRControlCollection<XRControl> Controls { get; private set; }
+        public List<XRBinding> DataBindings { get; private set; }
         public StylePriority StylePriority { get; private set; }
         public Point Location { get; set; }
         public Size Size { get; set; }
-        public int Left { get { return Location.X; } set { Location = new Point(value, Location.Y); } }
-        public int Top { get { return Location.Y; } set { Location = new Point(Location.X, value); } }
-        public int Width { get { return Size.Width; } set { Size = new Size(value, Size.Height); } }
         public int Height { get { return Size.Height; } set { Size = new Size(Size.Width, value); } }
         public Font Font { get; set; }
         public Color ForeColor { get; set; }
@@ -141,11 +103,6 @@ namespace DevExpress.XtraReports.UI
         public string StyleName { get; set; }
         public TextAlignment TextAlignment { get; set; }
         public bool KeepTogether { get; set; }
-        public bool CanGrow { get; set; }
-        public bool CanShrink { get; set; }
-        public bool WordWrap { get; set; }
-        public bool Multiline { get; set; }
-        public object Tag { get; set; }
 
         public event PrintEventHandler BeforePrint;
         protected virtual void OnBeforePrint(PrintEventArgs e) { if (BeforePrint != null) BeforePrint(this, e); }
@@ -157,10 +114,12 @@ namespace DevExpress.XtraReports.UI
             get { for (var c = Parent; c != null; c = c.Parent) if (c is XtraReportBase) return (XtraReportBase)c; return null; }
         }
 
+        internal XRBinding TextBinding { get { return DataBindings.FirstOrDefault(b => b.PropertyName == "Text"); } }
+
         /// <summary>Text printed for this control: its summary, else its bound value, else its Text.</summary>
         internal virtual string PrintText(Scope scope)
         {
-            var binding = DataBindings["Text"];
+            var binding = TextBinding;
             return binding == null ? Text : Data.Format(Data.Bound(binding, Owner), binding.FormatString);
         }
     }
@@ -171,34 +130,21 @@ namespace DevExpress.XtraReports.UI
 
         internal override string PrintText(Scope scope)
         {
-            var binding = DataBindings["Text"];
-            if (Summary == null || Summary.Running == SummaryRunning.None || binding == null) return base.PrintText(scope);
+            var binding = TextBinding;
+            if (Summary == null || binding == null) return base.PrintText(scope);
             var rows = Summary.Running == SummaryRunning.Group ? scope.Group : scope.Report;
-            var owner = Owner;
-            var saved = owner.currentRow;
-            var values = new List<object>();
-            foreach (var row in rows)
-            {
-                owner.currentRow = row;
-                var v = Data.Bound(binding, owner);
-                if (!(Summary.IgnoreNullValues && (v == null || v is DBNull))) values.Add(v);
-            }
-            owner.currentRow = saved;
-            string format = string.IsNullOrEmpty(Summary.FormatString) ? binding.FormatString : Summary.FormatString;
-            return Data.Format(Data.Summarize(Summary.Func, values), format);
+            return Data.Format(rows.Count, binding.FormatString);
         }
     }
 
     public class XRLine : XRControl
     {
-        public int LineWidth { get; set; }
-        internal override string PrintText(Scope scope) { return new string('-', Math.Max(1, Layout.Columns(Width))); }
+        internal override string PrintText(Scope scope) { return new string('-', Math.Max(1, Layout.Columns(Size.Width))); }
     }
 
     public class XRPictureBox : XRControl
     {
         public Image Image { get; set; }
-        public string ImageUrl { get; set; }
         public ImageSizeMode Sizing { get; set; }
         internal override string PrintText(Scope scope) { return ""; }
     }
@@ -226,8 +172,8 @@ namespace DevExpress.XtraReports.UI
             foreach (var c in parent.Controls)
             {
                 if (!c.Visible || !c.RaiseBeforePrint()) continue;
-                var at = new Point(offset.X + c.Left, offset.Y + c.Top);
-                items.Add(new Layout.Item { Left = at.X, Top = at.Y, Width = c.Width, Alignment = c.TextAlignment, Text = c.PrintText(scope) ?? "" });
+                var at = new Point(offset.X + c.Location.X, offset.Y + c.Location.Y);
+                items.Add(new Layout.Item { Left = at.X, Top = at.Y, Width = c.Size.Width, Alignment = c.TextAlignment, Text = c.PrintText(scope) ?? "" });
                 Collect(c, at, scope, items);
             }
         }
@@ -235,43 +181,32 @@ namespace DevExpress.XtraReports.UI
 
     public class DetailBand : Band
     {
-        public DetailBand() { SortFields = new GroupFieldCollection(); }
-        public GroupFieldCollection SortFields { get; private set; }
+        public DetailBand() { SortFields = new List<GroupField>(); }
+        public List<GroupField> SortFields { get; private set; }
     }
 
     public class GroupHeaderBand : Band
     {
-        public GroupHeaderBand() { GroupFields = new GroupFieldCollection(); }
-        public GroupFieldCollection GroupFields { get; private set; }
+        public GroupHeaderBand() { GroupFields = new List<GroupField>(); }
+        public List<GroupField> GroupFields { get; private set; }
         public int Level { get; set; }
     }
 
     public class GroupFooterBand : Band { public int Level { get; set; } }
     public class ReportHeaderBand : Band { }
     public class ReportFooterBand : Band { }
-    public class PageHeaderBand : Band { }
-    public class PageFooterBand : Band { }
-
-    public class BandCollection : Collection<Band>
-    {
-        readonly XtraReportBase owner;
-        public BandCollection(XtraReportBase owner) { this.owner = owner; }
-        public void AddRange(Band[] bands) { foreach (var b in bands) Add(b); }
-        protected override void InsertItem(int index, Band item) { item.Parent = owner; base.InsertItem(index, item); }
-    }
 
     public class XtraReportBase : Band
     {
         internal object currentRow;
 
-        public XtraReportBase() { Bands = new BandCollection(this); DataMember = ""; }
-        public BandCollection Bands { get; private set; }
+        public XtraReportBase() { Bands = new XRControlCollection<Band>(this); DataMember = ""; }
+        public XRControlCollection<Band> Bands { get; private set; }
         public object DataSource { get; set; }
         public string DataMember { get; set; }
 
         /// <summary>The row being printed (a DataRowView for ADO.NET data), or null.</summary>
         public object GetCurrentRow() { return currentRow; }
-        public object GetCurrentColumnValue(string columnName) { return Data.Value(currentRow, columnName); }
 
         /// <summary>The rows this report prints over, or null when it has no data source. A detail report
         /// without its own data source uses its master's; "Master.Relation" gives the master row's children.</summary>
@@ -316,11 +251,9 @@ namespace DevExpress.XtraReports.UI
             var whole = new Scope(all, all);
             currentRow = all.FirstOrDefault();
             foreach (var b in Bands.OfType<ReportHeaderBand>()) b.Print(output, whole);
-            if (this is XtraReport) foreach (var b in Bands.OfType<PageHeaderBand>()) b.Print(output, whole);
             PrintGroups(output, all, 0, all.Count, levels, 0, detail, rows == null);
             currentRow = all.LastOrDefault();
             foreach (var b in Bands.OfType<ReportFooterBand>()) b.Print(output, whole);
-            if (this is XtraReport) foreach (var b in Bands.OfType<PageFooterBand>()) b.Print(output, whole);
             currentRow = null;
         }
 
@@ -369,45 +302,36 @@ namespace DevExpress.XtraReports.UI
 
     public class XtraReport : XtraReportBase, ISupportInitialize
     {
-        public XtraReport() { StyleSheet = new XRControlStyleSheet(); PageWidth = 850; PageHeight = 1100; Margins = new Margins(100, 100, 100, 100); }
-        public XRControlStyleSheet StyleSheet { get; private set; }
+        public XtraReport() { StyleSheet = new List<XRControlStyle>(); PageWidth = 850; PageHeight = 1100; }
+        public List<XRControlStyle> StyleSheet { get; private set; }
         public string Version { get; set; }
         public bool Landscape { get; set; }
         public int PageWidth { get; set; }
         public int PageHeight { get; set; }
-        public Margins Margins { get; set; }
-        public string DisplayName { get; set; }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
-        /// <summary>The printed lines of the last CreateDocument.</summary>
-        public IList<string> Lines { get; private set; }
-
-        /// <summary>Prints the report over its data into Lines.</summary>
-        public void CreateDocument()
+        /// <summary>Prints the report over its data as lines.</summary>
+        internal List<string> Print()
         {
             var output = new List<string>();
             PrintRows(output);
-            Lines = output.AsReadOnly();
+            return output;
         }
 
         public void ExportToText(Stream stream)
         {
-            CreateDocument();
             var writer = new StreamWriter(stream, new UTF8Encoding(false));
-            foreach (var line in Lines) writer.WriteLine(line);
+            foreach (var line in Print()) writer.WriteLine(line);
             writer.Flush();
         }
-        public void ExportToText(string path) { using (var f = File.Create(path)) ExportToText(f); }
 
         public void ExportToPdf(Stream stream)
         {
-            CreateDocument();
             float w = (float)Math.Round(PageWidth * 0.72), h = (float)Math.Round(PageHeight * 0.72);
             if (Landscape && w < h) { var t = w; w = h; h = t; }
-            PdfText.Write(stream, Lines, w, h);
+            PdfText.Write(stream, Print(), w, h);
         }
-        public void ExportToPdf(string path) { using (var f = File.Create(path)) ExportToPdf(f); }
 
         /// <summary>Opens a preview window of the printed lines and returns it.</summary>
         public Form ShowPreview()
@@ -416,39 +340,22 @@ namespace DevExpress.XtraReports.UI
             form.Show();
             return form;
         }
-        public DialogResult ShowPreviewDialog()
-        {
-            using (var form = new ReportPreviewForm(this)) return form.ShowDialog();
-        }
     }
 
-    /// <summary>Preview of a report's printed lines, with saving as PDF or text.</summary>
+    /// <summary>Preview of a report's printed lines.</summary>
     public class ReportPreviewForm : Form
     {
         public ReportPreviewForm(XtraReport report)
         {
-            Report = report;
-            report.CreateDocument();
-            Text = string.IsNullOrEmpty(report.DisplayName) ? report.Name ?? report.GetType().Name : report.DisplayName;
+            Text = report.Name ?? report.GetType().Name;
             Size = new Size(900, 700);
             Viewer = new TextBox
             {
                 Multiline = true, ReadOnly = true, WordWrap = false, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill,
-                Font = new Font(FontFamily.GenericMonospace, 9F), Text = string.Join(Environment.NewLine, report.Lines)
-            };
-            var save = new ToolStripButton("Save...");
-            save.Click += (s, e) =>
-            {
-                using (var dialog = new SaveFileDialog { Filter = "PDF files (*.pdf)|*.pdf|Text files (*.txt)|*.txt", FileName = Text })
-                    if (dialog.ShowDialog(this) == DialogResult.OK)
-                    {
-                        if (dialog.FilterIndex == 1) report.ExportToPdf(dialog.FileName); else report.ExportToText(dialog.FileName);
-                    }
+                Font = new Font(FontFamily.GenericMonospace, 9F), Text = string.Join(Environment.NewLine, report.Print())
             };
             Controls.Add(Viewer);
-            Controls.Add(new ToolStrip(save));
         }
-        public XtraReport Report { get; private set; }
         public TextBox Viewer { get; private set; }
     }
 
@@ -612,20 +519,6 @@ namespace DevExpress.XtraReports.UI
             if (value == null || value is DBNull) return "";
             if (string.IsNullOrEmpty(format)) return Convert.ToString(value);
             return string.Format(format.Contains("{0") ? format : "{0:" + format + "}", value);
-        }
-
-        public static object Summarize(SummaryFunc func, List<object> values)
-        {
-            var present = values.Where(v => v != null && !(v is DBNull)).ToList();
-            switch (func)
-            {
-                case SummaryFunc.Count: return values.Count;
-                case SummaryFunc.DCount: return present.Distinct().Count();
-                case SummaryFunc.Min: return present.OrderBy(v => v, Comparer).FirstOrDefault();
-                case SummaryFunc.Max: return present.OrderBy(v => v, Comparer).LastOrDefault();
-                case SummaryFunc.Sum: return present.Sum(v => Convert.ToDecimal(v));
-                default: return present.Count == 0 ? (object)null : present.Average(v => Convert.ToDecimal(v));
-            }
         }
     }
 }

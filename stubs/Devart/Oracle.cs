@@ -54,7 +54,6 @@ namespace Devart.Data.Oracle
         ConnectionState state = ConnectionState.Closed;
 
         public OracleConnection() { }
-        public OracleConnection(string connectionString) { ConnectionString = connectionString; }
 
         public override string ConnectionString { get { return connectionString; } set { connectionString = value; } }
         public override string Database { get { return DataSource; } }
@@ -120,8 +119,6 @@ namespace Devart.Data.Oracle
     public class OracleParameterCollection : DbParameterCollection
     {
         readonly List<OracleParameter> list = new List<OracleParameter>();
-        public new OracleParameter this[int index] { get { return list[index]; } set { list[index] = value; } }
-        public OracleParameter Add(OracleParameter parameter) { list.Add(parameter); return parameter; }
         public override int Add(object value) { list.Add((OracleParameter)value); return list.Count - 1; }
         public override void AddRange(Array values) { foreach (object value in values) Add(value); }
         public override void Clear() { list.Clear(); }
@@ -183,7 +180,6 @@ namespace Devart.Data.Oracle
             using (var reader = ExecuteReader())
                 return reader.Read() && reader.FieldCount > 0 ? reader.GetValue(0) : null;
         }
-        public new OracleDataReader ExecuteReader() { return (OracleDataReader)ExecuteDbDataReader(CommandBehavior.Default); }
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             var command = sqliteCommand();
@@ -263,10 +259,6 @@ namespace Devart.Data.Oracle
         public OracleDataAdapter() { }
         public OracleDataAdapter(OracleCommand selectCommand) { SelectCommand = selectCommand; }
         public OracleDataAdapter(string selectCommandText, OracleConnection connection) : this(new OracleCommand(selectCommandText, connection)) { }
-        public new OracleCommand SelectCommand { get { return (OracleCommand)base.SelectCommand; } set { base.SelectCommand = value; } }
-        public new OracleCommand InsertCommand { get { return (OracleCommand)base.InsertCommand; } set { base.InsertCommand = value; } }
-        public new OracleCommand UpdateCommand { get { return (OracleCommand)base.UpdateCommand; } set { base.UpdateCommand = value; } }
-        public new OracleCommand DeleteCommand { get { return (OracleCommand)base.DeleteCommand; } set { base.DeleteCommand = value; } }
     }
 
     // Oracle's decode(expr, search, result [, search, result]... [, default]); NULL matches NULL.

@@ -1,8 +1,8 @@
 // Stand-in for DevExpress.XtraReports.UI: reports of bands and controls printed over their data as
-// text lines. Printing order: report header, page header, per group (outer level first) the group
-// header, the detail rows, after each detail row the detail reports (by Level), the group footer;
-// report footer, page footer. BeforePrint is raised for each band and control print; data bindings
-// and summaries are computed from the rows. The lines are exported as text or PDF, or shown in a
+// text lines. Printing order: report header, per group (outer level first) the group header, the
+// detail rows, after each detail row the detail reports (by Level), the group footer; report footer.
+// BeforePrint is raised for each band and control print; data bindings and row counts are computed
+// from the rows. The lines are exported as text or PDF, or shown in a
 // preview window. Layout-only properties are plain properties.
 using System;
 using System.Collections;
@@ -96,9 +96,6 @@ namespace DevExpress.XtraReports.UI
         public Font Font { get; set; }
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
-        public Color BorderColor { get; set; }
-        public float BorderWidth { get; set; }
-        public BorderSide Borders { get; set; }
         public PaddingInfo Padding { get; set; }
         public string StyleName { get; set; }
         public TextAlignment TextAlignment { get; set; }

@@ -5,7 +5,6 @@
 // from the rows. The lines are exported as text or PDF, or shown in a
 // preview window. Layout-only properties are plain properties.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -398,7 +397,7 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    /// <summary>Rows, values and formatting over ADO.NET data (case-insensitive names) or plain lists.</summary>
+    /// <summary>Rows, values and formatting over ADO.NET data (a DataSet or DataTable; case-insensitive names).</summary>
     internal static class Data
     {
         public static readonly IComparer<object> Comparer = Comparer<object>.Create(Compare);
@@ -420,25 +419,18 @@ namespace DevExpress.XtraReports.UI
         {
             if (source == null) return null;
             string[] path = string.IsNullOrEmpty(member) ? new string[0] : member.Split('.');
-            DataTable table = null;
+            var table = source as DataTable;
             int used = 0;
-            if (source is DataSet)
+            var ds = source as DataSet;
+            if (ds != null)
             {
-                var ds = (DataSet)source;
                 table = path.Length == 0 ? (ds.Tables.Count > 0 ? ds.Tables[0] : null) : ds.Tables[path[0]];
                 if (table == null) return null;
                 used = path.Length == 0 ? 0 : 1;
             }
-            else if (source is DataTable) table = (DataTable)source;
-            else if (source is DataView) return path.Length == 0 ? Rows((DataView)source) : null;
-            if (table != null)
-            {
-                var rows = Rows(new DataView(table));
-                if (used == path.Length) return rows;
-                return rows.Count == 0 ? rows : Children(rows[0], string.Join(".", path.Skip(used)));
-            }
-            var list = source is IListSource ? ((IListSource)source).GetList() : source as IEnumerable;
-            return list == null ? null : list.Cast<object>().ToList();
+            var rows = Rows(new DataView(table));
+            if (used == path.Length) return rows;
+            return rows.Count == 0 ? rows : Children(rows[0], string.Join(".", path.Skip(used)));
         }
 
         /// <summary>Child rows of a row along a path of relation names.</summary>
@@ -460,26 +452,16 @@ namespace DevExpress.XtraReports.UI
         {
             if (row == null || string.IsNullOrEmpty(path)) return null;
             var names = path.Split('.');
-            var dataRow = row is DataRowView ? ((DataRowView)row).Row : row as DataRow;
-            if (dataRow != null)
+            var dataRow = row is DataRowView ? ((DataRowView)row).Row : (DataRow)row;
+            for (int i = 0; i < names.Length - 1 && dataRow != null; i++)
             {
-                for (int i = 0; i < names.Length - 1 && dataRow != null; i++)
-                {
-                    var child = dataRow.Table.ChildRelations[names[i]];
-                    var parent = dataRow.Table.ParentRelations[names[i]];
-                    dataRow = child != null ? dataRow.GetChildRows(child).FirstOrDefault() : parent != null ? dataRow.GetParentRow(parent) : null;
-                }
-                if (dataRow == null) return null;
-                var column = dataRow.Table.Columns[names[names.Length - 1]];
-                return column == null ? null : dataRow[column];
+                var child = dataRow.Table.ChildRelations[names[i]];
+                var parent = dataRow.Table.ParentRelations[names[i]];
+                dataRow = child != null ? dataRow.GetChildRows(child).FirstOrDefault() : parent != null ? dataRow.GetParentRow(parent) : null;
             }
-            object value = row;
-            foreach (var name in names)
-            {
-                var property = value == null ? null : TypeDescriptor.GetProperties(value).Find(name, true);
-                value = property == null ? null : property.GetValue(value);
-            }
-            return value;
+            if (dataRow == null) return null;
+            var column = dataRow.Table.Columns[names[names.Length - 1]];
+            return column == null ? null : dataRow[column];
         }
 
         /// <summary>The value a binding gives in a report: its path is taken relative to the innermost

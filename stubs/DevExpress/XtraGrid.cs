@@ -160,9 +160,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public string Name { get; set; }
         public bool IsInitializing { get; private set; }
         public event EventHandler DoubleClick;
-        public event EventHandler Click;
         internal void RaiseDoubleClick(EventArgs e) { if (DoubleClick != null) DoubleClick(this, e); }
-        internal void RaiseClick(EventArgs e) { if (Click != null) Click(this, e); }
         public virtual void BeginInit() { IsInitializing = true; }
         public virtual void EndInit() { IsInitializing = false; if (grid != null && grid.MainView == this) grid.Rebind(); }
         public void BeginUpdate() { if (grid != null) grid.BeginUpdate(); }
@@ -172,8 +170,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
-        public int PrevFocusedRowHandle { get; private set; }
+        public FocusedRowChangedEventArgs(int focusedRowHandle) { FocusedRowHandle = focusedRowHandle; }
         public int FocusedRowHandle { get; private set; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
@@ -206,15 +203,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Cell { get; internal set; }
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
-
-    public class CellValueChangedEventArgs : EventArgs
-    {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
-        public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
-        public object Value { get; private set; }
-    }
-    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
     public class ColumnViewOptionsBehavior
     {
@@ -278,7 +266,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
-        public event CellValueChangedEventHandler CellValueChanged;
         public event InitNewRowEventHandler InitNewRow;
 
         internal DataGridView Grid { get { return GridControl == null ? null : GridControl.Grid; } }
@@ -465,7 +452,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             return text;
         }
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName)); }
 
         void cellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
@@ -491,7 +477,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     RowHandle = e.RowIndex, CellValue = GetRowCellValue(e.RowIndex, Grid.Columns[e.ColumnIndex].Tag as GridColumn),
                     DisplayText = Convert.ToString(e.FormattedValue),
                     Appearance = new AppearanceObject { ForeColor = isSelected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, BackColor = isSelected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor, Font = e.CellStyle.Font },
-                    Cell = new GridCellInfo { RowHandle = e.RowIndex, State = (isSelected ? GridRowCellState.Selected : 0) | (e.RowIndex == focused ? GridRowCellState.Focused | GridRowCellState.FocusedRow : 0) }
+                    Cell = new GridCellInfo { State = (isSelected ? GridRowCellState.Selected : 0) | (e.RowIndex == focused ? GridRowCellState.Focused : 0) }
                 };
                 CustomDrawCell(this, a);
                 e.Handled = a.Handled;
@@ -512,7 +498,7 @@ namespace DevExpress.XtraGrid.Views.Base
             focused = handle;
             if (moveGrid) { selected.Clear(); if (IsValidRowHandle(handle)) selected.Add(handle); MirrorFocus(); }
             if ((prev != handle || force && handle != GridControl.InvalidRowHandle) && FocusedRowChanged != null)
-                FocusedRowChanged(this, new FocusedRowChangedEventArgs(prev, handle));
+                FocusedRowChanged(this, new FocusedRowChangedEventArgs(handle));
         }
 
         void MirrorFocus()
@@ -536,27 +522,10 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!OptionsSelection.MultiSelect) return IsValidRowHandle(focused) ? new[] { focused } : new int[0];
             return selected.Where(IsValidRowHandle).ToArray();
         }
-        public void SelectRow(int rowHandle)
-        {
-            if (!IsValidRowHandle(rowHandle)) return;
-            if (!OptionsSelection.MultiSelect) { SetFocus(rowHandle); return; }
-            selected.Add(rowHandle);
-            var g = Grid;
-            if (g != null && rowHandle < g.RowCount) Sync(() => g.Rows[rowHandle].Selected = true);
-        }
-        public void UnselectRow(int rowHandle)
-        {
-            selected.Remove(rowHandle);
-            var g = Grid;
-            if (g != null && IsValidRowHandle(rowHandle) && rowHandle < g.RowCount) Sync(() => g.Rows[rowHandle].Selected = false);
-        }
-        public void ClearSelection() { selected.Clear(); if (Grid != null) Sync(() => Grid.ClearSelection()); }
 
         // ---- rows and values ----
         public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? list[rowHandle] : null; }
         public DataRow GetDataRow(int rowHandle) { object r = GetRow(rowHandle); return r is DataRowView ? ((DataRowView)r).Row : r as DataRow; }
-        public object GetFocusedRow() { return GetRow(focused); }
-        public DataRow GetFocusedDataRow() { return GetDataRow(focused); }
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
             var p = props.Find(fieldName ?? "", true);
@@ -574,7 +543,6 @@ namespace DevExpress.XtraGrid.Views.Base
             else if (value != null && value != DBNull.Value && !t.IsInstanceOfType(value) && value is IConvertible) value = Convert.ChangeType(value, t);
             p.SetValue(row, value);
             if (Grid != null) Grid.InvalidateRow(rowHandle < Grid.RowCount ? rowHandle : 0);
-            if (CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs(rowHandle, Columns.ColumnByFieldName(fieldName), value));
         }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
 
@@ -617,7 +585,6 @@ namespace DevExpress.XtraGrid.Views.Base
             int i = 0;
             foreach (PropertyDescriptor p in props) { var c = new GridColumn { FieldName = p.Name, Name = "col" + p.Name }; Columns.Add(c); c.VisibleIndex = i++; }
         }
-        public void PopulateColumns(object dataSource) { GridControl.DataSource = dataSource; }
         public void BestFitColumns() { var g = Grid; if (g != null) try { g.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); } catch (Exception) { } }
         public void MakeRowVisible(int rowHandle, bool invalidate)
         {
@@ -654,21 +621,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridView : ColumnView
     {
-        public GridView() { }
         public GridHitInfo CalcHitInfo(Point point)
         {
             var hit = new GridHitInfo();
             var g = Grid;
             if (g == null) return hit;
-            try
-            {
-                var h = g.HitTest(point.X, point.Y);
-                hit.RowHandle = h.RowIndex >= 0 ? h.RowIndex : GridControl.InvalidRowHandle;
-                hit.Column = h.ColumnIndex >= 0 ? g.Columns[h.ColumnIndex].Tag as GridColumn : null;
-                hit.HitTest = h.Type == DataGridViewHitTestType.Cell ? GridHitTest.RowCell
-                    : h.Type == DataGridViewHitTestType.ColumnHeader ? GridHitTest.Column
-                    : h.Type == DataGridViewHitTestType.RowHeader ? GridHitTest.RowIndicator : GridHitTest.EmptyRow;
-            }
+            try { var t = g.HitTest(point.X, point.Y).Type; hit.InRow = t == DataGridViewHitTestType.Cell || t == DataGridViewHitTestType.RowHeader; }
             catch (Exception) { }
             return hit;
         }
@@ -677,24 +635,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum GridHitTest { None, EmptyRow, RowCell, Row, RowIndicator, Column, ColumnButton, GroupPanel, Footer }
-
     [Flags]
-    public enum GridRowCellState { Default = 0, Focused = 1, Selected = 2, FocusedCell = 4, FocusedRow = 8, Hot = 16, Dirty = 32 }
+    public enum GridRowCellState { Focused = 1, Selected = 2 }
 
     public class GridHitInfo
     {
-        public GridHitTest HitTest { get; internal set; }
-        public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
-        public GridColumn Column { get; internal set; }
-        public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.Row || HitTest == GridHitTest.RowIndicator; } }
-        public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-        public bool InGroupRow { get { return false; } }
+        public bool InRow { get; internal set; }
     }
 
     public class GridCellInfo
     {
-        public int RowHandle { get; internal set; }
         public GridRowCellState State { get; internal set; }
     }
 }

@@ -74,7 +74,6 @@ namespace DevExpress.XtraScheduler
         }
         public AppointmentType Type { get; private set; }
         public DateTime Start { get; set; }
-        public bool AllDay { get; set; }
         public string Subject { get; set; }
         public string Description { get; set; }
         public int LabelId { get; set; }
@@ -310,7 +309,7 @@ namespace DevExpress.XtraScheduler
             list.Items.Clear();
             if (storage != null)
                 foreach (var a in storage.Appointments.OrderBy(a => a.Start))
-                    list.Items.Add(new ListViewItem(new[] { a.AllDay ? a.Start.ToShortDateString() : a.Start.ToString("g"), a.Subject ?? "" }) { Tag = a });
+                    list.Items.Add(new ListViewItem(new[] { a.Start.ToString("g"), a.Subject ?? "" }) { Tag = a });
             list.EndUpdate();
             ShowStart();
         }

@@ -14,14 +14,6 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList
 {
-    public class FocusedNodeChangedEventArgs : EventArgs
-    {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
-        public TreeListNode OldNode { get; private set; }
-        public TreeListNode Node { get; private set; }
-    }
-    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
-
     public class TreeListOptionsBehavior { public bool Editable { get; set; } = true; }
     public class TreeListOptionsSelection
     {
@@ -38,15 +30,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowRoot { get; set; } = true;
     }
 
-    public enum HitInfoType { None, Cell, Column, Empty, Row, StateImage, SelectImage, Button }
-
-    public class TreeListHitInfo
-    {
-        public TreeListNode Node { get; internal set; }
-        public TreeListColumn Column { get; internal set; }
-        public HitInfoType HitInfoType { get; internal set; }
-        public Point MousePoint { get; internal set; }
-    }
+    public class TreeListHitInfo { public TreeListNode Node { get; internal set; } }
 
     public class TreeList : UserControl, ISupportInitialize
     {
@@ -59,12 +43,11 @@ namespace DevExpress.XtraTreeList
         TreeListNode focused;
         int loads;
         bool syncing;
-        int nextId;
 
         public TreeList()
         {
             Columns = new TreeListColumnCollection(this);
-            Nodes = new TreeListNodes(this, null);
+            Nodes = new TreeListNodes(this);
             Selection = new TreeListMultiSelection(selection);
             OptionsSelection.Owner = this;
             Controls.Add(List);
@@ -82,8 +65,7 @@ namespace DevExpress.XtraTreeList
                 selection.Clear();
                 foreach (ListViewItem i in List.SelectedItems) selection.Add((TreeListNode)i.Tag);
                 var f = List.FocusedItem != null && List.FocusedItem.Selected ? (TreeListNode)List.FocusedItem.Tag : selection.LastOrDefault();
-                if (f != null) ChangeFocus(f);
-                if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
+                if (f != null) focused = f;
             };
         }
 
@@ -96,32 +78,21 @@ namespace DevExpress.XtraTreeList
         public List<object> RepositoryItems { get; } = new List<object>();
         public object StateImageList { get { return List.SmallImageList; } set { List.SmallImageList = value as ImageList; } }
 
-        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
-        public event EventHandler SelectionChanged;
-
         public TreeListNode FocusedNode
         {
             get { return focused; }
             set
             {
-                ChangeFocus(value);
+                focused = value;
                 selection.Clear();
                 if (value != null) selection.Add(value);
                 Mirror();
             }
         }
 
-        void ChangeFocus(TreeListNode node)
-        {
-            if (node == focused) return;
-            var old = focused;
-            focused = node;
-            if (FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(old, node));
-        }
-
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
         {
-            var node = new TreeListNode(this, nextId++, parentNode);
+            var node = new TreeListNode(this, parentNode);
             var values = nodeData as object[];
             if (values != null) for (int i = 0; i < values.Length; i++) node.Values[i] = values[i];
             (parentNode == null ? Nodes : parentNode.Nodes).Add(node);
@@ -130,24 +101,15 @@ namespace DevExpress.XtraTreeList
         public void ClearNodes() { Nodes.Clear(); }
         public void BeginUnboundLoad() { loads++; }
         public void EndUnboundLoad() { if (loads > 0 && --loads == 0) Changed(); }
-        public void BeginUpdate() { BeginUnboundLoad(); }
-        public void EndUpdate() { EndUnboundLoad(); }
         public void ForceInitialize() { Changed(); }
         void ISupportInitialize.BeginInit() { BeginUnboundLoad(); }
         void ISupportInitialize.EndInit() { EndUnboundLoad(); }
-        public void BestFitColumns() { try { List.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent); } catch (Exception) { } }
         public void MoveFirst() { FocusedNode = Visible().FirstOrDefault(); }
 
         public TreeListHitInfo CalcHitInfo(Point point)
         {
-            var hit = new TreeListHitInfo { MousePoint = point };
-            try
-            {
-                var h = List.HitTest(point);
-                if (h.Item != null) { hit.Node = (TreeListNode)h.Item.Tag; hit.HitInfoType = HitInfoType.Cell; }
-                if (h.SubItem != null && h.Item != null) { int i = h.Item.SubItems.IndexOf(h.SubItem); hit.Column = OrderedColumns().ElementAtOrDefault(i); }
-            }
-            catch (Exception) { }
+            var hit = new TreeListHitInfo();
+            try { var item = List.GetItemAt(point.X, point.Y); if (item != null) hit.Node = (TreeListNode)item.Tag; } catch (Exception) { }
             return hit;
         }
 
@@ -163,7 +125,7 @@ namespace DevExpress.XtraTreeList
             {
                 if (visibleOnly && !n.Visible) continue;
                 into.Add(n);
-                if (!visibleOnly || n.Expanded) Walk(n.Nodes, into, visibleOnly);
+                Walk(n.Nodes, into, visibleOnly);
             }
         }
         IEnumerable<TreeListColumn> OrderedColumns() { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => c.AbsoluteIndex); }
@@ -173,13 +135,13 @@ namespace DevExpress.XtraTreeList
             if (loads > 0) return;
             var all = AllNodes();
             selection.RemoveAll(n => !all.Contains(n));
-            if (focused != null && !all.Contains(focused)) ChangeFocus(null);
+            if (focused != null && !all.Contains(focused)) focused = null;
             List.BeginUpdate();
             try
             {
                 List.Columns.Clear();
                 foreach (var c in OrderedColumns()) List.Columns.Add(c.Caption, c.Width > 0 ? c.Width : 100);
-                                List.Items.Clear();
+                List.Items.Clear();
                 foreach (var n in Visible())
                 {
                     var cols = OrderedColumns().ToList();
@@ -216,28 +178,19 @@ namespace DevExpress.XtraTreeList.Nodes
     {
         internal readonly Dictionary<int, object> Values = new Dictionary<int, object>();
         int stateImage = -1;
-        bool expanded = true;
 
-        internal TreeListNode(TreeList owner, int id, TreeListNode parent)
+        internal TreeListNode(TreeList owner, TreeListNode parent)
         {
-            TreeList = owner; Id = id; ParentNode = parent;
-            Nodes = new TreeListNodes(owner, this);
+            TreeList = owner; ParentNode = parent;
+            Nodes = new TreeListNodes(owner);
         }
         public TreeList TreeList { get; private set; }
-        public int Id { get; private set; }
         public TreeListNode ParentNode { get; internal set; }
         public TreeListNodes Nodes { get; private set; }
         public object Tag { get; set; }
         public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
         public bool Visible { get; set; } = true;
         public int StateImageIndex { get { return stateImage; } set { stateImage = value; TreeList.Changed(); } }
-        public bool Expanded { get { return expanded; } set { expanded = value; } }
-        public bool Selected
-        {
-            get { return TreeList.Selection.Contains(this); }
-            set { if (value) TreeList.Selection.Add(this); else TreeList.Selection.Remove(this); }
-        }
-        public bool Focused { get { return TreeList.FocusedNode == this; } set { if (value) TreeList.FocusedNode = this; } }
 
         public object this[object columnId] { get { return GetValue(columnId); } set { SetValue(columnId, value); } }
         public object GetValue(object columnId) { object v; return Values.TryGetValue(Index(columnId), out v) ? v : null; }
@@ -260,12 +213,10 @@ namespace DevExpress.XtraTreeList.Nodes
     {
         readonly List<TreeListNode> nodes = new List<TreeListNode>();
         readonly TreeList owner;
-        internal TreeListNodes(TreeList owner, TreeListNode parent) { this.owner = owner; ParentNode = parent; }
-        public TreeListNode ParentNode { get; private set; }
+        internal TreeListNodes(TreeList owner) { this.owner = owner; }
         public int Count { get { return nodes.Count; } }
         public TreeListNode this[int index] { get { return nodes[index]; } }
         internal void Add(TreeListNode node) { nodes.Add(node); owner.Changed(); }
-        public void Remove(TreeListNode node) { nodes.Remove(node); owner.Changed(); }
         public void Clear() { nodes.Clear(); owner.Changed(); }
         public IEnumerator<TreeListNode> GetEnumerator() { return nodes.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -284,7 +235,6 @@ namespace DevExpress.XtraTreeList.Nodes
             if (!node.TreeList.OptionsSelection.MultiSelect) { node.TreeList.FocusedNode = node; return; }
             nodes.Add(node); node.TreeList.Changed();
         }
-        public void Remove(TreeListNode node) { if (nodes.Remove(node)) node.TreeList.Changed(); }
         public void Clear() { nodes.Clear(); }
         // A copy is walked, so a loop may delete what it visits.
         public IEnumerator<TreeListNode> GetEnumerator() { return nodes.ToList().GetEnumerator(); }

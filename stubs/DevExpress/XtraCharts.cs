@@ -1,6 +1,5 @@
 // Stand-in for the DevExpress XtraCharts on Windows Forms: a ChartControl whose series take their
-// points from a bound DataSource (ArgumentDataMember, first of ValueDataMembers) or from Points, and
-// draws them with GDI+ as side-by-side bars, stacked bars or lines over one argument axis. Diagram,
+// points from a bound DataSource (ArgumentDataMember, first of ValueDataMembers) and draws them with GDI+ as side-by-side bars, stacked bars or lines over one argument axis. Diagram,
 // labels and point options are plain properties.
 using System;
 using System.Collections;
@@ -14,8 +13,8 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraCharts
 {
-    public enum ScaleType { Qualitative, Numerical, DateTime, Auto }
-    public enum NumericFormat { General, Scientific, Fixed, Currency, Percent, Number }
+    public enum ScaleType { DateTime }
+    public enum NumericFormat { Number }
 
     public class NumericOptions { public NumericFormat Format { get; set; } }
     public class PointOptions { public NumericOptions ValueNumericOptions { get; } = new NumericOptions(); }
@@ -71,29 +70,24 @@ namespace DevExpress.XtraCharts
         public SeriesViewBase View { get; set; }
         public SeriesLabelBase Label { get; set; }
         public PointOptions PointOptions { get; set; } = new PointOptions();
-        public ScaleType ArgumentScaleType { get; set; } = ScaleType.Auto;
+        public ScaleType ArgumentScaleType { get; set; }
         public object DataSource { get { return dataSource; } set { dataSource = value; Redraw(); } }
         public string ArgumentDataMember { get { return argumentDataMember; } set { argumentDataMember = value; Redraw(); } }
         public ValueDataMemberCollection ValueDataMembers { get; } = new ValueDataMemberCollection();
-        public bool Visible { get; set; } = true;
         internal void Redraw() { if (Chart != null) Chart.Invalidate(); }
     }
 
     public class Series : SeriesBase
     {
-        readonly List<SeriesPoint> points = new List<SeriesPoint>();
-        public Series() { }
         public string Name { get; set; }
 
-        /// <summary>The points drawn: read from DataSource when one is bound, else those added by hand.</summary>
+        /// <summary>The points drawn, read from the bound DataSource.</summary>
         public IList<SeriesPoint> Points
         {
             get
             {
-                var source = DataSource;
-                if (source == null) return points;
                 var bound = new List<SeriesPoint>();
-                var list = ListBindingHelper.GetList(source) as IEnumerable;
+                var list = DataSource == null ? null : ListBindingHelper.GetList(DataSource) as IEnumerable;
                 string valueMember = ValueDataMembers.FirstOrDefault();
                 if (list == null || string.IsNullOrEmpty(ArgumentDataMember) || string.IsNullOrEmpty(valueMember)) return bound;
                 foreach (object item in list)
@@ -108,17 +102,14 @@ namespace DevExpress.XtraCharts
                 return bound;
             }
         }
-        public override string ToString() { return Name; }
     }
 
     public class SeriesCollection : Collection<Series>
     {
         readonly ChartControl chart;
         internal SeriesCollection(ChartControl chart) { this.chart = chart; }
-        public Series this[string name] { get { return this.FirstOrDefault(s => s.Name == name); } }
         public void AddRange(Series[] series) { foreach (var s in series) Add(s); }
         protected override void InsertItem(int index, Series item) { item.Chart = chart; base.InsertItem(index, item); chart.Invalidate(); }
-        protected override void RemoveItem(int index) { this[index].Chart = null; base.RemoveItem(index); chart.Invalidate(); }
         protected override void ClearItems() { foreach (var s in this) s.Chart = null; base.ClearItems(); chart.Invalidate(); }
     }
 
@@ -154,7 +145,7 @@ namespace DevExpress.XtraCharts
         {
             base.OnPaint(e);
             var g = e.Graphics;
-            var shown = Series.Where(s => s.Visible).Select((s, i) => new { s, Color = ColorOf(s, i), Points = s.Points }).ToList();
+            var shown = Series.Select((s, i) => new { s, Color = ColorOf(s, i), Points = s.Points }).ToList();
             var args = shown.SelectMany(x => x.Points.Select(p => p.Argument)).Distinct().OrderBy(a => a, Comparer<object>.Default).ToList();
             var xy = Diagram as XYDiagram;
             var font = Font;

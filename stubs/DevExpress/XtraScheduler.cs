@@ -14,74 +14,37 @@ using DevExpress.Utils.Menu;
 
 namespace DevExpress.XtraScheduler
 {
-    public enum SchedulerViewType { Day, Week, Month, WorkWeek, Timeline }
-    public enum UsedAppointmentType { None, Recurring, NonRecurring, All, Custom }
-    public enum AllowDisplayAppointmentForm { Auto, Always, Never }
-    public enum AppointmentTimeVisibility { Auto, Always, Never }
-    public enum NavigationButtonVisibility { Auto, Always, Never }
-    public enum AppointmentType { Normal, Pattern, Occurrence, ChangedOccurrence, DeletedOccurrence }
+    public enum SchedulerViewType { Month }
+    public enum UsedAppointmentType { None, All }
+    public enum AllowDisplayAppointmentForm { Never }
+    public enum AppointmentTimeVisibility { Never }
+    public enum NavigationButtonVisibility { Never }
+    public enum AppointmentType { Normal }
     public enum SchedulerMenuItemId
     {
-        Custom, DefaultMenu, AppointmentMenu, OpenAppointment, PrintAppointment, DeleteAppointment, StatusSubMenu, LabelSubMenu,
-        NewAppointment, NewAllDayEvent, NewRecurringAppointment, NewRecurringAllDayEvent, GotoToday, GotoDate, SwitchViewMenu
+        Custom, DefaultMenu, AppointmentMenu, OpenAppointment, DeleteAppointment, StatusSubMenu, LabelSubMenu,
+        NewAppointment, NewAllDayEvent, NewRecurringAppointment, NewRecurringAllDayEvent, GotoToday
     }
 
-    public class AppointmentCustomFieldMapping
-    {
-        public AppointmentCustomFieldMapping() { }
-        public AppointmentCustomFieldMapping(string name, string member) { Name = name; Member = member; }
-        public string Name { get; set; }
-        public string Member { get; set; }
-    }
+    public class AppointmentCustomFieldMapping { }
 
-    public class AppointmentCustomFieldMappingCollection : Collection<AppointmentCustomFieldMapping>
-    {
-        public void AddRange(AppointmentCustomFieldMapping[] mappings) { foreach (var m in mappings) Add(m); }
-    }
-
-    /// <summary>An appointment's custom values, by position or by the mapping's name.</summary>
+    /// <summary>An appointment's custom values by position.</summary>
     public class CustomFieldCollection
     {
         readonly List<object> values = new List<object>();
-        readonly AppointmentCustomFieldMappingCollection mappings;
-        internal CustomFieldCollection(AppointmentCustomFieldMappingCollection mappings) { this.mappings = mappings; }
-        public int Count { get { return Math.Max(values.Count, mappings == null ? 0 : mappings.Count); } }
         public object this[int index]
         {
             get { return index < values.Count ? values[index] : null; }
             set { while (values.Count <= index) values.Add(null); values[index] = value; }
         }
-        public object this[string name]
-        {
-            get { return this[IndexOf(name)]; }
-            set { this[IndexOf(name)] = value; }
-        }
-        int IndexOf(string name)
-        {
-            int i = mappings == null ? -1 : mappings.ToList().FindIndex(m => m.Name == name);
-            if (i < 0) throw new ArgumentException("No custom field mapping named " + name);
-            return i;
-        }
     }
 
     public class Appointment
     {
-        internal SchedulerStorage Storage;
-        internal Appointment(SchedulerStorage storage, AppointmentType type)
-        {
-            Storage = storage; Type = type;
-            CustomFields = new CustomFieldCollection(storage == null ? null : storage.Appointments.CustomFieldMappings);
-        }
-        public AppointmentType Type { get; private set; }
         public DateTime Start { get; set; }
         public string Subject { get; set; }
-        public string Description { get; set; }
         public int LabelId { get; set; }
-        public object Id { get; set; }
-        public CustomFieldCollection CustomFields { get; private set; }
-        /// <summary>Removes the appointment from its storage, unless a deleting handler cancels.</summary>
-        public void Delete() { if (Storage != null) Storage.Delete(new[] { this }); }
-        public override string ToString() { return Start.ToString("g") + " " + Subject; }
+        public CustomFieldCollection CustomFields { get; } = new CustomFieldCollection();
     }
 
     public class AppointmentBaseCollection : List<Appointment> { }
@@ -91,25 +54,17 @@ namespace DevExpress.XtraScheduler
         readonly SchedulerStorage storage;
         readonly List<Appointment> items = new List<Appointment>();
         internal AppointmentStorage(SchedulerStorage storage) { this.storage = storage; }
-        public AppointmentCustomFieldMappingCollection CustomFieldMappings { get; } = new AppointmentCustomFieldMappingCollection();
+        public List<AppointmentCustomFieldMapping> CustomFieldMappings { get; } = new List<AppointmentCustomFieldMapping>();
         public AppointmentBaseCollection Items { get { var c = new AppointmentBaseCollection(); c.AddRange(items); return c; } }
-        public int Count { get { return items.Count; } }
-        public Appointment this[int index] { get { return items[index]; } }
-        public int Add(Appointment appointment) { appointment.Storage = storage; items.Add(appointment); storage.Changed(); return items.Count - 1; }
-        public bool Contains(Appointment appointment) { return items.Contains(appointment); }
-        /// <summary>Removes one appointment through the storage's deleting events.</summary>
-        public void Remove(Appointment appointment) { storage.Delete(new[] { appointment }); }
+        public void Add(Appointment appointment) { items.Add(appointment); storage.Changed(); }
+        internal bool Contains(Appointment appointment) { return items.Contains(appointment); }
         public void Clear() { items.Clear(); storage.Changed(); }
         internal bool Drop(Appointment appointment) { return items.Remove(appointment); }
         public IEnumerator<Appointment> GetEnumerator() { return items.ToList().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    public class PersistentObjectCancelEventArgs : CancelEventArgs
-    {
-        public PersistentObjectCancelEventArgs(object obj) { Object = obj; }
-        public object Object { get; private set; }
-    }
+    public class PersistentObjectCancelEventArgs : CancelEventArgs { }
     public delegate void PersistentObjectCancelEventHandler(object sender, PersistentObjectCancelEventArgs e);
     public class PersistentObjectsEventArgs : EventArgs
     {
@@ -129,7 +84,7 @@ namespace DevExpress.XtraScheduler
         public event PersistentObjectsEventHandler AppointmentsDeleted;
         internal event EventHandler ContentChanged;
 
-        public Appointment CreateAppointment(AppointmentType type) { return new Appointment(this, type); }
+        public Appointment CreateAppointment(AppointmentType type) { return new Appointment(); }
         public void BeginUpdate() { updates++; }
         public void EndUpdate() { if (updates > 0 && --updates == 0 && dirty) Changed(); }
         void ISupportInitialize.BeginInit() { BeginUpdate(); }
@@ -149,7 +104,7 @@ namespace DevExpress.XtraScheduler
             foreach (var a in appointments.ToList())
             {
                 if (!Appointments.Contains(a)) continue;
-                var e = new PersistentObjectCancelEventArgs(a);
+                var e = new PersistentObjectCancelEventArgs();
                 if (AppointmentDeleting != null) AppointmentDeleting(this, e);
                 if (!e.Cancel && Appointments.Drop(a)) deleted.Add(a);
             }
@@ -198,7 +153,7 @@ namespace DevExpress.XtraScheduler
     public class PreparePopupMenuEventArgs : EventArgs
     {
         public PreparePopupMenuEventArgs(SchedulerPopupMenu menu) { Menu = menu; }
-        public SchedulerPopupMenu Menu { get; set; }
+        public SchedulerPopupMenu Menu { get; private set; }
     }
     public delegate void PreparePopupMenuEventHandler(object sender, PreparePopupMenuEventArgs e);
 
@@ -207,24 +162,22 @@ namespace DevExpress.XtraScheduler
         public AppointmentFormEventArgs(Appointment appointment) { Appointment = appointment; }
         public Appointment Appointment { get; private set; }
         public bool Handled { get; set; }
-        public DialogResult DialogResult { get; set; }
     }
     public delegate void AppointmentFormEventHandler(object sender, AppointmentFormEventArgs e);
 
     public class SchedulerOptionsCustomization
     {
-        public UsedAppointmentType AllowAppointmentCopy { get; set; } = UsedAppointmentType.All;
+        public UsedAppointmentType AllowAppointmentCopy { get; set; }
         public UsedAppointmentType AllowAppointmentCreate { get; set; } = UsedAppointmentType.All;
-        public UsedAppointmentType AllowAppointmentDelete { get; set; } = UsedAppointmentType.All;
-        public UsedAppointmentType AllowAppointmentDrag { get; set; } = UsedAppointmentType.All;
-        public UsedAppointmentType AllowAppointmentDragBetweenResources { get; set; } = UsedAppointmentType.All;
-        public UsedAppointmentType AllowAppointmentResize { get; set; } = UsedAppointmentType.All;
-        public UsedAppointmentType AllowInplaceEditor { get; set; } = UsedAppointmentType.All;
+        public UsedAppointmentType AllowAppointmentDrag { get; set; }
+        public UsedAppointmentType AllowAppointmentDragBetweenResources { get; set; }
+        public UsedAppointmentType AllowAppointmentResize { get; set; }
+        public UsedAppointmentType AllowInplaceEditor { get; set; }
         public AllowDisplayAppointmentForm AllowDisplayAppointmentForm { get; set; }
     }
 
     public class TimeRuler { }
-    public abstract class TimeScale { public bool Enabled { get; set; } = true; public int Width { get; set; } = 50; }
+    public abstract class TimeScale { public bool Enabled { get; set; } public int Width { get; set; } }
     public class TimeScaleYear : TimeScale { }
     public class TimeScaleQuarter : TimeScale { }
     public class TimeScaleMonth : TimeScale { }
@@ -239,15 +192,15 @@ namespace DevExpress.XtraScheduler
     }
     public class SchedulerViewBase
     {
-        public bool Enabled { get; set; } = true;
+        public bool Enabled { get; set; }
         public NavigationButtonVisibility NavigationButtonVisibility { get; set; }
         public AppointmentDisplayOptions AppointmentDisplayOptions { get; } = new AppointmentDisplayOptions();
     }
     public class DayView : SchedulerViewBase { public List<TimeRuler> TimeRulers { get; } = new List<TimeRuler>(); }
     public class WorkWeekView : DayView { }
     public class WeekView : SchedulerViewBase { }
-    public class MonthView : SchedulerViewBase { public bool CompressWeekend { get; set; } = true; public int WeekCount { get; set; } = 5; }
-    public class SelectionBarOptions { public bool Visible { get; set; } = true; }
+    public class MonthView : SchedulerViewBase { public bool CompressWeekend { get; set; } public int WeekCount { get; set; } }
+    public class SelectionBarOptions { public bool Visible { get; set; } }
     public class TimelineView : SchedulerViewBase { public List<TimeScale> Scales { get; } = new List<TimeScale>(); public SelectionBarOptions SelectionBar { get; } = new SelectionBarOptions(); }
     public class SchedulerViewRepository
     {
@@ -288,7 +241,7 @@ namespace DevExpress.XtraScheduler
             }
         }
         public DateTime Start { get { return start; } set { start = value; ShowStart(); } }
-        public SchedulerViewType ActiveViewType { get; set; } = SchedulerViewType.Day;
+        public SchedulerViewType ActiveViewType { get; set; }
         public object MenuManager { get; set; }
         public SchedulerOptionsCustomization OptionsCustomization { get; } = new SchedulerOptionsCustomization();
         public SchedulerViewRepository Views { get; } = new SchedulerViewRepository();
@@ -335,7 +288,7 @@ namespace DevExpress.XtraScheduler
 
         public void DeleteSelectedAppointments()
         {
-            if (storage != null && OptionsCustomization.AllowAppointmentDelete != UsedAppointmentType.None) storage.Delete(SelectedAppointments);
+            if (storage != null) storage.Delete(SelectedAppointments);
         }
 
         Appointment AppointmentAt(Point p)

@@ -30,7 +30,6 @@ namespace DevExpress.XtraGrid
             AutoGenerateColumns = false, BackgroundColor = SystemColors.Window, MultiSelect = false
         };
         object dataSource;
-        string dataMember = "";
         BaseView mainView;
         int updates;
 
@@ -43,13 +42,12 @@ namespace DevExpress.XtraGrid
             Grid.MouseDown += (s, e) => OnMouseDown(e);
             Grid.MouseUp += (s, e) => OnMouseUp(e);
             Grid.Click += (s, e) => OnClick(e);
-            Grid.DoubleClick += (s, e) => { OnDoubleClick(e); if (mainView != null) mainView.RaiseDoubleClick(e); };
+            Grid.DoubleClick += (s, e) => OnDoubleClick(e);
             Grid.KeyDown += (s, e) => OnKeyDown(e);
             Grid.KeyUp += (s, e) => OnKeyUp(e);
         }
 
         public object DataSource { get { return dataSource; } set { dataSource = value; Rebind(); } }
-        public string DataMember { get { return dataMember; } set { dataMember = value ?? ""; Rebind(); } }
         public BaseView MainView
         {
             get { return mainView; }
@@ -63,7 +61,6 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection ViewCollection { get; private set; }
         public List<object> RepositoryItems { get; } = new List<object>();
         public GridEmbeddedNavigator EmbeddedNavigator { get; } = new GridEmbeddedNavigator();
-        public object MenuManager { get; set; }
 
         public void BeginUpdate() { updates++; }
         public void EndUpdate() { if (updates > 0 && --updates == 0) Rebind(); }
@@ -74,7 +71,7 @@ namespace DevExpress.XtraGrid
         internal void Rebind() { var v = mainView as ColumnView; if (updates == 0 && v != null) v.Bind(); }
     }
 
-    public class GridEmbeddedNavigator { public string Name { get; set; } public bool Enabled { get; set; } }
+    public class GridEmbeddedNavigator { public string Name { get; set; } }
 
     public class ViewRepositoryCollection : Collection<BaseView>
     {
@@ -91,7 +88,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool ReadOnly { get; set; }
     }
 
     public class GridColumn : Component
@@ -108,29 +104,23 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible { get { return visible; } set { visible = value; if (value && visibleIndex < 0) visibleIndex = View == null ? 0 : View.Columns.Count(c => c.visible) - 1; if (!value) visibleIndex = -1; Changed(); } }
         public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value; visible = value >= 0; Changed(); } }
         public int Width { get { return width; } set { width = value; if (Shown != null && value > 0) Shown.Width = value; } }
-        public int GroupIndex { get; set; } = -1;
         int sortIndex = -1;
         DevExpress.Data.ColumnSortOrder sortOrder;
         public int SortIndex { get { return sortIndex; } set { sortIndex = value; if (View != null) View.SortChanged(); } }
         public DevExpress.Data.ColumnSortOrder SortOrder { get { return sortOrder; } set { sortOrder = value; if (View != null) View.SortChanged(); } }
-        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public object ColumnEdit { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         void Changed() { if (View != null) View.ColumnsChanged(); }
-        public override string ToString() { return Caption; }
     }
 
     public class GridColumnCollection : Collection<GridColumn>
     {
         readonly ColumnView view;
         internal GridColumnCollection(ColumnView view) { this.view = view; }
-        public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
-        public GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)); }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         protected override void InsertItem(int index, GridColumn item) { item.View = view; base.InsertItem(index, item); view.ColumnsChanged(); }
-        protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); view.ColumnsChanged(); }
         protected override void ClearItems() { foreach (var c in this) c.View = null; base.ClearItems(); view.ColumnsChanged(); }
     }
 
@@ -158,14 +148,9 @@ namespace DevExpress.XtraGrid.Views.Base
         GridControl grid;
         public GridControl GridControl { get { return grid; } set { if (grid == value) return; grid = value; if (value != null && value.MainView == null) value.MainView = this; } }
         public string Name { get; set; }
-        public bool IsInitializing { get; private set; }
-        public event EventHandler DoubleClick;
-        internal void RaiseDoubleClick(EventArgs e) { if (DoubleClick != null) DoubleClick(this, e); }
-        public virtual void BeginInit() { IsInitializing = true; }
-        public virtual void EndInit() { IsInitializing = false; if (grid != null && grid.MainView == this) grid.Rebind(); }
-        public void BeginUpdate() { if (grid != null) grid.BeginUpdate(); }
-        public void EndUpdate() { if (grid != null) grid.EndUpdate(); }
-        public virtual void RefreshData() { }
+        internal bool IsInitializing;
+        public void BeginInit() { IsInitializing = true; }
+        public void EndInit() { IsInitializing = false; if (grid != null && grid.MainView == this) grid.Rebind(); }
     }
 
     public class FocusedRowChangedEventArgs : EventArgs
@@ -177,12 +162,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
-        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int rowHandle)
-        { Column = column; Value = value; DisplayText = displayText; RowHandle = rowHandle; }
+        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText) { Column = column; Value = value; DisplayText = displayText; }
         public GridColumn Column { get; private set; }
         public object Value { get; private set; }
         public string DisplayText { get; set; }
-        public int RowHandle { get; private set; }
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -197,8 +180,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public class RowCellCustomDrawEventArgs : CustomDrawEventArgs
     {
         public GridColumn Column { get; internal set; }
-        public int RowHandle { get; internal set; }
-        public object CellValue { get; internal set; }
         public string DisplayText { get; set; }
         public object Cell { get; internal set; }
     }
@@ -207,7 +188,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnViewOptionsBehavior
     {
         public bool Editable { get; set; } = true;
-        public bool ReadOnly { get; set; }
         public bool AutoExpandAllGroups { get; set; }
     }
     public class ColumnViewOptionsSelection
@@ -245,23 +225,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnSortInfoCollection SortInfo { get; private set; }
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
-        public virtual ColumnViewOptionsView OptionsView { get; } = new ColumnViewOptionsView();
+        public ColumnViewOptionsView OptionsView { get; } = new ColumnViewOptionsView();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public virtual int GroupCount { get; set; }
+        public int GroupCount { get; set; }
         public int RowCount { get { return list == null ? 0 : list.Count; } }
-        public GridColumn FocusedColumn
-        {
-            get { var g = Grid; return g != null && g.CurrentCell != null ? g.Columns[g.CurrentCell.ColumnIndex].Tag as GridColumn : OrderedColumns().FirstOrDefault(); }
-            set { var g = Grid; if (value != null && value.Shown != null && IsValidRowHandle(focused) && focused < g.RowCount) Sync(() => g.CurrentCell = g.Rows[focused].Cells[value.Shown.Index]); }
-        }
-        public GridColumn[] GroupedColumns
-        {
-            get
-            {
-                var fromSort = SortInfo.Take(GroupCount).Select(s => s.Column);
-                return fromSort.Concat(Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex)).Distinct().ToArray();
-            }
-        }
+        GridColumn FocusedColumn { get { var g = Grid; return g != null && g.CurrentCell != null ? g.Columns[g.CurrentCell.ColumnIndex].Tag as GridColumn : OrderedColumns().FirstOrDefault(); } }
+        GridColumn[] GroupedColumns { get { return SortInfo.Take(GroupCount).Select(s => s.Column).Distinct().ToArray(); } }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
@@ -288,7 +257,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var old = list as IBindingList;
             if (old != null) old.ListChanged -= listChanged;
             object source = GridControl.DataSource;
-            list = source == null ? null : ListBindingHelper.GetList(source, GridControl.DataMember) as IList;
+            list = source == null ? null : ListBindingHelper.GetList(source) as IList;
             if (list is DataView && !(source is BindingSource) && !(source is DataView)) list = new DataView(((DataView)list).Table);
             props = ItemProperties(source);
             var bl = list as IBindingList;
@@ -380,13 +349,13 @@ namespace DevExpress.XtraGrid.Views.Base
                     col.HeaderText = c.Caption;
                     col.Name = c.Name ?? c.FieldName;
                     col.Tag = c;
-                    col.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || props.Find(c.FieldName, true) == null || props.Find(c.FieldName, true).IsReadOnly;
+                    col.ReadOnly = !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || props.Find(c.FieldName, true) == null || props.Find(c.FieldName, true).IsReadOnly;
                     col.SortMode = c.OptionsColumn.AllowSort && list is DataView ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
                     if (c.Width > 0) col.Width = c.Width;
                     c.Shown = col;
                     g.Columns.Add(col);
                 }
-                g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
+                g.ReadOnly = !OptionsBehavior.Editable;
                 g.MultiSelect = OptionsSelection.MultiSelect;
                 g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
                 g.RowHeadersVisible = false;
@@ -424,8 +393,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (c == null || g.Columns[e.ColumnIndex].SortMode == DataGridViewColumnSortMode.NotSortable) return;
                 var order = c.SortOrder == DevExpress.Data.ColumnSortOrder.Ascending ? DevExpress.Data.ColumnSortOrder.Descending : DevExpress.Data.ColumnSortOrder.Ascending;
                 var groups = GroupedColumns;
-                for (int i = 0; i < groups.Length; i++) groups[i].GroupIndex = i;
-                SortInfo.Clear();
+                // The grouping stays; the clicked column's order replaces the other sorts.
+                while (SortInfo.Count > GroupCount) SortInfo.RemoveAt(SortInfo.Count - 1);
                 foreach (var o in Columns) if (!groups.Contains(o)) { o.SortOrder = DevExpress.Data.ColumnSortOrder.None; o.SortIndex = -1; }
                 c.SortOrder = order;
                 ApplySort();
@@ -439,14 +408,14 @@ namespace DevExpress.XtraGrid.Views.Base
             return v == DBNull.Value ? null : v;
         }
 
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             if (column == null || !IsValidRowHandle(rowHandle)) return "";
             object v = GetRowCellValue(rowHandle, column);
             string text = column.DisplayFormat.GetDisplayText(v == DBNull.Value ? null : v);
             if (CustomColumnDisplayText != null)
             {
-                var a = new CustomColumnDisplayTextEventArgs(column, v, text, rowHandle);
+                var a = new CustomColumnDisplayTextEventArgs(column, v, text);
                 CustomColumnDisplayText(this, a);
                 text = a.DisplayText;
             }
@@ -474,7 +443,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 var a = new RowCellCustomDrawEventArgs
                 {
                     Cache = cache, Bounds = e.CellBounds, Column = Grid.Columns[e.ColumnIndex].Tag as GridColumn,
-                    RowHandle = e.RowIndex, CellValue = GetRowCellValue(e.RowIndex, Grid.Columns[e.ColumnIndex].Tag as GridColumn),
                     DisplayText = Convert.ToString(e.FormattedValue),
                     Appearance = new AppearanceObject { ForeColor = isSelected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, BackColor = isSelected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor, Font = e.CellStyle.Font },
                     Cell = new GridCellInfo { State = (isSelected ? GridRowCellState.Selected : 0) | (e.RowIndex == focused ? GridRowCellState.Focused : 0) }
@@ -567,7 +535,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return true;
         }
 
-        public override void RefreshData()
+        public void RefreshData()
         {
             if (GridControl == null || list == null) { if (GridControl != null) GridControl.Rebind(); return; }
             int keep = focused;
@@ -579,7 +547,7 @@ namespace DevExpress.XtraGrid.Views.Base
             Reload(handle, keep, !ReferenceEquals(before, GetRow(handle)));
         }
 
-        public void PopulateColumns()
+        void PopulateColumns()
         {
             Columns.Clear();
             int i = 0;

@@ -104,7 +104,7 @@ namespace DevExpress.XtraTreeList
         public void ForceInitialize() { Changed(); }
         void ISupportInitialize.BeginInit() { BeginUnboundLoad(); }
         void ISupportInitialize.EndInit() { EndUnboundLoad(); }
-        public void MoveFirst() { FocusedNode = Visible().FirstOrDefault(); }
+        public void MoveFirst() { FocusedNode = AllNodes().FirstOrDefault(); }
 
         public TreeListHitInfo CalcHitInfo(Point point)
         {
@@ -113,9 +113,9 @@ namespace DevExpress.XtraTreeList
             return hit;
         }
 
-        internal List<TreeListNode> AllNodes() { var all = new List<TreeListNode>(); Walk(Nodes, all, false); return all; }
-        List<TreeListNode> Visible() { var all = new List<TreeListNode>(); Walk(Nodes, all, true); return all; }
-        void Walk(IEnumerable<TreeListNode> nodes, List<TreeListNode> into, bool visibleOnly)
+        /// <summary>All nodes in display order: each followed by its children, siblings sorted by the sorted column.</summary>
+        List<TreeListNode> AllNodes() { var all = new List<TreeListNode>(); Walk(Nodes, all); return all; }
+        void Walk(IEnumerable<TreeListNode> nodes, List<TreeListNode> into)
         {
             var sort = Columns.FirstOrDefault(c => c.SortOrder != SortOrder.None);
             IEnumerable<TreeListNode> ordered = nodes;
@@ -123,9 +123,8 @@ namespace DevExpress.XtraTreeList
                 ordered = sort.SortOrder == SortOrder.Ascending ? nodes.OrderBy(n => n.GetValue(sort), Comparer<object>.Default) : nodes.OrderByDescending(n => n.GetValue(sort), Comparer<object>.Default);
             foreach (var n in ordered.ToList())
             {
-                if (visibleOnly && !n.Visible) continue;
                 into.Add(n);
-                Walk(n.Nodes, into, visibleOnly);
+                Walk(n.Nodes, into);
             }
         }
         IEnumerable<TreeListColumn> OrderedColumns() { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => c.AbsoluteIndex); }
@@ -139,12 +138,12 @@ namespace DevExpress.XtraTreeList
             List.BeginUpdate();
             try
             {
+                var cols = OrderedColumns().ToList();
                 List.Columns.Clear();
-                foreach (var c in OrderedColumns()) List.Columns.Add(c.Caption, c.Width > 0 ? c.Width : 100);
+                foreach (var c in cols) List.Columns.Add(c.Caption, c.Width > 0 ? c.Width : 100);
                 List.Items.Clear();
-                foreach (var n in Visible())
+                foreach (var n in all)
                 {
-                    var cols = OrderedColumns().ToList();
                     var item = new ListViewItem(new string(' ', 3 * n.Level) + (cols.Count > 0 ? n.GetDisplayText(cols[0]) : "")) { Tag = n, ImageIndex = n.StateImageIndex };
                     foreach (var c in cols.Skip(1)) item.SubItems.Add(n.GetDisplayText(c));
                     List.Items.Add(item);
@@ -168,7 +167,6 @@ namespace DevExpress.XtraTreeList
             catch (Exception) { }
             finally { syncing = false; }
         }
-
     }
 }
 
@@ -189,12 +187,9 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNodes Nodes { get; private set; }
         public object Tag { get; set; }
         public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
-        public bool Visible { get; set; } = true;
         public int StateImageIndex { get { return stateImage; } set { stateImage = value; TreeList.Changed(); } }
 
-        public object this[object columnId] { get { return GetValue(columnId); } set { SetValue(columnId, value); } }
         public object GetValue(object columnId) { object v; return Values.TryGetValue(Index(columnId), out v) ? v : null; }
-        public void SetValue(object columnId, object value) { Values[Index(columnId)] = value; TreeList.Changed(); }
         public string GetDisplayText(object columnId)
         {
             object v = GetValue(columnId);
@@ -204,7 +199,6 @@ namespace DevExpress.XtraTreeList.Nodes
         int Index(object columnId)
         {
             if (columnId is TreeListColumn) return ((TreeListColumn)columnId).AbsoluteIndex;
-            if (columnId is string) { var c = TreeList.Columns[(string)columnId]; return c == null ? -1 : c.AbsoluteIndex; }
             return Convert.ToInt32(columnId);
         }
     }
@@ -215,7 +209,6 @@ namespace DevExpress.XtraTreeList.Nodes
         readonly TreeList owner;
         internal TreeListNodes(TreeList owner) { this.owner = owner; }
         public int Count { get { return nodes.Count; } }
-        public TreeListNode this[int index] { get { return nodes[index]; } }
         internal void Add(TreeListNode node) { nodes.Add(node); owner.Changed(); }
         public void Clear() { nodes.Clear(); owner.Changed(); }
         public IEnumerator<TreeListNode> GetEnumerator() { return nodes.GetEnumerator(); }
@@ -227,7 +220,6 @@ namespace DevExpress.XtraTreeList.Nodes
         readonly List<TreeListNode> nodes;
         internal TreeListMultiSelection(List<TreeListNode> nodes) { this.nodes = nodes; }
         public int Count { get { return nodes.Count; } }
-        public TreeListNode this[int index] { get { return nodes[index]; } }
         public bool Contains(TreeListNode node) { return nodes.Contains(node); }
         public void Add(TreeListNode node)
         {
@@ -235,7 +227,6 @@ namespace DevExpress.XtraTreeList.Nodes
             if (!node.TreeList.OptionsSelection.MultiSelect) { node.TreeList.FocusedNode = node; return; }
             nodes.Add(node); node.TreeList.Changed();
         }
-        public void Clear() { nodes.Clear(); }
         // A copy is walked, so a loop may delete what it visits.
         public IEnumerator<TreeListNode> GetEnumerator() { return nodes.ToList().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -244,7 +235,7 @@ namespace DevExpress.XtraTreeList.Nodes
 
 namespace DevExpress.XtraTreeList.Columns
 {
-    public class TreeListOptionsColumn { public bool AllowEdit { get; set; } = true; public bool AllowSort { get; set; } = true; }
+    public class TreeListOptionsColumn { public bool AllowSort { get; set; } = true; }
 
     public class TreeListColumn : Component
     {
@@ -267,7 +258,6 @@ namespace DevExpress.XtraTreeList.Columns
     {
         readonly TreeList owner;
         internal TreeListColumnCollection(TreeList owner) { this.owner = owner; }
-        public TreeListColumn this[string fieldName] { get { return this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName); } }
         public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) Add(c); }
         protected override void InsertItem(int index, TreeListColumn item) { item.Owner = owner; base.InsertItem(index, item); owner.Changed(); }
         protected override void RemoveItem(int index) { this[index].Owner = null; base.RemoveItem(index); owner.Changed(); }

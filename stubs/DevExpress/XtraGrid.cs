@@ -22,7 +22,7 @@ namespace DevExpress.XtraGrid
 {
     public class GridControl : UserControl, ISupportInitialize
     {
-        public const int InvalidRowHandle = int.MinValue;
+        internal const int InvalidRowHandle = int.MinValue;
         internal readonly DataGridView Grid = new DataGridView
         {
             Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
@@ -482,7 +482,7 @@ namespace DevExpress.XtraGrid.Views.Base
             });
         }
 
-        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
+        bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
         public void MoveFirst() { SetFocus(0); }
 
         public int[] GetSelectedRows()

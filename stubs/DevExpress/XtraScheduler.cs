@@ -47,21 +47,17 @@ namespace DevExpress.XtraScheduler
         public CustomFieldCollection CustomFields { get; } = new CustomFieldCollection();
     }
 
-    public class AppointmentBaseCollection : List<Appointment> { }
-
-    public class AppointmentStorage : IEnumerable<Appointment>
+    public class AppointmentStorage
     {
         readonly SchedulerStorage storage;
         readonly List<Appointment> items = new List<Appointment>();
         internal AppointmentStorage(SchedulerStorage storage) { this.storage = storage; }
         public List<AppointmentCustomFieldMapping> CustomFieldMappings { get; } = new List<AppointmentCustomFieldMapping>();
-        public AppointmentBaseCollection Items { get { var c = new AppointmentBaseCollection(); c.AddRange(items); return c; } }
+        public List<Appointment> Items { get { return items.ToList(); } }
         public void Add(Appointment appointment) { items.Add(appointment); storage.Changed(); }
         internal bool Contains(Appointment appointment) { return items.Contains(appointment); }
         public void Clear() { items.Clear(); storage.Changed(); }
         internal bool Drop(Appointment appointment) { return items.Remove(appointment); }
-        public IEnumerator<Appointment> GetEnumerator() { return items.ToList().GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public class PersistentObjectCancelEventArgs : CancelEventArgs { }
@@ -245,10 +241,7 @@ namespace DevExpress.XtraScheduler
         public object MenuManager { get; set; }
         public SchedulerOptionsCustomization OptionsCustomization { get; } = new SchedulerOptionsCustomization();
         public SchedulerViewRepository Views { get; } = new SchedulerViewRepository();
-        public AppointmentBaseCollection SelectedAppointments
-        {
-            get { var c = new AppointmentBaseCollection(); foreach (ListViewItem i in list.SelectedItems) c.Add((Appointment)i.Tag); return c; }
-        }
+        IEnumerable<Appointment> SelectedAppointments { get { return list.SelectedItems.Cast<ListViewItem>().Select(i => (Appointment)i.Tag).ToList(); } }
         public event PreparePopupMenuEventHandler PreparePopupMenu;
         public event AppointmentFormEventHandler EditAppointmentFormShowing;
 
@@ -256,12 +249,12 @@ namespace DevExpress.XtraScheduler
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { RefreshData(); }
 
-        public void RefreshData()
+        void RefreshData()
         {
             list.BeginUpdate();
             list.Items.Clear();
             if (storage != null)
-                foreach (var a in storage.Appointments.OrderBy(a => a.Start))
+                foreach (var a in storage.Appointments.Items.OrderBy(a => a.Start))
                     list.Items.Add(new ListViewItem(new[] { a.Start.ToString("g"), a.Subject ?? "" }) { Tag = a });
             list.EndUpdate();
             ShowStart();
@@ -273,20 +266,20 @@ namespace DevExpress.XtraScheduler
             try { if (first != null) first.EnsureVisible(); } catch (Exception) { }
         }
 
-        public void GoToToday() { Start = DateTime.Today; }
-        public void SelectAppointment(Appointment appointment)
+        void GoToToday() { Start = DateTime.Today; }
+        void SelectAppointment(Appointment appointment)
         {
             foreach (ListViewItem i in list.Items) i.Selected = i.Tag == appointment;
         }
 
         /// <summary>Raises EditAppointmentFormShowing; with the form switched off nothing more is shown.</summary>
-        public void ShowEditAppointmentForm(Appointment appointment)
+        void ShowEditAppointmentForm(Appointment appointment)
         {
             var e = new AppointmentFormEventArgs(appointment);
             if (EditAppointmentFormShowing != null) EditAppointmentFormShowing(this, e);
         }
 
-        public void DeleteSelectedAppointments()
+        void DeleteSelectedAppointments()
         {
             if (storage != null) storage.Delete(SelectedAppointments);
         }
@@ -297,7 +290,7 @@ namespace DevExpress.XtraScheduler
         }
 
         /// <summary>The menu for the point: the appointment menu over an appointment, else the default menu.</summary>
-        public SchedulerPopupMenu CreatePopupMenu(Appointment appointment)
+        SchedulerPopupMenu CreatePopupMenu(Appointment appointment)
         {
             SchedulerPopupMenu menu;
             if (appointment != null)

@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress XtraTreeList on Windows Forms: unbound nodes (values per column, Tag,
 // state image) shown on a details ListView, children indented under their parent. Focus and
-// (multi-)selection are kept by the tree and mirrored to the list; FocusedNodeChanged is real.
+// (multi-)selection are kept by the tree and mirrored to the list.
 using System;
 using System.Collections;
 using System.Collections.Generic;

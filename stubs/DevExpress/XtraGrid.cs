@@ -39,12 +39,6 @@ namespace DevExpress.XtraGrid
             ViewCollection = new ViewRepositoryCollection(this);
             Grid.MouseClick += (s, e) => OnMouseClick(e);
             Grid.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
-            Grid.MouseDown += (s, e) => OnMouseDown(e);
-            Grid.MouseUp += (s, e) => OnMouseUp(e);
-            Grid.Click += (s, e) => OnClick(e);
-            Grid.DoubleClick += (s, e) => OnDoubleClick(e);
-            Grid.KeyDown += (s, e) => OnKeyDown(e);
-            Grid.KeyUp += (s, e) => OnKeyUp(e);
         }
 
         public object DataSource { get { return dataSource; } set { dataSource = value; Rebind(); } }

@@ -219,10 +219,9 @@ namespace DevExpress.XtraScheduler
             list.Columns.Add("When", 130);
             list.Columns.Add("Subject", 200);
             Controls.Add(list);
-            list.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) ShowMenu(e.Location); OnMouseUp(e); };
-            list.MouseDoubleClick += (s, e) => { var a = AppointmentAt(e.Location); if (a != null) ShowEditAppointmentForm(a); OnMouseDoubleClick(e); };
-            list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Delete) DeleteSelectedAppointments(); OnKeyDown(e); };
-            list.MouseClick += (s, e) => OnMouseClick(e);
+            list.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) ShowMenu(e.Location); };
+            list.MouseDoubleClick += (s, e) => { var a = AppointmentAt(e.Location); if (a != null) ShowEditAppointmentForm(a); };
+            list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Delete) DeleteSelectedAppointments(); };
         }
 
         public SchedulerStorage Storage

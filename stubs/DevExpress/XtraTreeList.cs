@@ -51,14 +51,8 @@ namespace DevExpress.XtraTreeList
             Selection = new TreeListMultiSelection(selection);
             OptionsSelection.Owner = this;
             Controls.Add(List);
-            List.MouseClick += (s, e) => OnMouseClick(e);
             List.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
-            List.MouseDown += (s, e) => OnMouseDown(e);
-            List.MouseUp += (s, e) => OnMouseUp(e);
-            List.DoubleClick += (s, e) => OnDoubleClick(e);
-            List.Click += (s, e) => OnClick(e);
             List.KeyDown += (s, e) => OnKeyDown(e);
-            List.KeyUp += (s, e) => OnKeyUp(e);
             List.SelectedIndexChanged += (s, e) =>
             {
                 if (syncing) return;

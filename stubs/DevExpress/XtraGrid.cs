@@ -22,7 +22,7 @@ namespace DevExpress.XtraGrid
 {
     public class GridControl : UserControl, ISupportInitialize
     {
-        public const int InvalidRowHandle = int.MinValue;
+        internal const int InvalidRowHandle = int.MinValue;
         internal readonly DataGridView Grid = new DataGridView
         {
             Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
@@ -30,7 +30,6 @@ namespace DevExpress.XtraGrid
             AutoGenerateColumns = false, BackgroundColor = SystemColors.Window, MultiSelect = false
         };
         object dataSource;
-        string dataMember = "";
         BaseView mainView;
         int updates;
 
@@ -40,16 +39,9 @@ namespace DevExpress.XtraGrid
             ViewCollection = new ViewRepositoryCollection(this);
             Grid.MouseClick += (s, e) => OnMouseClick(e);
             Grid.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
-            Grid.MouseDown += (s, e) => OnMouseDown(e);
-            Grid.MouseUp += (s, e) => OnMouseUp(e);
-            Grid.Click += (s, e) => OnClick(e);
-            Grid.DoubleClick += (s, e) => { OnDoubleClick(e); if (mainView != null) mainView.RaiseDoubleClick(e); };
-            Grid.KeyDown += (s, e) => OnKeyDown(e);
-            Grid.KeyUp += (s, e) => OnKeyUp(e);
         }
 
         public object DataSource { get { return dataSource; } set { dataSource = value; Rebind(); } }
-        public string DataMember { get { return dataMember; } set { dataMember = value ?? ""; Rebind(); } }
         public BaseView MainView
         {
             get { return mainView; }
@@ -63,7 +55,6 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection ViewCollection { get; private set; }
         public List<object> RepositoryItems { get; } = new List<object>();
         public GridEmbeddedNavigator EmbeddedNavigator { get; } = new GridEmbeddedNavigator();
-        public object MenuManager { get; set; }
 
         public void BeginUpdate() { updates++; }
         public void EndUpdate() { if (updates > 0 && --updates == 0) Rebind(); }
@@ -74,7 +65,7 @@ namespace DevExpress.XtraGrid
         internal void Rebind() { var v = mainView as ColumnView; if (updates == 0 && v != null) v.Bind(); }
     }
 
-    public class GridEmbeddedNavigator { public string Name { get; set; } public bool Enabled { get; set; } }
+    public class GridEmbeddedNavigator { public string Name { get; set; } }
 
     public class ViewRepositoryCollection : Collection<BaseView>
     {
@@ -91,7 +82,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool ReadOnly { get; set; }
     }
 
     public class GridColumn : Component
@@ -108,29 +98,23 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible { get { return visible; } set { visible = value; if (value && visibleIndex < 0) visibleIndex = View == null ? 0 : View.Columns.Count(c => c.visible) - 1; if (!value) visibleIndex = -1; Changed(); } }
         public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value; visible = value >= 0; Changed(); } }
         public int Width { get { return width; } set { width = value; if (Shown != null && value > 0) Shown.Width = value; } }
-        public int GroupIndex { get; set; } = -1;
         int sortIndex = -1;
         DevExpress.Data.ColumnSortOrder sortOrder;
         public int SortIndex { get { return sortIndex; } set { sortIndex = value; if (View != null) View.SortChanged(); } }
         public DevExpress.Data.ColumnSortOrder SortOrder { get { return sortOrder; } set { sortOrder = value; if (View != null) View.SortChanged(); } }
-        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public object ColumnEdit { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         void Changed() { if (View != null) View.ColumnsChanged(); }
-        public override string ToString() { return Caption; }
     }
 
     public class GridColumnCollection : Collection<GridColumn>
     {
         readonly ColumnView view;
         internal GridColumnCollection(ColumnView view) { this.view = view; }
-        public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
-        public GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)); }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         protected override void InsertItem(int index, GridColumn item) { item.View = view; base.InsertItem(index, item); view.ColumnsChanged(); }
-        protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); view.ColumnsChanged(); }
         protected override void ClearItems() { foreach (var c in this) c.View = null; base.ClearItems(); view.ColumnsChanged(); }
     }
 
@@ -158,34 +142,24 @@ namespace DevExpress.XtraGrid.Views.Base
         GridControl grid;
         public GridControl GridControl { get { return grid; } set { if (grid == value) return; grid = value; if (value != null && value.MainView == null) value.MainView = this; } }
         public string Name { get; set; }
-        public bool IsInitializing { get; private set; }
-        public event EventHandler DoubleClick;
-        public event EventHandler Click;
-        internal void RaiseDoubleClick(EventArgs e) { if (DoubleClick != null) DoubleClick(this, e); }
-        internal void RaiseClick(EventArgs e) { if (Click != null) Click(this, e); }
-        public virtual void BeginInit() { IsInitializing = true; }
-        public virtual void EndInit() { IsInitializing = false; if (grid != null && grid.MainView == this) grid.Rebind(); }
-        public void BeginUpdate() { if (grid != null) grid.BeginUpdate(); }
-        public void EndUpdate() { if (grid != null) grid.EndUpdate(); }
-        public virtual void RefreshData() { }
+        internal bool IsInitializing;
+        public void BeginInit() { IsInitializing = true; }
+        public void EndInit() { IsInitializing = false; if (grid != null && grid.MainView == this) grid.Rebind(); }
     }
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
-        public int PrevFocusedRowHandle { get; private set; }
+        public FocusedRowChangedEventArgs(int focusedRowHandle) { FocusedRowHandle = focusedRowHandle; }
         public int FocusedRowHandle { get; private set; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
-        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int rowHandle)
-        { Column = column; Value = value; DisplayText = displayText; RowHandle = rowHandle; }
+        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText) { Column = column; Value = value; DisplayText = displayText; }
         public GridColumn Column { get; private set; }
         public object Value { get; private set; }
         public string DisplayText { get; set; }
-        public int RowHandle { get; private set; }
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -200,26 +174,14 @@ namespace DevExpress.XtraGrid.Views.Base
     public class RowCellCustomDrawEventArgs : CustomDrawEventArgs
     {
         public GridColumn Column { get; internal set; }
-        public int RowHandle { get; internal set; }
-        public object CellValue { get; internal set; }
         public string DisplayText { get; set; }
         public object Cell { get; internal set; }
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
-    public class CellValueChangedEventArgs : EventArgs
-    {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
-        public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
-        public object Value { get; private set; }
-    }
-    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
-
     public class ColumnViewOptionsBehavior
     {
         public bool Editable { get; set; } = true;
-        public bool ReadOnly { get; set; }
         public bool AutoExpandAllGroups { get; set; }
     }
     public class ColumnViewOptionsSelection
@@ -257,28 +219,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnSortInfoCollection SortInfo { get; private set; }
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
-        public virtual ColumnViewOptionsView OptionsView { get; } = new ColumnViewOptionsView();
+        public ColumnViewOptionsView OptionsView { get; } = new ColumnViewOptionsView();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public virtual int GroupCount { get; set; }
+        public int GroupCount { get; set; }
         public int RowCount { get { return list == null ? 0 : list.Count; } }
-        public GridColumn FocusedColumn
-        {
-            get { var g = Grid; return g != null && g.CurrentCell != null ? g.Columns[g.CurrentCell.ColumnIndex].Tag as GridColumn : OrderedColumns().FirstOrDefault(); }
-            set { var g = Grid; if (value != null && value.Shown != null && IsValidRowHandle(focused) && focused < g.RowCount) Sync(() => g.CurrentCell = g.Rows[focused].Cells[value.Shown.Index]); }
-        }
-        public GridColumn[] GroupedColumns
-        {
-            get
-            {
-                var fromSort = SortInfo.Take(GroupCount).Select(s => s.Column);
-                return fromSort.Concat(Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex)).Distinct().ToArray();
-            }
-        }
+        GridColumn FocusedColumn { get { var g = Grid; return g != null && g.CurrentCell != null ? g.Columns[g.CurrentCell.ColumnIndex].Tag as GridColumn : OrderedColumns().FirstOrDefault(); } }
+        GridColumn[] GroupedColumns { get { return SortInfo.Take(GroupCount).Select(s => s.Column).Distinct().ToArray(); } }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
-        public event CellValueChangedEventHandler CellValueChanged;
         public event InitNewRowEventHandler InitNewRow;
 
         internal DataGridView Grid { get { return GridControl == null ? null : GridControl.Grid; } }
@@ -301,7 +251,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var old = list as IBindingList;
             if (old != null) old.ListChanged -= listChanged;
             object source = GridControl.DataSource;
-            list = source == null ? null : ListBindingHelper.GetList(source, GridControl.DataMember) as IList;
+            list = source == null ? null : ListBindingHelper.GetList(source) as IList;
             if (list is DataView && !(source is BindingSource) && !(source is DataView)) list = new DataView(((DataView)list).Table);
             props = ItemProperties(source);
             var bl = list as IBindingList;
@@ -393,13 +343,13 @@ namespace DevExpress.XtraGrid.Views.Base
                     col.HeaderText = c.Caption;
                     col.Name = c.Name ?? c.FieldName;
                     col.Tag = c;
-                    col.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || props.Find(c.FieldName, true) == null || props.Find(c.FieldName, true).IsReadOnly;
+                    col.ReadOnly = !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || props.Find(c.FieldName, true) == null || props.Find(c.FieldName, true).IsReadOnly;
                     col.SortMode = c.OptionsColumn.AllowSort && list is DataView ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
                     if (c.Width > 0) col.Width = c.Width;
                     c.Shown = col;
                     g.Columns.Add(col);
                 }
-                g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
+                g.ReadOnly = !OptionsBehavior.Editable;
                 g.MultiSelect = OptionsSelection.MultiSelect;
                 g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
                 g.RowHeadersVisible = false;
@@ -437,8 +387,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (c == null || g.Columns[e.ColumnIndex].SortMode == DataGridViewColumnSortMode.NotSortable) return;
                 var order = c.SortOrder == DevExpress.Data.ColumnSortOrder.Ascending ? DevExpress.Data.ColumnSortOrder.Descending : DevExpress.Data.ColumnSortOrder.Ascending;
                 var groups = GroupedColumns;
-                for (int i = 0; i < groups.Length; i++) groups[i].GroupIndex = i;
-                SortInfo.Clear();
+                // The grouping stays; the clicked column's order replaces the other sorts.
+                while (SortInfo.Count > GroupCount) SortInfo.RemoveAt(SortInfo.Count - 1);
                 foreach (var o in Columns) if (!groups.Contains(o)) { o.SortOrder = DevExpress.Data.ColumnSortOrder.None; o.SortIndex = -1; }
                 c.SortOrder = order;
                 ApplySort();
@@ -452,20 +402,19 @@ namespace DevExpress.XtraGrid.Views.Base
             return v == DBNull.Value ? null : v;
         }
 
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             if (column == null || !IsValidRowHandle(rowHandle)) return "";
             object v = GetRowCellValue(rowHandle, column);
             string text = column.DisplayFormat.GetDisplayText(v == DBNull.Value ? null : v);
             if (CustomColumnDisplayText != null)
             {
-                var a = new CustomColumnDisplayTextEventArgs(column, v, text, rowHandle);
+                var a = new CustomColumnDisplayTextEventArgs(column, v, text);
                 CustomColumnDisplayText(this, a);
                 text = a.DisplayText;
             }
             return text;
         }
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName)); }
 
         void cellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
@@ -488,10 +437,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 var a = new RowCellCustomDrawEventArgs
                 {
                     Cache = cache, Bounds = e.CellBounds, Column = Grid.Columns[e.ColumnIndex].Tag as GridColumn,
-                    RowHandle = e.RowIndex, CellValue = GetRowCellValue(e.RowIndex, Grid.Columns[e.ColumnIndex].Tag as GridColumn),
                     DisplayText = Convert.ToString(e.FormattedValue),
                     Appearance = new AppearanceObject { ForeColor = isSelected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, BackColor = isSelected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor, Font = e.CellStyle.Font },
-                    Cell = new GridCellInfo { RowHandle = e.RowIndex, State = (isSelected ? GridRowCellState.Selected : 0) | (e.RowIndex == focused ? GridRowCellState.Focused | GridRowCellState.FocusedRow : 0) }
+                    Cell = new GridCellInfo { State = (isSelected ? GridRowCellState.Selected : 0) | (e.RowIndex == focused ? GridRowCellState.Focused : 0) }
                 };
                 CustomDrawCell(this, a);
                 e.Handled = a.Handled;
@@ -512,7 +460,7 @@ namespace DevExpress.XtraGrid.Views.Base
             focused = handle;
             if (moveGrid) { selected.Clear(); if (IsValidRowHandle(handle)) selected.Add(handle); MirrorFocus(); }
             if ((prev != handle || force && handle != GridControl.InvalidRowHandle) && FocusedRowChanged != null)
-                FocusedRowChanged(this, new FocusedRowChangedEventArgs(prev, handle));
+                FocusedRowChanged(this, new FocusedRowChangedEventArgs(handle));
         }
 
         void MirrorFocus()
@@ -528,7 +476,7 @@ namespace DevExpress.XtraGrid.Views.Base
             });
         }
 
-        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
+        bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
         public void MoveFirst() { SetFocus(0); }
 
         public int[] GetSelectedRows()
@@ -536,27 +484,10 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!OptionsSelection.MultiSelect) return IsValidRowHandle(focused) ? new[] { focused } : new int[0];
             return selected.Where(IsValidRowHandle).ToArray();
         }
-        public void SelectRow(int rowHandle)
-        {
-            if (!IsValidRowHandle(rowHandle)) return;
-            if (!OptionsSelection.MultiSelect) { SetFocus(rowHandle); return; }
-            selected.Add(rowHandle);
-            var g = Grid;
-            if (g != null && rowHandle < g.RowCount) Sync(() => g.Rows[rowHandle].Selected = true);
-        }
-        public void UnselectRow(int rowHandle)
-        {
-            selected.Remove(rowHandle);
-            var g = Grid;
-            if (g != null && IsValidRowHandle(rowHandle) && rowHandle < g.RowCount) Sync(() => g.Rows[rowHandle].Selected = false);
-        }
-        public void ClearSelection() { selected.Clear(); if (Grid != null) Sync(() => Grid.ClearSelection()); }
 
         // ---- rows and values ----
         public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? list[rowHandle] : null; }
         public DataRow GetDataRow(int rowHandle) { object r = GetRow(rowHandle); return r is DataRowView ? ((DataRowView)r).Row : r as DataRow; }
-        public object GetFocusedRow() { return GetRow(focused); }
-        public DataRow GetFocusedDataRow() { return GetDataRow(focused); }
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
             var p = props.Find(fieldName ?? "", true);
@@ -574,7 +505,6 @@ namespace DevExpress.XtraGrid.Views.Base
             else if (value != null && value != DBNull.Value && !t.IsInstanceOfType(value) && value is IConvertible) value = Convert.ChangeType(value, t);
             p.SetValue(row, value);
             if (Grid != null) Grid.InvalidateRow(rowHandle < Grid.RowCount ? rowHandle : 0);
-            if (CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs(rowHandle, Columns.ColumnByFieldName(fieldName), value));
         }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
 
@@ -599,7 +529,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return true;
         }
 
-        public override void RefreshData()
+        public void RefreshData()
         {
             if (GridControl == null || list == null) { if (GridControl != null) GridControl.Rebind(); return; }
             int keep = focused;
@@ -611,13 +541,12 @@ namespace DevExpress.XtraGrid.Views.Base
             Reload(handle, keep, !ReferenceEquals(before, GetRow(handle)));
         }
 
-        public void PopulateColumns()
+        void PopulateColumns()
         {
             Columns.Clear();
             int i = 0;
             foreach (PropertyDescriptor p in props) { var c = new GridColumn { FieldName = p.Name, Name = "col" + p.Name }; Columns.Add(c); c.VisibleIndex = i++; }
         }
-        public void PopulateColumns(object dataSource) { GridControl.DataSource = dataSource; }
         public void BestFitColumns() { var g = Grid; if (g != null) try { g.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); } catch (Exception) { } }
         public void MakeRowVisible(int rowHandle, bool invalidate)
         {
@@ -654,21 +583,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridView : ColumnView
     {
-        public GridView() { }
         public GridHitInfo CalcHitInfo(Point point)
         {
             var hit = new GridHitInfo();
             var g = Grid;
             if (g == null) return hit;
-            try
-            {
-                var h = g.HitTest(point.X, point.Y);
-                hit.RowHandle = h.RowIndex >= 0 ? h.RowIndex : GridControl.InvalidRowHandle;
-                hit.Column = h.ColumnIndex >= 0 ? g.Columns[h.ColumnIndex].Tag as GridColumn : null;
-                hit.HitTest = h.Type == DataGridViewHitTestType.Cell ? GridHitTest.RowCell
-                    : h.Type == DataGridViewHitTestType.ColumnHeader ? GridHitTest.Column
-                    : h.Type == DataGridViewHitTestType.RowHeader ? GridHitTest.RowIndicator : GridHitTest.EmptyRow;
-            }
+            try { var t = g.HitTest(point.X, point.Y).Type; hit.InRow = t == DataGridViewHitTestType.Cell || t == DataGridViewHitTestType.RowHeader; }
             catch (Exception) { }
             return hit;
         }
@@ -677,24 +597,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum GridHitTest { None, EmptyRow, RowCell, Row, RowIndicator, Column, ColumnButton, GroupPanel, Footer }
-
     [Flags]
-    public enum GridRowCellState { Default = 0, Focused = 1, Selected = 2, FocusedCell = 4, FocusedRow = 8, Hot = 16, Dirty = 32 }
+    public enum GridRowCellState { Focused = 1, Selected = 2 }
 
     public class GridHitInfo
     {
-        public GridHitTest HitTest { get; internal set; }
-        public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
-        public GridColumn Column { get; internal set; }
-        public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.Row || HitTest == GridHitTest.RowIndicator; } }
-        public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-        public bool InGroupRow { get { return false; } }
+        public bool InRow { get; internal set; }
     }
 
     public class GridCellInfo
     {
-        public int RowHandle { get; internal set; }
         public GridRowCellState State { get; internal set; }
     }
 }

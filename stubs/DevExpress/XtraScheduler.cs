@@ -14,103 +14,53 @@ using DevExpress.Utils.Menu;
 
 namespace DevExpress.XtraScheduler
 {
-    public enum SchedulerViewType { Day, Week, Month, WorkWeek, Timeline }
-    public enum UsedAppointmentType { None, Recurring, NonRecurring, All, Custom }
-    public enum AllowDisplayAppointmentForm { Auto, Always, Never }
-    public enum AppointmentTimeVisibility { Auto, Always, Never }
-    public enum NavigationButtonVisibility { Auto, Always, Never }
-    public enum AppointmentType { Normal, Pattern, Occurrence, ChangedOccurrence, DeletedOccurrence }
+    public enum SchedulerViewType { Month }
+    public enum UsedAppointmentType { None, All }
+    public enum AllowDisplayAppointmentForm { Never }
+    public enum AppointmentTimeVisibility { Never }
+    public enum NavigationButtonVisibility { Never }
+    public enum AppointmentType { Normal }
     public enum SchedulerMenuItemId
     {
-        Custom, DefaultMenu, AppointmentMenu, OpenAppointment, PrintAppointment, DeleteAppointment, StatusSubMenu, LabelSubMenu,
-        NewAppointment, NewAllDayEvent, NewRecurringAppointment, NewRecurringAllDayEvent, GotoToday, GotoDate, SwitchViewMenu
+        Custom, DefaultMenu, AppointmentMenu, OpenAppointment, DeleteAppointment, StatusSubMenu, LabelSubMenu,
+        NewAppointment, NewAllDayEvent, NewRecurringAppointment, NewRecurringAllDayEvent, GotoToday
     }
 
-    public class AppointmentCustomFieldMapping
-    {
-        public AppointmentCustomFieldMapping() { }
-        public AppointmentCustomFieldMapping(string name, string member) { Name = name; Member = member; }
-        public string Name { get; set; }
-        public string Member { get; set; }
-    }
+    public class AppointmentCustomFieldMapping { }
 
-    public class AppointmentCustomFieldMappingCollection : Collection<AppointmentCustomFieldMapping>
-    {
-        public void AddRange(AppointmentCustomFieldMapping[] mappings) { foreach (var m in mappings) Add(m); }
-    }
-
-    /// <summary>An appointment's custom values, by position or by the mapping's name.</summary>
+    /// <summary>An appointment's custom values by position.</summary>
     public class CustomFieldCollection
     {
         readonly List<object> values = new List<object>();
-        readonly AppointmentCustomFieldMappingCollection mappings;
-        internal CustomFieldCollection(AppointmentCustomFieldMappingCollection mappings) { this.mappings = mappings; }
-        public int Count { get { return Math.Max(values.Count, mappings == null ? 0 : mappings.Count); } }
         public object this[int index]
         {
             get { return index < values.Count ? values[index] : null; }
             set { while (values.Count <= index) values.Add(null); values[index] = value; }
         }
-        public object this[string name]
-        {
-            get { return this[IndexOf(name)]; }
-            set { this[IndexOf(name)] = value; }
-        }
-        int IndexOf(string name)
-        {
-            int i = mappings == null ? -1 : mappings.ToList().FindIndex(m => m.Name == name);
-            if (i < 0) throw new ArgumentException("No custom field mapping named " + name);
-            return i;
-        }
     }
 
     public class Appointment
     {
-        internal SchedulerStorage Storage;
-        internal Appointment(SchedulerStorage storage, AppointmentType type)
-        {
-            Storage = storage; Type = type;
-            CustomFields = new CustomFieldCollection(storage == null ? null : storage.Appointments.CustomFieldMappings);
-        }
-        public AppointmentType Type { get; private set; }
         public DateTime Start { get; set; }
-        public bool AllDay { get; set; }
         public string Subject { get; set; }
-        public string Description { get; set; }
         public int LabelId { get; set; }
-        public object Id { get; set; }
-        public CustomFieldCollection CustomFields { get; private set; }
-        /// <summary>Removes the appointment from its storage, unless a deleting handler cancels.</summary>
-        public void Delete() { if (Storage != null) Storage.Delete(new[] { this }); }
-        public override string ToString() { return Start.ToString("g") + " " + Subject; }
+        public CustomFieldCollection CustomFields { get; } = new CustomFieldCollection();
     }
 
-    public class AppointmentBaseCollection : List<Appointment> { }
-
-    public class AppointmentStorage : IEnumerable<Appointment>
+    public class AppointmentStorage
     {
         readonly SchedulerStorage storage;
         readonly List<Appointment> items = new List<Appointment>();
         internal AppointmentStorage(SchedulerStorage storage) { this.storage = storage; }
-        public AppointmentCustomFieldMappingCollection CustomFieldMappings { get; } = new AppointmentCustomFieldMappingCollection();
-        public AppointmentBaseCollection Items { get { var c = new AppointmentBaseCollection(); c.AddRange(items); return c; } }
-        public int Count { get { return items.Count; } }
-        public Appointment this[int index] { get { return items[index]; } }
-        public int Add(Appointment appointment) { appointment.Storage = storage; items.Add(appointment); storage.Changed(); return items.Count - 1; }
-        public bool Contains(Appointment appointment) { return items.Contains(appointment); }
-        /// <summary>Removes one appointment through the storage's deleting events.</summary>
-        public void Remove(Appointment appointment) { storage.Delete(new[] { appointment }); }
+        public List<AppointmentCustomFieldMapping> CustomFieldMappings { get; } = new List<AppointmentCustomFieldMapping>();
+        public List<Appointment> Items { get { return items.ToList(); } }
+        public void Add(Appointment appointment) { items.Add(appointment); storage.Changed(); }
+        internal bool Contains(Appointment appointment) { return items.Contains(appointment); }
         public void Clear() { items.Clear(); storage.Changed(); }
         internal bool Drop(Appointment appointment) { return items.Remove(appointment); }
-        public IEnumerator<Appointment> GetEnumerator() { return items.ToList().GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    public class PersistentObjectCancelEventArgs : CancelEventArgs
-    {
-        public PersistentObjectCancelEventArgs(object obj) { Object = obj; }
-        public object Object { get; private set; }
-    }
+    public class PersistentObjectCancelEventArgs : CancelEventArgs { }
     public delegate void PersistentObjectCancelEventHandler(object sender, PersistentObjectCancelEventArgs e);
     public class PersistentObjectsEventArgs : EventArgs
     {
@@ -130,7 +80,7 @@ namespace DevExpress.XtraScheduler
         public event PersistentObjectsEventHandler AppointmentsDeleted;
         internal event EventHandler ContentChanged;
 
-        public Appointment CreateAppointment(AppointmentType type) { return new Appointment(this, type); }
+        public Appointment CreateAppointment(AppointmentType type) { return new Appointment(); }
         public void BeginUpdate() { updates++; }
         public void EndUpdate() { if (updates > 0 && --updates == 0 && dirty) Changed(); }
         void ISupportInitialize.BeginInit() { BeginUpdate(); }
@@ -150,7 +100,7 @@ namespace DevExpress.XtraScheduler
             foreach (var a in appointments.ToList())
             {
                 if (!Appointments.Contains(a)) continue;
-                var e = new PersistentObjectCancelEventArgs(a);
+                var e = new PersistentObjectCancelEventArgs();
                 if (AppointmentDeleting != null) AppointmentDeleting(this, e);
                 if (!e.Cancel && Appointments.Drop(a)) deleted.Add(a);
             }
@@ -199,7 +149,7 @@ namespace DevExpress.XtraScheduler
     public class PreparePopupMenuEventArgs : EventArgs
     {
         public PreparePopupMenuEventArgs(SchedulerPopupMenu menu) { Menu = menu; }
-        public SchedulerPopupMenu Menu { get; set; }
+        public SchedulerPopupMenu Menu { get; private set; }
     }
     public delegate void PreparePopupMenuEventHandler(object sender, PreparePopupMenuEventArgs e);
 
@@ -208,24 +158,22 @@ namespace DevExpress.XtraScheduler
         public AppointmentFormEventArgs(Appointment appointment) { Appointment = appointment; }
         public Appointment Appointment { get; private set; }
         public bool Handled { get; set; }
-        public DialogResult DialogResult { get; set; }
     }
     public delegate void AppointmentFormEventHandler(object sender, AppointmentFormEventArgs e);
 
     public class SchedulerOptionsCustomization
     {
-        public UsedAppointmentType AllowAppointmentCopy { get; set; } = UsedAppointmentType.All;
+        public UsedAppointmentType AllowAppointmentCopy { get; set; }
         public UsedAppointmentType AllowAppointmentCreate { get; set; } = UsedAppointmentType.All;
-        public UsedAppointmentType AllowAppointmentDelete { get; set; } = UsedAppointmentType.All;
-        public UsedAppointmentType AllowAppointmentDrag { get; set; } = UsedAppointmentType.All;
-        public UsedAppointmentType AllowAppointmentDragBetweenResources { get; set; } = UsedAppointmentType.All;
-        public UsedAppointmentType AllowAppointmentResize { get; set; } = UsedAppointmentType.All;
-        public UsedAppointmentType AllowInplaceEditor { get; set; } = UsedAppointmentType.All;
+        public UsedAppointmentType AllowAppointmentDrag { get; set; }
+        public UsedAppointmentType AllowAppointmentDragBetweenResources { get; set; }
+        public UsedAppointmentType AllowAppointmentResize { get; set; }
+        public UsedAppointmentType AllowInplaceEditor { get; set; }
         public AllowDisplayAppointmentForm AllowDisplayAppointmentForm { get; set; }
     }
 
     public class TimeRuler { }
-    public abstract class TimeScale { public bool Enabled { get; set; } = true; public int Width { get; set; } = 50; }
+    public abstract class TimeScale { public bool Enabled { get; set; } public int Width { get; set; } }
     public class TimeScaleYear : TimeScale { }
     public class TimeScaleQuarter : TimeScale { }
     public class TimeScaleMonth : TimeScale { }
@@ -240,15 +188,15 @@ namespace DevExpress.XtraScheduler
     }
     public class SchedulerViewBase
     {
-        public bool Enabled { get; set; } = true;
+        public bool Enabled { get; set; }
         public NavigationButtonVisibility NavigationButtonVisibility { get; set; }
         public AppointmentDisplayOptions AppointmentDisplayOptions { get; } = new AppointmentDisplayOptions();
     }
     public class DayView : SchedulerViewBase { public List<TimeRuler> TimeRulers { get; } = new List<TimeRuler>(); }
     public class WorkWeekView : DayView { }
     public class WeekView : SchedulerViewBase { }
-    public class MonthView : SchedulerViewBase { public bool CompressWeekend { get; set; } = true; public int WeekCount { get; set; } = 5; }
-    public class SelectionBarOptions { public bool Visible { get; set; } = true; }
+    public class MonthView : SchedulerViewBase { public bool CompressWeekend { get; set; } public int WeekCount { get; set; } }
+    public class SelectionBarOptions { public bool Visible { get; set; } }
     public class TimelineView : SchedulerViewBase { public List<TimeScale> Scales { get; } = new List<TimeScale>(); public SelectionBarOptions SelectionBar { get; } = new SelectionBarOptions(); }
     public class SchedulerViewRepository
     {
@@ -271,10 +219,9 @@ namespace DevExpress.XtraScheduler
             list.Columns.Add("When", 130);
             list.Columns.Add("Subject", 200);
             Controls.Add(list);
-            list.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) ShowMenu(e.Location); OnMouseUp(e); };
-            list.MouseDoubleClick += (s, e) => { var a = AppointmentAt(e.Location); if (a != null) ShowEditAppointmentForm(a); OnMouseDoubleClick(e); };
-            list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Delete) DeleteSelectedAppointments(); OnKeyDown(e); };
-            list.MouseClick += (s, e) => OnMouseClick(e);
+            list.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) ShowMenu(e.Location); };
+            list.MouseDoubleClick += (s, e) => { var a = AppointmentAt(e.Location); if (a != null) ShowEditAppointmentForm(a); };
+            list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Delete) DeleteSelectedAppointments(); };
         }
 
         public SchedulerStorage Storage
@@ -289,14 +236,11 @@ namespace DevExpress.XtraScheduler
             }
         }
         public DateTime Start { get { return start; } set { start = value; ShowStart(); } }
-        public SchedulerViewType ActiveViewType { get; set; } = SchedulerViewType.Day;
+        public SchedulerViewType ActiveViewType { get; set; }
         public object MenuManager { get; set; }
         public SchedulerOptionsCustomization OptionsCustomization { get; } = new SchedulerOptionsCustomization();
         public SchedulerViewRepository Views { get; } = new SchedulerViewRepository();
-        public AppointmentBaseCollection SelectedAppointments
-        {
-            get { var c = new AppointmentBaseCollection(); foreach (ListViewItem i in list.SelectedItems) c.Add((Appointment)i.Tag); return c; }
-        }
+        IEnumerable<Appointment> SelectedAppointments { get { return list.SelectedItems.Cast<ListViewItem>().Select(i => (Appointment)i.Tag).ToList(); } }
         public event PreparePopupMenuEventHandler PreparePopupMenu;
         public event AppointmentFormEventHandler EditAppointmentFormShowing;
 
@@ -304,13 +248,13 @@ namespace DevExpress.XtraScheduler
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { RefreshData(); }
 
-        public void RefreshData()
+        void RefreshData()
         {
             list.BeginUpdate();
             list.Items.Clear();
             if (storage != null)
-                foreach (var a in storage.Appointments.OrderBy(a => a.Start))
-                    list.Items.Add(new ListViewItem(new[] { a.AllDay ? a.Start.ToShortDateString() : a.Start.ToString("g"), a.Subject ?? "" }) { Tag = a });
+                foreach (var a in storage.Appointments.Items.OrderBy(a => a.Start))
+                    list.Items.Add(new ListViewItem(new[] { a.Start.ToString("g"), a.Subject ?? "" }) { Tag = a });
             list.EndUpdate();
             ShowStart();
         }
@@ -321,22 +265,22 @@ namespace DevExpress.XtraScheduler
             try { if (first != null) first.EnsureVisible(); } catch (Exception) { }
         }
 
-        public void GoToToday() { Start = DateTime.Today; }
-        public void SelectAppointment(Appointment appointment)
+        void GoToToday() { Start = DateTime.Today; }
+        void SelectAppointment(Appointment appointment)
         {
             foreach (ListViewItem i in list.Items) i.Selected = i.Tag == appointment;
         }
 
         /// <summary>Raises EditAppointmentFormShowing; with the form switched off nothing more is shown.</summary>
-        public void ShowEditAppointmentForm(Appointment appointment)
+        void ShowEditAppointmentForm(Appointment appointment)
         {
             var e = new AppointmentFormEventArgs(appointment);
             if (EditAppointmentFormShowing != null) EditAppointmentFormShowing(this, e);
         }
 
-        public void DeleteSelectedAppointments()
+        void DeleteSelectedAppointments()
         {
-            if (storage != null && OptionsCustomization.AllowAppointmentDelete != UsedAppointmentType.None) storage.Delete(SelectedAppointments);
+            if (storage != null) storage.Delete(SelectedAppointments);
         }
 
         Appointment AppointmentAt(Point p)
@@ -345,7 +289,7 @@ namespace DevExpress.XtraScheduler
         }
 
         /// <summary>The menu for the point: the appointment menu over an appointment, else the default menu.</summary>
-        public SchedulerPopupMenu CreatePopupMenu(Appointment appointment)
+        SchedulerPopupMenu CreatePopupMenu(Appointment appointment)
         {
             SchedulerPopupMenu menu;
             if (appointment != null)

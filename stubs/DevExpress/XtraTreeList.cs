@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress XtraTreeList on Windows Forms: unbound nodes (values per column, Tag,
 // state image) shown on a details ListView, children indented under their parent. Focus and
-// (multi-)selection are kept by the tree and mirrored to the list; FocusedNodeChanged is real.
+// (multi-)selection are kept by the tree and mirrored to the list.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,14 +14,6 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList
 {
-    public class FocusedNodeChangedEventArgs : EventArgs
-    {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
-        public TreeListNode OldNode { get; private set; }
-        public TreeListNode Node { get; private set; }
-    }
-    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
-
     public class TreeListOptionsBehavior { public bool Editable { get; set; } = true; }
     public class TreeListOptionsSelection
     {
@@ -38,15 +30,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowRoot { get; set; } = true;
     }
 
-    public enum HitInfoType { None, Cell, Column, Empty, Row, StateImage, SelectImage, Button }
-
-    public class TreeListHitInfo
-    {
-        public TreeListNode Node { get; internal set; }
-        public TreeListColumn Column { get; internal set; }
-        public HitInfoType HitInfoType { get; internal set; }
-        public Point MousePoint { get; internal set; }
-    }
+    public class TreeListHitInfo { public TreeListNode Node { get; internal set; } }
 
     public class TreeList : UserControl, ISupportInitialize
     {
@@ -59,31 +43,23 @@ namespace DevExpress.XtraTreeList
         TreeListNode focused;
         int loads;
         bool syncing;
-        int nextId;
 
         public TreeList()
         {
             Columns = new TreeListColumnCollection(this);
-            Nodes = new TreeListNodes(this, null);
+            Nodes = new TreeListNodes(this);
             Selection = new TreeListMultiSelection(selection);
             OptionsSelection.Owner = this;
             Controls.Add(List);
-            List.MouseClick += (s, e) => OnMouseClick(e);
             List.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
-            List.MouseDown += (s, e) => OnMouseDown(e);
-            List.MouseUp += (s, e) => OnMouseUp(e);
-            List.DoubleClick += (s, e) => OnDoubleClick(e);
-            List.Click += (s, e) => OnClick(e);
             List.KeyDown += (s, e) => OnKeyDown(e);
-            List.KeyUp += (s, e) => OnKeyUp(e);
             List.SelectedIndexChanged += (s, e) =>
             {
                 if (syncing) return;
                 selection.Clear();
                 foreach (ListViewItem i in List.SelectedItems) selection.Add((TreeListNode)i.Tag);
                 var f = List.FocusedItem != null && List.FocusedItem.Selected ? (TreeListNode)List.FocusedItem.Tag : selection.LastOrDefault();
-                if (f != null) ChangeFocus(f);
-                if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
+                if (f != null) focused = f;
             };
         }
 
@@ -96,32 +72,21 @@ namespace DevExpress.XtraTreeList
         public List<object> RepositoryItems { get; } = new List<object>();
         public object StateImageList { get { return List.SmallImageList; } set { List.SmallImageList = value as ImageList; } }
 
-        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
-        public event EventHandler SelectionChanged;
-
         public TreeListNode FocusedNode
         {
             get { return focused; }
             set
             {
-                ChangeFocus(value);
+                focused = value;
                 selection.Clear();
                 if (value != null) selection.Add(value);
                 Mirror();
             }
         }
 
-        void ChangeFocus(TreeListNode node)
-        {
-            if (node == focused) return;
-            var old = focused;
-            focused = node;
-            if (FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(old, node));
-        }
-
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
         {
-            var node = new TreeListNode(this, nextId++, parentNode);
+            var node = new TreeListNode(this, parentNode);
             var values = nodeData as object[];
             if (values != null) for (int i = 0; i < values.Length; i++) node.Values[i] = values[i];
             (parentNode == null ? Nodes : parentNode.Nodes).Add(node);
@@ -130,30 +95,21 @@ namespace DevExpress.XtraTreeList
         public void ClearNodes() { Nodes.Clear(); }
         public void BeginUnboundLoad() { loads++; }
         public void EndUnboundLoad() { if (loads > 0 && --loads == 0) Changed(); }
-        public void BeginUpdate() { BeginUnboundLoad(); }
-        public void EndUpdate() { EndUnboundLoad(); }
         public void ForceInitialize() { Changed(); }
         void ISupportInitialize.BeginInit() { BeginUnboundLoad(); }
         void ISupportInitialize.EndInit() { EndUnboundLoad(); }
-        public void BestFitColumns() { try { List.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent); } catch (Exception) { } }
-        public void MoveFirst() { FocusedNode = Visible().FirstOrDefault(); }
+        public void MoveFirst() { FocusedNode = AllNodes().FirstOrDefault(); }
 
         public TreeListHitInfo CalcHitInfo(Point point)
         {
-            var hit = new TreeListHitInfo { MousePoint = point };
-            try
-            {
-                var h = List.HitTest(point);
-                if (h.Item != null) { hit.Node = (TreeListNode)h.Item.Tag; hit.HitInfoType = HitInfoType.Cell; }
-                if (h.SubItem != null && h.Item != null) { int i = h.Item.SubItems.IndexOf(h.SubItem); hit.Column = OrderedColumns().ElementAtOrDefault(i); }
-            }
-            catch (Exception) { }
+            var hit = new TreeListHitInfo();
+            try { var item = List.GetItemAt(point.X, point.Y); if (item != null) hit.Node = (TreeListNode)item.Tag; } catch (Exception) { }
             return hit;
         }
 
-        internal List<TreeListNode> AllNodes() { var all = new List<TreeListNode>(); Walk(Nodes, all, false); return all; }
-        List<TreeListNode> Visible() { var all = new List<TreeListNode>(); Walk(Nodes, all, true); return all; }
-        void Walk(IEnumerable<TreeListNode> nodes, List<TreeListNode> into, bool visibleOnly)
+        /// <summary>All nodes in display order: each followed by its children, siblings sorted by the sorted column.</summary>
+        List<TreeListNode> AllNodes() { var all = new List<TreeListNode>(); Walk(Nodes, all); return all; }
+        void Walk(IEnumerable<TreeListNode> nodes, List<TreeListNode> into)
         {
             var sort = Columns.FirstOrDefault(c => c.SortOrder != SortOrder.None);
             IEnumerable<TreeListNode> ordered = nodes;
@@ -161,9 +117,8 @@ namespace DevExpress.XtraTreeList
                 ordered = sort.SortOrder == SortOrder.Ascending ? nodes.OrderBy(n => n.GetValue(sort), Comparer<object>.Default) : nodes.OrderByDescending(n => n.GetValue(sort), Comparer<object>.Default);
             foreach (var n in ordered.ToList())
             {
-                if (visibleOnly && !n.Visible) continue;
                 into.Add(n);
-                if (!visibleOnly || n.Expanded) Walk(n.Nodes, into, visibleOnly);
+                Walk(n.Nodes, into);
             }
         }
         IEnumerable<TreeListColumn> OrderedColumns() { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => c.AbsoluteIndex); }
@@ -173,16 +128,16 @@ namespace DevExpress.XtraTreeList
             if (loads > 0) return;
             var all = AllNodes();
             selection.RemoveAll(n => !all.Contains(n));
-            if (focused != null && !all.Contains(focused)) ChangeFocus(null);
+            if (focused != null && !all.Contains(focused)) focused = null;
             List.BeginUpdate();
             try
             {
+                var cols = OrderedColumns().ToList();
                 List.Columns.Clear();
-                foreach (var c in OrderedColumns()) List.Columns.Add(c.Caption, c.Width > 0 ? c.Width : 100);
-                                List.Items.Clear();
-                foreach (var n in Visible())
+                foreach (var c in cols) List.Columns.Add(c.Caption, c.Width > 0 ? c.Width : 100);
+                List.Items.Clear();
+                foreach (var n in all)
                 {
-                    var cols = OrderedColumns().ToList();
                     var item = new ListViewItem(new string(' ', 3 * n.Level) + (cols.Count > 0 ? n.GetDisplayText(cols[0]) : "")) { Tag = n, ImageIndex = n.StateImageIndex };
                     foreach (var c in cols.Skip(1)) item.SubItems.Add(n.GetDisplayText(c));
                     List.Items.Add(item);
@@ -206,7 +161,6 @@ namespace DevExpress.XtraTreeList
             catch (Exception) { }
             finally { syncing = false; }
         }
-
     }
 }
 
@@ -216,32 +170,20 @@ namespace DevExpress.XtraTreeList.Nodes
     {
         internal readonly Dictionary<int, object> Values = new Dictionary<int, object>();
         int stateImage = -1;
-        bool expanded = true;
 
-        internal TreeListNode(TreeList owner, int id, TreeListNode parent)
+        internal TreeListNode(TreeList owner, TreeListNode parent)
         {
-            TreeList = owner; Id = id; ParentNode = parent;
-            Nodes = new TreeListNodes(owner, this);
+            TreeList = owner; ParentNode = parent;
+            Nodes = new TreeListNodes(owner);
         }
         public TreeList TreeList { get; private set; }
-        public int Id { get; private set; }
         public TreeListNode ParentNode { get; internal set; }
         public TreeListNodes Nodes { get; private set; }
         public object Tag { get; set; }
         public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
-        public bool Visible { get; set; } = true;
         public int StateImageIndex { get { return stateImage; } set { stateImage = value; TreeList.Changed(); } }
-        public bool Expanded { get { return expanded; } set { expanded = value; } }
-        public bool Selected
-        {
-            get { return TreeList.Selection.Contains(this); }
-            set { if (value) TreeList.Selection.Add(this); else TreeList.Selection.Remove(this); }
-        }
-        public bool Focused { get { return TreeList.FocusedNode == this; } set { if (value) TreeList.FocusedNode = this; } }
 
-        public object this[object columnId] { get { return GetValue(columnId); } set { SetValue(columnId, value); } }
         public object GetValue(object columnId) { object v; return Values.TryGetValue(Index(columnId), out v) ? v : null; }
-        public void SetValue(object columnId, object value) { Values[Index(columnId)] = value; TreeList.Changed(); }
         public string GetDisplayText(object columnId)
         {
             object v = GetValue(columnId);
@@ -251,7 +193,6 @@ namespace DevExpress.XtraTreeList.Nodes
         int Index(object columnId)
         {
             if (columnId is TreeListColumn) return ((TreeListColumn)columnId).AbsoluteIndex;
-            if (columnId is string) { var c = TreeList.Columns[(string)columnId]; return c == null ? -1 : c.AbsoluteIndex; }
             return Convert.ToInt32(columnId);
         }
     }
@@ -260,12 +201,9 @@ namespace DevExpress.XtraTreeList.Nodes
     {
         readonly List<TreeListNode> nodes = new List<TreeListNode>();
         readonly TreeList owner;
-        internal TreeListNodes(TreeList owner, TreeListNode parent) { this.owner = owner; ParentNode = parent; }
-        public TreeListNode ParentNode { get; private set; }
+        internal TreeListNodes(TreeList owner) { this.owner = owner; }
         public int Count { get { return nodes.Count; } }
-        public TreeListNode this[int index] { get { return nodes[index]; } }
         internal void Add(TreeListNode node) { nodes.Add(node); owner.Changed(); }
-        public void Remove(TreeListNode node) { nodes.Remove(node); owner.Changed(); }
         public void Clear() { nodes.Clear(); owner.Changed(); }
         public IEnumerator<TreeListNode> GetEnumerator() { return nodes.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -276,7 +214,6 @@ namespace DevExpress.XtraTreeList.Nodes
         readonly List<TreeListNode> nodes;
         internal TreeListMultiSelection(List<TreeListNode> nodes) { this.nodes = nodes; }
         public int Count { get { return nodes.Count; } }
-        public TreeListNode this[int index] { get { return nodes[index]; } }
         public bool Contains(TreeListNode node) { return nodes.Contains(node); }
         public void Add(TreeListNode node)
         {
@@ -284,8 +221,6 @@ namespace DevExpress.XtraTreeList.Nodes
             if (!node.TreeList.OptionsSelection.MultiSelect) { node.TreeList.FocusedNode = node; return; }
             nodes.Add(node); node.TreeList.Changed();
         }
-        public void Remove(TreeListNode node) { if (nodes.Remove(node)) node.TreeList.Changed(); }
-        public void Clear() { nodes.Clear(); }
         // A copy is walked, so a loop may delete what it visits.
         public IEnumerator<TreeListNode> GetEnumerator() { return nodes.ToList().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -294,7 +229,7 @@ namespace DevExpress.XtraTreeList.Nodes
 
 namespace DevExpress.XtraTreeList.Columns
 {
-    public class TreeListOptionsColumn { public bool AllowEdit { get; set; } = true; public bool AllowSort { get; set; } = true; }
+    public class TreeListOptionsColumn { public bool AllowSort { get; set; } = true; }
 
     public class TreeListColumn : Component
     {
@@ -317,7 +252,6 @@ namespace DevExpress.XtraTreeList.Columns
     {
         readonly TreeList owner;
         internal TreeListColumnCollection(TreeList owner) { this.owner = owner; }
-        public TreeListColumn this[string fieldName] { get { return this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName); } }
         public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) Add(c); }
         protected override void InsertItem(int index, TreeListColumn item) { item.Owner = owner; base.InsertItem(index, item); owner.Changed(); }
         protected override void RemoveItem(int index) { this[index].Owner = null; base.RemoveItem(index); owner.Changed(); }

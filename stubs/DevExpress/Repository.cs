@@ -8,22 +8,22 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, Delete, OK, Plus, Minus }
+    public enum BorderStyles { Default, NoBorder }
+    public enum ButtonPredefines { Combo }
     public enum CheckStyles { Standard, Radio, Style1, Style2, Style3, Style4, Radio1, Radio2, Radio3 }
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum DateEditCalendarViewType { Default, MonthInfo, YearInfo }
+    public enum TextEditStyles { Standard, DisableTextEditor }
+    public enum DateEditCalendarViewType { Default }
 
+    /// <summary>A button of a button editor (layout only: the editors here draw no buttons).</summary>
     public class EditorButton
     {
         public EditorButton() { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; set; } = ButtonPredefines.Ellipsis;
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class EditorButtonCollection : List<EditorButton> { }
 
-    public class ButtonPressedEventArgs : EventArgs { public ButtonPressedEventArgs(EditorButton button) { Button = button; } public EditorButton Button { get; } }
+    public class ButtonPressedEventArgs : EventArgs { }
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
     public class ComboBoxItemCollection : List<object>
@@ -31,15 +31,13 @@ namespace DevExpress.XtraEditors.Controls
         internal Action Changed;
         public new void Add(object item) { base.Add(item); Changed?.Invoke(); }
         public void AddRange(object[] items) { base.AddRange(items); Changed?.Invoke(); }
-        public new void Clear() { base.Clear(); Changed?.Invoke(); }
     }
 
     public class ImageComboBoxItem
     {
-        public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; ImageIndex = imageIndex; }
-        public string Description { get; set; }
-        public object Value { get; set; }
-        public int ImageIndex { get; set; }
+        public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; }
+        public string Description { get; }
+        public object Value { get; }
         public override string ToString() { return Description ?? Value?.ToString() ?? ""; }
     }
     public class ImageComboBoxItemCollection : ComboBoxItemCollection
@@ -73,8 +71,6 @@ namespace DevExpress.XtraEditors.Repository
         public string Name { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        /// <summary>Text a value shows as in this editor (grid cells use it too).</summary>
-        public virtual string GetDisplayText(object value) { return DisplayFormat.GetDisplayText(value); }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -84,14 +80,13 @@ namespace DevExpress.XtraEditors.Repository
         public Mask.MaskProperties Mask { get; } = new Mask.MaskProperties();
     }
 
-    /// <summary>A text editor with buttons; a grid cell's button press raises ButtonPressed.</summary>
+    /// <summary>A text editor with buttons.</summary>
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         TextEditStyles style;
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get { return style; } set { style = value; Change(); } }
         public event ButtonPressedEventHandler ButtonPressed;
-        internal void RaiseButtonPressed(object editor, EditorButton button) { ButtonPressed?.Invoke(editor, new ButtonPressedEventArgs(button)); }
     }
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
@@ -107,7 +102,6 @@ namespace DevExpress.XtraEditors.Repository
         public new ImageComboBoxItemCollection Items { get { return (ImageComboBoxItemCollection)base.Items; } }
         /// <summary>The ImageList that ImageComboBoxItem.ImageIndex points into.</summary>
         public object SmallImages { get; set; }
-        public override string GetDisplayText(object value) { var i = Items.GetItem(value); return i != null ? i.Description : base.GetDisplayText(value); }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -120,7 +114,6 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueUnchecked { get; set; } = false;
         /// <summary>True when the value stands for the checked state.</summary>
         public bool IsChecked(object value) { return value != null && (Equals(value, ValueChecked) || (value is bool b && b && Equals(ValueChecked, true))); }
-        public override string GetDisplayText(object value) { return IsChecked(value) ? "Checked" : "Unchecked"; }
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
@@ -135,8 +128,5 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit { public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit(); }
     public class RepositoryItemPopupContainerEdit : RepositoryItemButtonEdit { }
 
-    public class RepositoryItemCollection : List<RepositoryItem>
-    {
-        public void AddRange(RepositoryItem[] items) { base.AddRange(items); }
-    }
+    public class RepositoryItemCollection : List<RepositoryItem> { }
 }

@@ -8,9 +8,9 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { True, False, Default }
-    public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum DefaultBoolean { False, Default }
+    public enum FormatType { DateTime }
+    public enum HorzAlignment { Near, Far }
 
     /// <summary>How a value is shown: FormatString applied to formattable values.</summary>
     public class FormatInfo
@@ -28,23 +28,21 @@ namespace DevExpress.Utils
     public class TextOptions { public HorzAlignment HAlignment { get; set; } }
     public class AppearanceOptions { public bool UseTextOptions { get; set; } public bool UseImage { get; set; } }
 
-    /// <summary>Colours, image and text alignment of a part of a control; Changed tells its owner.</summary>
+    /// <summary>Colours, image and text alignment of a part of a control; Changed tells its owner of a new Image.</summary>
     public class AppearanceObject
     {
-        Image image; Color foreColor = SystemColors.ControlText, backColor = SystemColors.Window;
+        Image image;
         public event EventHandler Changed;
-        void Change() { Changed?.Invoke(this, EventArgs.Empty); }
-        public Image Image { get { return image; } set { image = value; Change(); } }
-        public Color ForeColor { get { return foreColor; } set { foreColor = value; Change(); } }
-        public Color BackColor { get { return backColor; } set { backColor = value; Change(); } }
+        public Image Image { get { return image; } set { image = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public Color ForeColor { get; set; } = SystemColors.ControlText;
+        public Color BackColor { get; set; } = SystemColors.Window;
         public Font Font { get; set; } = SystemFonts.DefaultFont;
         public TextOptions TextOptions { get; } = new TextOptions();
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public Brush GetBackBrush(Drawing.GraphicsCache cache) { return cache.Brush(BackColor); }
         public void DrawString(Drawing.GraphicsCache cache, string text, Rectangle bounds)
         {
-            var h = TextOptions.HAlignment;
-            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | (h == HorzAlignment.Far ? TextFormatFlags.Right : h == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
+            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | (TextOptions.HAlignment == HorzAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left);
             TextRenderer.DrawText(cache.Graphics, text, Control.DefaultFont, bounds, ForeColor, flags);
         }
     }
@@ -93,7 +91,6 @@ namespace DevExpress.Utils.Menu
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public bool BeginGroup { get; set; }
-        public object Tag { get; set; }
         public event EventHandler Click;
         public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
     }
@@ -101,7 +98,7 @@ namespace DevExpress.Utils.Menu
     {
         public DXSubMenuItem() { }
         public DXSubMenuItem(string caption) : base(caption) { }
-        public System.Collections.Generic.List<DXMenuItem> Items { get; } = new System.Collections.Generic.List<DXMenuItem>();
+        public List<DXMenuItem> Items { get; } = new List<DXMenuItem>();
     }
     public class DXPopupMenu : DXSubMenuItem { }
 }

@@ -11,15 +11,11 @@ using DevExpress.XtraBars.Ribbon;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-    public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
-    public enum BarItemLinkAlignment { Default, Left, Right }
+    public enum BarItemVisibility { Always, Never }
+    public enum BarButtonStyle { Default, DropDown }
+    public enum BarItemLinkAlignment { Default, Right }
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
-        public BarItem Item { get; } public BarItemLink Link { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class BarItem : Component
@@ -39,19 +35,18 @@ namespace DevExpress.XtraBars
         public BarItemLinkAlignment Alignment { get; set; }
         public event ItemClickEventHandler ItemClick;
         /// <summary>Does what a click on one of the item's links does: raises ItemClick while Enabled.</summary>
-        public void PerformClick() { OnClick(null); }
-        internal void OnClick(BarItemLink link) { if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, link)); }
+        public void PerformClick() { if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs()); }
 
         /// <summary>A tool strip item showing this item; menu is true inside a drop-down.</summary>
-        internal virtual ToolStripItem CreateView(BarItemLink link, bool menu)
+        internal virtual ToolStripItem CreateView(bool menu)
         {
             ToolStripItem view = menu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
-            view.Click += (s, e) => OnClick(link);
+            view.Click += (s, e) => PerformClick();
             return view;
         }
         internal void Update(ToolStripItem view, bool menu)
         {
-            view.Text = Caption; view.Enabled = Enabled; view.Visible = Visibility == BarItemVisibility.Always || Visibility == BarItemVisibility.OnlyInRuntime;
+            view.Text = Caption; view.Enabled = Enabled; view.Visible = Visibility == BarItemVisibility.Always;
             view.Image = menu ? Glyph ?? LargeGlyph : LargeGlyph ?? Glyph;
             view.ToolTipText = SuperTip?.ToString() ?? Description;
             if (!menu) { view.TextImageRelation = LargeGlyph != null ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText; view.ImageScaling = ToolStripItemImageScaling.None; }
@@ -64,16 +59,16 @@ namespace DevExpress.XtraBars
         public BarButtonStyle ButtonStyle { get; set; }
         public PopupControl DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
-        internal override ToolStripItem CreateView(BarItemLink link, bool menu)
+        internal override ToolStripItem CreateView(bool menu)
         {
-            if (ButtonStyle != BarButtonStyle.DropDown || DropDownControl == null) return base.CreateView(link, menu);
+            if (ButtonStyle != BarButtonStyle.DropDown || DropDownControl == null) return base.CreateView(menu);
             if (menu || ActAsDropDown)
             {
                 ToolStripItem v = menu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
                 v.Click += (s, e) => { if (Enabled) DropDownControl.ShowAt(v.Owner, menu ? new Point(v.Bounds.Right, v.Bounds.Top) : new Point(v.Bounds.Left, v.Bounds.Bottom)); };
                 return v;
             }
-            var b = new ToolStripSplitButton(); b.ButtonClick += (s, e) => OnClick(link);
+            var b = new ToolStripSplitButton(); b.ButtonClick += (s, e) => PerformClick();
             b.DropDownOpening += (s, e) => { b.HideDropDown(); DropDownControl.ShowAt(b.Owner, new Point(b.Bounds.Left, b.Bounds.Bottom)); };
             b.DropDownItems.Add(new ToolStripMenuItem(" "));
             return b;
@@ -83,9 +78,9 @@ namespace DevExpress.XtraBars
     public class BarStaticItem : BarItem
     {
         public StringAlignment TextAlignment { get; set; }
-        internal override ToolStripItem CreateView(BarItemLink link, bool menu)
+        internal override ToolStripItem CreateView(bool menu)
         {
-            var l = menu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripLabel(); l.Click += (s, e) => OnClick(link); return l;
+            var l = menu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripLabel(); l.Click += (s, e) => PerformClick(); return l;
         }
     }
 
@@ -110,7 +105,7 @@ namespace DevExpress.XtraBars
             foreach (var link in this)
             {
                 if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
-                var item = link.Item; var view = item.CreateView(link, menu);
+                var item = link.Item; var view = item.CreateView(menu);
                 item.Update(view, menu);
                 EventHandler follow = null;
                 follow = (s, e) => { if (view.IsDisposed || view.Owner == null) item.Changed -= follow; else item.Update(view, menu); };
@@ -121,10 +116,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarItems : List<BarItem>
-    {
-        public void AddRange(BarItem[] items) { base.AddRange(items); }
-    }
+    public class BarItems : List<BarItem> { }
 
     /// <summary>Something a bar item drops down: a menu or a container of controls.</summary>
     public abstract class PopupControl : Component
@@ -134,7 +126,6 @@ namespace DevExpress.XtraBars
         internal abstract void ShowAt(Control owner, Point location);
         /// <summary>Shows it at a point of the screen.</summary>
         public void ShowPopup(Point screenPoint) { ShowAt(null, screenPoint); }
-        public abstract void HidePopup();
     }
 
     /// <summary>A context menu of item links.</summary>
@@ -146,11 +137,11 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         internal override void ShowAt(Control owner, Point location)
         {
-            HidePopup(); shown?.Dispose();
+            if (shown != null && shown.Visible) shown.Close();
+            shown?.Dispose();
             shown = new ContextMenuStrip(); ItemLinks.Fill(shown.Items, true);
             if (owner != null) shown.Show(owner, location); else shown.Show(location);
         }
-        public override void HidePopup() { if (shown != null && shown.Visible) shown.Close(); }
     }
 
     /// <summary>A panel whose controls drop down from a bar item.</summary>
@@ -161,23 +152,20 @@ namespace DevExpress.XtraBars
         public RibbonControl Ribbon { get; set; }
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public static implicit operator PopupControl(PopupControlContainer c) { return c?.link; }
-        public void ShowPopup(Point screenPoint) { Show(null, screenPoint); }
         internal void Show(Control owner, Point location)
         {
-            HidePopup();
+            if (shown != null && shown.Visible) shown.Close();
             Parent?.Controls.Remove(this); Visible = true;
             shown = new ToolStripDropDown { Padding = Padding.Empty };
             shown.Items.Add(new ToolStripControlHost(this) { Margin = Padding.Empty, AutoSize = false, Size = Size });
             if (owner != null) shown.Show(owner, location); else shown.Show(location);
         }
-        public void HidePopup() { if (shown != null && shown.Visible) shown.Close(); }
         public void BeginInit() { } public void EndInit() { }
         class PopupLink : PopupControl
         {
             readonly PopupControlContainer c;
             public PopupLink(PopupControlContainer c) { this.c = c; }
             internal override void ShowAt(Control owner, Point location) { c.Show(owner, location); }
-            public override void HidePopup() { c.HidePopup(); }
         }
     }
 }
@@ -219,8 +207,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         readonly RibbonControl ribbon;
         internal RibbonPageCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
-        public new void Add(RibbonPage p) { p.Ribbon = ribbon; base.Add(p); ribbon.Rebuild(); }
-        public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
+        public void AddRange(RibbonPage[] pages) { foreach (var p in pages) { p.Ribbon = ribbon; base.Add(p); } ribbon.Rebuild(); }
     }
 
     /// <summary>Page tabs on top (with the application menu first), the selected page's groups of items below.</summary>

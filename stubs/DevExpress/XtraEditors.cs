@@ -12,8 +12,8 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
-    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom }
+    public enum SplitFixedPanel { Panel2 = 2 }
+    public enum ImageAlignToText { LeftCenter }
 
     public class XtraForm : Form { }
 
@@ -25,6 +25,7 @@ namespace DevExpress.XtraEditors
         protected BaseEdit() { properties = CreateProperties(); properties.Changed = ApplyProperties; Size = new Size(100, 20); }
         protected abstract RepositoryItem CreateProperties();
         protected RepositoryItem BaseProperties { get { return properties; } }
+        /// <summary>Data bindings of EditValue listen to it to write the value back.</summary>
         public event EventHandler EditValueChanged;
         public object EditValue
         {
@@ -42,7 +43,6 @@ namespace DevExpress.XtraEditors
         protected void TakeValue(object value) { if (syncing) return; syncing = true; try { EditValue = value; } finally { syncing = false; } }
         protected abstract void ShowValue();
         protected virtual void ApplyProperties() { }
-        public override string Text { get { return properties?.GetDisplayText(editValue) ?? ""; } set { EditValue = value; } }
         public void BeginInit() { }
         public void EndInit() { ApplyProperties(); }
         /// <summary>Fills the editor with the control that shows the value and passes its clicks and keys on as the editor's.</summary>
@@ -62,7 +62,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() { return new RepositoryItemTextEdit(); }
         protected virtual TextBox CreateBox() { return new TextBox(); }
         public RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)BaseProperties; } }
-        protected override void ShowValue() { if (box != null) box.Text = Properties.GetDisplayText(EditValue); }
+        protected override void ShowValue() { if (box != null) box.Text = Properties.DisplayFormat.GetDisplayText(EditValue); }
         public override string Text { get { return box?.Text ?? ""; } set { if (box != null) box.Text = value ?? ""; } }
         protected override void ApplyProperties() { if (box != null) { box.ReadOnly = Properties.ReadOnly; box.PasswordChar = Properties.PasswordChar; } }
     }
@@ -122,7 +122,7 @@ namespace DevExpress.XtraEditors
         public CheckEdit() { EditValue = false; ApplyProperties(); Size = new Size(75, 19); }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemCheckEdit(); }
         public RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)BaseProperties; } }
-        bool IsRadio { get { var s = Properties.CheckStyle; return Properties.RadioGroupIndex >= 0 || s == CheckStyles.Radio || s == CheckStyles.Radio1 || s == CheckStyles.Radio2 || s == CheckStyles.Radio3; } }
+        bool IsRadio { get { return Properties.RadioGroupIndex >= 0 || Properties.CheckStyle == CheckStyles.Radio; } }
         public event EventHandler CheckedChanged;
         public bool Checked { get { return Properties.IsChecked(EditValue); } set { EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; } }
         public override string Text { get { return BaseProperties == null ? "" : Properties.Caption; } set { if (BaseProperties != null) Properties.Caption = value; } }

@@ -12,7 +12,7 @@ namespace DevExpress.XtraWizard
 {
     public enum Direction { Forward, Backward }
     public enum NavigationMode { Sequential, Stacked }
-    public enum WizardStyle { Wizard97, WizardAero }
+    public enum WizardStyle { WizardAero }
 
     public class WizardPageValidatingEventArgs : EventArgs
     {
@@ -54,8 +54,7 @@ namespace DevExpress.XtraWizard
     {
         readonly WizardControl owner;
         internal WizardPageCollection(WizardControl owner) { this.owner = owner; }
-        public new void Add(BaseWizardPage page) { base.Add(page); owner.Adopt(page); }
-        public void AddRange(BaseWizardPage[] pages) { foreach (var p in pages) Add(p); }
+        public void AddRange(BaseWizardPage[] pages) { foreach (var p in pages) { base.Add(p); owner.Adopt(p); } }
     }
 
     public class WizardControl : Control, ISupportInitialize
@@ -75,7 +74,7 @@ namespace DevExpress.XtraWizard
             Controls.AddRange(new Control[] { title, description, error, back, next, cancel });
             back.Click += (s, e) => ClickBack();
             next.Click += (s, e) => ClickNext();
-            cancel.Click += (s, e) => ClickCancel();
+            cancel.Click += (s, e) => CancelClick?.Invoke(this, new CancelEventArgs());
         }
 
         public WizardPageCollection Pages { get; }
@@ -83,7 +82,7 @@ namespace DevExpress.XtraWizard
         public NavigationMode NavigationMode { get; set; }
         public WizardStyle WizardStyle { get; set; }
         public event WizardPageChangingEventHandler SelectedPageChanging;
-        public event CancelEventHandler FinishClick, CancelClick, NextClick, PrevClick;
+        public event CancelEventHandler FinishClick, CancelClick;
         public BaseWizardPage SelectedPage { get { return selected; } }
         /// <summary>The error text of the page that refused Next (empty when none).</summary>
         public string ErrorMessage { get { return error.Text; } }
@@ -104,24 +103,19 @@ namespace DevExpress.XtraWizard
             if (selected == null) return false;
             error.Text = "";
             bool last = IsLast(selected);
-            var click = new CancelEventArgs(); if (!last) NextClick?.Invoke(this, click);
-            if (click.Cancel) return false;
             var v = selected.Validate(Direction.Forward);
             if (!v.Valid) { error.Text = v.ErrorText; return false; }
             if (last) { FinishClick?.Invoke(this, new CancelEventArgs()); return true; }
             return Show(Pages[Pages.IndexOf(selected) + 1], Direction.Forward, true);
         }
 
-        /// <summary>Does what the Back button does: returns to the page shown before this one.</summary>
-        public bool ClickBack()
+        /// <summary>What the Back button does: returns to the page shown before this one.</summary>
+        void ClickBack()
         {
-            if (selected == null || history.Count == 0) return false;
+            if (selected == null || history.Count == 0) return;
             error.Text = "";
-            var click = new CancelEventArgs(); PrevClick?.Invoke(this, click);
-            return !click.Cancel && Show(history.Peek(), Direction.Backward, true);
+            Show(history.Peek(), Direction.Backward, true);
         }
-
-        public void ClickCancel() { CancelClick?.Invoke(this, new CancelEventArgs()); }
 
         bool Show(BaseWizardPage page, Direction direction, bool raise)
         {

@@ -21,8 +21,6 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton(ButtonPredefines kind) { }
     }
 
-    public class EditorButtonCollection : List<EditorButton> { }
-
     public class ButtonPressedEventArgs : EventArgs { }
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
@@ -84,7 +82,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         TextEditStyles style;
-        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        public List<EditorButton> Buttons { get; } = new List<EditorButton>();
         public TextEditStyles TextEditStyle { get { return style; } set { style = value; Change(); } }
         public event ButtonPressedEventHandler ButtonPressed;
     }
@@ -127,6 +125,4 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit { public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit(); }
     public class RepositoryItemPopupContainerEdit : RepositoryItemButtonEdit { }
-
-    public class RepositoryItemCollection : List<RepositoryItem> { }
 }

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { False, Default }
+    public enum DefaultBoolean { False }
     public enum FormatType { DateTime }
     public enum HorzAlignment { Near, Far }
 

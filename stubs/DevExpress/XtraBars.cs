@@ -116,8 +116,6 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarItems : List<BarItem> { }
-
     /// <summary>Something a bar item drops down: a menu or a container of controls.</summary>
     public abstract class PopupControl : Component
     {
@@ -223,8 +221,8 @@ namespace DevExpress.XtraBars.Ribbon
             Controls.Add(items); Controls.Add(tabs);
         }
         public RibbonPageCollection Pages { get; }
-        public BarItems Items { get; } = new BarItems();
-        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        public List<BarItem> Items { get; } = new List<BarItem>();
+        public List<DevExpress.XtraEditors.Repository.RepositoryItem> RepositoryItems { get; } = new List<DevExpress.XtraEditors.Repository.RepositoryItem>();
         public PopupControl ApplicationButtonDropDownControl { get { return appMenu; } set { appMenu = value; Rebuild(); } }
         public Image ApplicationIcon { get { return appIcon; } set { appIcon = value; Rebuild(); } }
         public string ApplicationButtonKeyTip { get; set; }

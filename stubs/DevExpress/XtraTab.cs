@@ -11,13 +11,11 @@ namespace DevExpress.XtraTab
     /// <summary>Tabs; ShowTabHeader False hides the headers so that code alone switches pages.</summary>
     public class XtraTabControl : TabControl, ISupportInitialize
     {
-        DefaultBoolean header = DefaultBoolean.Default;
         public XtraTabPage SelectedTabPage { get { return SelectedTab as XtraTabPage; } set { SelectedTab = value; } }
         public int SelectedTabPageIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }
         public DefaultBoolean ShowTabHeader
         {
-            get { return header; }
-            set { header = value; if (value == DefaultBoolean.False) { Appearance = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; } }
+            set { if (value == DefaultBoolean.False) { Appearance = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; } }
         }
         public void BeginInit() { } public void EndInit() { }
     }

@@ -136,8 +136,8 @@ namespace DevExpress.XtraEditors
             base.OnEditValueChanged();
             CheckedChanged?.Invoke(this, EventArgs.Empty);
         }
-        /// <summary>Does what a user's click does: checks (radio) or toggles, then raises Click.</summary>
-        public void PerformClick() { if (!Properties.ReadOnly && Enabled) Checked = IsRadio ? true : !Checked; OnClick(EventArgs.Empty); }
+        /// <summary>What a user's click does: checks (radio) or toggles, then raises Click.</summary>
+        void PerformClick() { if (!Properties.ReadOnly && Enabled) Checked = IsRadio ? true : !Checked; OnClick(EventArgs.Empty); }
         /// <summary>Hosts a radio button for the radio styles, a check box otherwise.</summary>
         protected override void ApplyProperties()
         {

@@ -119,11 +119,12 @@ namespace Safeguard
 			if (database==null) {
 				currencyManager.AddNew();
 				// A new row gets a fresh identifier and CONNECTION_METHOD 0, which is the value of
-				// the "Bequeath" entry in connectionComboBox, and the unticked direct connection
-				// with port 0 that its editors show.
+				// the "Bequeath" entry in connectionComboBox, and an unticked direct connection on
+				// Oracle's default listener port.
 				CurrentRecord.DATABASE_UID = Guid.NewGuid().ToString();
 				CurrentRecord.CONNECTION_METHOD = 0;
-				CurrentRecord.THIN_CLIENT = CurrentRecord.LISTENER_PORT_NUMBER = 0;
+				CurrentRecord.THIN_CLIENT = 0;
+				CurrentRecord.LISTENER_PORT_NUMBER = 1521;
 			} else {
 				// Position is the row's index in DATABASES.Rows, so the row must belong to this
 				// catalog's table. Passwords are decrypted in the row so the bound editors show

@@ -202,7 +202,10 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>A view of columns over the grid's list; all the behaviour of the stand-in grid is here.</summary>
     public abstract class ColumnView : BaseView
     {
-        IList list;
+        // The bound list, and the rows as shown: the bound list, or a sorted copy of it. A DataView
+        // is not sorted itself: its own sort index breaks when a binding writes back a row that is
+        // being added to the table.
+        IList bound, list;
         PropertyDescriptorCollection props = new PropertyDescriptorCollection(null);
         int focused = GridControl.InvalidRowHandle;
         readonly SortedSet<int> selected = new SortedSet<int>();
@@ -248,11 +251,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void Resolve()
         {
-            var old = list as IBindingList;
+            var old = bound as IBindingList;
             if (old != null) old.ListChanged -= listChanged;
             object source = GridControl.DataSource;
             list = source == null ? null : ListBindingHelper.GetList(source) as IList;
             if (list is DataView && !(source is BindingSource) && !(source is DataView)) list = new DataView(((DataView)list).Table);
+            bound = list;
             props = ItemProperties(source);
             var bl = list as IBindingList;
             if (bl != null) bl.ListChanged += listChanged;
@@ -281,6 +285,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var g = Grid;
             if (g == null || sorting) return;
+            ApplySort();
             Sync(() => { if (g.RowCount != RowCount) g.RowCount = RowCount; });
             g.Invalidate();
             if (focused >= RowCount) SetFocus(RowCount - 1);
@@ -302,19 +307,18 @@ namespace DevExpress.XtraGrid.Views.Base
                 .Where(s => s.SortOrder != DevExpress.Data.ColumnSortOrder.None && props.Find(s.Column.FieldName, true) != null)
                 .GroupBy(s => s.Column).Select(x => x.First()).ToList();
             string sort = string.Join(", ", order.Select(s => "[" + props.Find(s.Column.FieldName, true).Name + "]" + (s.SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? " DESC" : " ASC")));
-            var dv = list as DataView;
+            list = bound;
             var bs = list as BindingSource;
-            if (dv != null) dv.Sort = sort;
-            else if (bs != null && bs.SupportsSorting) bs.Sort = sort;
-            else if (!(list is IBindingList) && order.Count > 0)
+            if (bs != null && bs.SupportsSorting) bs.Sort = sort;
+            else if ((list is DataView || !(list is IBindingList)) && order.Count > 0)
             {
-                // A plain list is shown as a sorted copy (stable, by the same keys).
+                // A plain list or a DataView is shown as a sorted copy (stable, by the same keys, nulls first).
                 IEnumerable<object> items = list.Cast<object>().ToList();
                 IOrderedEnumerable<object> sorted = null;
                 foreach (var s in order)
                 {
                     var p = props.Find(s.Column.FieldName, true);
-                    Func<object, object> key = o => p.GetValue(o);
+                    Func<object, object> key = o => { object v = p.GetValue(o); return v == DBNull.Value ? null : v; };
                     bool desc = s.SortOrder == DevExpress.Data.ColumnSortOrder.Descending;
                     sorted = sorted == null ? (desc ? items.OrderByDescending(key, Comparer<object>.Default) : items.OrderBy(key, Comparer<object>.Default))
                                             : (desc ? sorted.ThenByDescending(key, Comparer<object>.Default) : sorted.ThenBy(key, Comparer<object>.Default));
@@ -344,7 +348,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     col.Name = c.Name ?? c.FieldName;
                     col.Tag = c;
                     col.ReadOnly = !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || props.Find(c.FieldName, true) == null || props.Find(c.FieldName, true).IsReadOnly;
-                    col.SortMode = c.OptionsColumn.AllowSort && list is DataView ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
+                    col.SortMode = c.OptionsColumn.AllowSort && bound is DataView ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
                     if (c.Width > 0) col.Width = c.Width;
                     c.Shown = col;
                     g.Columns.Add(col);
@@ -510,7 +514,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void AddNewRow()
         {
-            var bl = list as IBindingList;
+            var bl = bound as IBindingList;
             if (bl == null || !bl.AllowNew) return;
             if (!UpdateCurrentRow()) return;
             object item = bl.AddNew();
@@ -534,7 +538,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (GridControl == null || list == null) { if (GridControl != null) GridControl.Rebind(); return; }
             int keep = focused;
             object before = GetRow(keep);
-            if (!(list is IBindingList)) Resolve();
+            if (!(bound is IBindingList)) Resolve();
             ApplySort();
             int handle = RowCount == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(keep, RowCount - 1));
             // A focused row that moved away (by sorting or reloading) counts as a focus change.

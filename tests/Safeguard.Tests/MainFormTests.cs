@@ -5,9 +5,11 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraTreeList;
+using DevExpress.XtraWizard;
 using Powder.Utilities;
 using Safeguard;
 using Safeguard.Datasets;
@@ -26,6 +28,8 @@ namespace Safeguard.Tests
         readonly HashSet<Form> answered = new HashSet<Form>();
         public readonly List<string> Shown = new List<string>();
         public DialogResult Answer = DialogResult.Cancel;
+        /// <summary>Takes a wizard shown modally instead of answering it; what it leaves open then gets Answer.</summary>
+        public Action<Form> Drive;
 
         public Dialogs()
         {
@@ -35,6 +39,7 @@ namespace Safeguard.Tests
                 {
                     Shown.Add(dialog.GetType().Name + ": " + string.Join(" ", dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                         .Where(f => f.FieldType == typeof(string) && dialog.GetType().Name == "MessageBoxForm").Select(f => f.GetValue(dialog))));
+                    if (Drive != null && dialog is BaseWizard) { Form wizard = dialog; wizard.BeginInvoke(new Action(() => { try { Drive(wizard); } catch (Exception ex) { Shown.Add(ex.ToString()); } finally { wizard.DialogResult = Answer; } })); continue; }
                     LoginManager manager = dialog as LoginManager;
                     dialog.DialogResult = manager == null ? Answer : manager.Accept() ? DialogResult.OK : DialogResult.Cancel;
                 }
@@ -175,6 +180,74 @@ namespace Safeguard.Tests
 
             Assert.Contains("running version: " + Safeguard.AgentSmithWebService.AgentSmith.Version, Assert.Single(dialogs.Shown));
             Assert.Equal(System.Data.ConnectionState.Closed, target.OracleConnection.State);
+        }
+    }
+
+    /// <summary>
+    /// The main window on a new catalog: it opens the register wizard, which registers ORCL; Add
+    /// then registers ORCL2 with a direct connection, while the databases grid lists DATABASES.
+    /// </summary>
+    public class NewCatalogTests : CatalogFixture
+    {
+        static void register(Form form, string service, bool direct)
+        {
+            WizardControl pages = RecoveryWizardsTests.next(form, 1);
+            RecoveryWizardsTests.control<TextEdit>(form, "agentHostName").Text = "localhost";
+            RecoveryWizardsTests.control<TextEdit>(form, "agentUserName").Text = "agent";
+            RecoveryWizardsTests.control<TextEdit>(form, "agentPassword").Text = "agent";
+            RecoveryWizardsTests.control<SpinEdit>(form, "agentPortNumber").Value = 8443;
+            RecoveryWizardsTests.control<TextEdit>(form, "oracleHome").Text = OracleHome;
+            RecoveryWizardsTests.next(form, 1);
+            RecoveryWizardsTests.control<TextEdit>(form, "clientTNSAlias").Text = direct ? "" : service;
+            RecoveryWizardsTests.control<CheckEdit>(form, "thinClient").Checked = direct;
+            if (direct) RecoveryWizardsTests.control<SpinEdit>(form, "listenerPortNumber").Value = 1522;
+            RecoveryWizardsTests.control<TextEdit>(form, "sysPassword").Text = "sys";
+            RecoveryWizardsTests.control<TextEdit>(form, "systemPassword").Text = "system";
+            Assert.False(pages.ClickNext());
+            Assert.Equal("oraclePage", pages.SelectedPage.Name);
+            RecoveryWizardsTests.control<TextEdit>(form, "service").Text = service;
+            RecoveryWizardsTests.next(form, 1);
+            RecoveryWizardsTests.control<ComboBoxEdit>(form, "tagValue1").Text = "Production";
+            pages.ClickNext();
+        }
+
+        [Fact]
+        public void DatabasesAreRegisteredThroughTheWizardWithTheMainWindowOpen()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
+            Preferences preferences = new Preferences();
+            preferences.Logins.Add(CatalogLogin());
+            preferences.Save();
+            CreateTargetDatabase("ORCL");
+            CreateTargetDatabase("ORCL2");
+            MainForm form;
+            Dialogs opening = new Dialogs { Drive = wizard => register(wizard, "ORCL", false) };
+            using (opening)
+                form = new MainForm();
+            using (form)
+            {
+                using (Dialogs adding = new Dialogs { Drive = wizard => register(wizard, "ORCL2", true) })
+                {
+                    typeof(MainForm).GetMethod("addItem_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                    // Beside the wizard only the licence warning: no key, so one database is over the licensed count.
+                    Assert.Equal("RegisterDatabaseWizard: ", Assert.Single(adding.Shown, shown => !shown.Contains("you are licensed for 0 database(s)")));
+                }
+                Assert.Equal(new[] { "LoginManager: ", "RegisterDatabaseWizard: " }, opening.Shown);
+                Assert.Equal(2, ((GridView)typeof(MainForm).GetField("targetsGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).RowCount);
+                form.Catalog.Disconnect();
+            }
+
+            Catalog reread = new Catalog();
+            reread.Connect(CatalogLogin());
+            Catalog.DATABASESRow[] rows = reread.DATABASES.OrderBy(row => row.SERVICE).ToArray();
+            reread.Disconnect();
+            Assert.Equal(new[] { "ORCL", "ORCL2" }, rows.Select(row => row.SERVICE));
+            Assert.Equal(new[] { 0m, 1m }, rows.Select(row => row.THIN_CLIENT));
+            Assert.Equal(new[] { 1521m, 1522m }, rows.Select(row => row.LISTENER_PORT_NUMBER));
+            Assert.Equal("10.2.0.4.0", rows[0].ORACLE_VERSION);
+            Assert.Equal("/", rows[0].SEPARATOR);
+            Assert.Equal("sys", rows[0].SYS_PASSWORD.Decrypt());
+            Assert.Equal("Production", rows[1].TAG1);
         }
     }
 }

@@ -33,12 +33,12 @@ namespace Safeguard.Tests
             base.Dispose();
         }
 
-        static T control<T>(object form, string name)
+        internal static T control<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        static WizardControl next(object form, int times)
+        internal static WizardControl next(object form, int times)
         {
             WizardControl wizard = control<WizardControl>(form, "wizardControl");
             for (int i = 0; i < times; i++) Assert.True(wizard.ClickNext(), wizard.ErrorMessage);
@@ -69,40 +69,6 @@ namespace Safeguard.Tests
         {
             Catalog.SCHEDULESRow schedule = Assert.Single(catalog.NewSchedulesTableAdapter().GetAgentSchedules("localhost", 0), s => s.DATABASE_UID == target.Database.DATABASE_UID);
             return RemoteJob.FromXML(schedule.XML).Template;
-        }
-
-        [Fact]
-        public void RegisterWizardCommitsTheDatabaseAndRefusesAnEmptyService()
-        {
-            RegisterDatabaseWizard wizard = new RegisterDatabaseWizard();
-            wizard.edit(catalog, null);
-            wizard.Show();
-            WizardControl pages = next(wizard, 1);
-            control<TextEdit>(wizard, "agentHostName").Text = "localhost";
-            control<TextEdit>(wizard, "agentUserName").Text = "agent";
-            control<TextEdit>(wizard, "agentPassword").Text = "agent";
-            control<SpinEdit>(wizard, "agentPortNumber").Value = 40000;
-            control<TextEdit>(wizard, "oracleHome").Text = OracleHome;
-            next(wizard, 1);
-            control<TextEdit>(wizard, "clientTNSAlias").Text = "ORCL";
-            control<TextEdit>(wizard, "sysPassword").Text = "sys";
-            control<TextEdit>(wizard, "systemPassword").Text = "system";
-            Assert.False(pages.ClickNext());
-            Assert.Equal("oraclePage", pages.SelectedPage.Name);
-            control<TextEdit>(wizard, "service").Text = "ORCL";
-            next(wizard, 1);
-            control<ComboBoxEdit>(wizard, "tagValue1").Text = "Production";
-            pages.ClickNext();
-
-            Catalog reread = new Catalog();
-            reread.Connect(CatalogLogin());
-            Catalog.DATABASESRow row = Assert.Single(reread.DATABASES);
-            reread.Disconnect();
-            Assert.Equal("ORCL", row.SERVICE);
-            Assert.Equal("10.2.0.4.0", row.ORACLE_VERSION);
-            Assert.Equal("/", row.SEPARATOR);
-            Assert.Equal("sys", row.SYS_PASSWORD.Decrypt());
-            Assert.Equal("Production", row.TAG1);
         }
 
         [Fact]

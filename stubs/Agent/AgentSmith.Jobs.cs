@@ -211,7 +211,8 @@ namespace Safeguard.AgentSmithWebService
                 int action = (int?)command.Element("TransferAction") ?? 0, method = (int?)command.Element("TransferMethod") ?? 0;
                 if (action == 0) continue;
                 string source = (string)command.Element("SourceDirectory") ?? "", destination = (string)command.Element("DestinationDirectory");
-                string folder = Directory.Exists(source) ? source : Path.GetDirectoryName(source);
+                // An empty or missing folder has no files to list, move or copy.
+                string folder = Directory.Exists(source) || source.Trim() == "" ? source : Path.GetDirectoryName(source);
                 string pattern = Directory.Exists(source) ? "*" : Path.GetFileName(source);
                 XElement transfers = new XElement("FileTransfers");
                 foreach (string file in Directory.Exists(folder) ? Directory.GetFiles(folder, pattern) : new string[0])

@@ -375,16 +375,13 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellPainting += cellPainting;
             // The user moves the focus with the mouse or the keys; the grid's own moves of its
             // current cell (on showing, on reloading) are put back to the view's focus.
+            // The rows the user selects, with the mouse or the keys, are the view's selection.
+            Action takeSelection = () => { selected.Clear(); foreach (DataGridViewRow r in g.SelectedRows) selected.Add(r.Index); };
             g.CellMouseDown += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex != focused) SetFocus(e.RowIndex, focused, false, false); };
-            g.KeyUp += (s, e) => { if (g.CurrentCell != null && g.CurrentCell.RowIndex != focused) SetFocus(g.CurrentCell.RowIndex, focused, false, false); };
+            g.CellMouseUp += (s, e) => { if (e.RowIndex >= 0) takeSelection(); };
+            g.KeyUp += (s, e) => { if (g.CurrentCell != null && g.CurrentCell.RowIndex != focused) SetFocus(g.CurrentCell.RowIndex, focused, false, false); takeSelection(); };
             g.VisibleChanged += (s, e) => MirrorFocus();
             g.HandleCreated += (s, e) => g.BeginInvoke(new Action(MirrorFocus));
-            g.SelectionChanged += (s, e) =>
-            {
-                if (syncing || !g.ContainsFocus) return;
-                selected.Clear();
-                foreach (DataGridViewRow r in g.SelectedRows) selected.Add(r.Index);
-            };
             g.ColumnHeaderMouseClick += (s, e) =>
             {
                 var c = g.Columns[e.ColumnIndex].Tag as GridColumn;

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
+using Mono.Data.Sqlite;
 using Safeguard;
 using Safeguard.Datasets;
 using Xunit;
@@ -46,6 +47,24 @@ namespace Safeguard.Tests
                 Assert.Contains("incremental level 0", script);
                 Assert.Contains(" database", script);
                 Assert.Contains(folder, script);
+            }
+            // To tape: the disk channel's file-size request names no folder, and the job still succeeds.
+            using (BackupDatabaseWizard wizard = new BackupDatabaseWizard())
+            {
+                WizardControl control = Open(wizard, target);
+                Find<CheckEdit>(wizard, "backupDatabaseOnly").Checked = true;
+                NextTo(control, "mediaTypePage");
+                Find<CheckEdit>(wizard, "tapeBackup").Checked = true;
+                NextTo(control, "tapeDestinationPage");
+                Find<TapeChannelControl>(wizard, "tapeChannel").Parameters = "ENV=(NB_ORA_POLICY=oracle)";
+                NextTo(control, "schedulePage");
+                control.ClickNext();
+                using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, "CATALOG.db")))
+                {
+                    connection.Open();
+                    Assert.Equal(0L, new SqliteCommand("select count(*) from HISTORY where RETURN_CODE <> 0", connection).ExecuteScalar());
+                    Assert.Equal(2, Scripts("HISTORY").Length);
+                }
             }
         }
 

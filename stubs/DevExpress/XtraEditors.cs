@@ -27,6 +27,21 @@ namespace DevExpress.XtraEditors
         protected RepositoryItem BaseProperties { get { return properties; } }
         /// <summary>Data bindings of EditValue listen to it to write the value back.</summary>
         public event EventHandler EditValueChanged;
+        /// <summary>
+        /// A value its bindings' sources already hold (what a binding itself just pushed) is not
+        /// written back: Windows Forms' Binding ignores its own push, Mono's writes it back, which
+        /// in the middle of adding a row to a table leaves the table's indexes corrupted.
+        /// </summary>
+        bool SourcesHold(object value)
+        {
+            foreach (Binding b in DataBindings)
+            {
+                BindingManagerBase manager = b.BindingManagerBase;
+                PropertyDescriptor field = manager == null || manager.Position < 0 ? null : manager.GetItemProperties().Find(b.BindingMemberInfo.BindingField, true);
+                if (field == null || !Equals(field.GetValue(manager.Current) ?? DBNull.Value, value ?? DBNull.Value)) return false;
+            }
+            return DataBindings.Count > 0;
+        }
         public object EditValue
         {
             get { return editValue; }
@@ -38,7 +53,7 @@ namespace DevExpress.XtraEditors
                 OnEditValueChanged();
             }
         }
-        protected virtual void OnEditValueChanged() { EditValueChanged?.Invoke(this, EventArgs.Empty); OnTextChanged(EventArgs.Empty); }
+        protected virtual void OnEditValueChanged() { if (!SourcesHold(editValue)) EditValueChanged?.Invoke(this, EventArgs.Empty); OnTextChanged(EventArgs.Empty); }
         /// <summary>The hosted control changed: take its value unless we are showing ours.</summary>
         protected void TakeValue(object value) { if (syncing) return; syncing = true; try { EditValue = value; } finally { syncing = false; } }
         protected abstract void ShowValue();

@@ -202,10 +202,7 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>A view of columns over the grid's list; all the behaviour of the stand-in grid is here.</summary>
     public abstract class ColumnView : BaseView
     {
-        // The bound list, and the rows as shown: the bound list, or a sorted copy of it. A DataView
-        // is not sorted itself: its own sort index breaks when a binding writes back a row that is
-        // being added to the table.
-        IList bound, list;
+        IList list;
         PropertyDescriptorCollection props = new PropertyDescriptorCollection(null);
         int focused = GridControl.InvalidRowHandle;
         readonly SortedSet<int> selected = new SortedSet<int>();
@@ -251,12 +248,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void Resolve()
         {
-            var old = bound as IBindingList;
+            var old = list as IBindingList;
             if (old != null) old.ListChanged -= listChanged;
             object source = GridControl.DataSource;
             list = source == null ? null : ListBindingHelper.GetList(source) as IList;
             if (list is DataView && !(source is BindingSource) && !(source is DataView)) list = new DataView(((DataView)list).Table);
-            bound = list;
             props = ItemProperties(source);
             var bl = list as IBindingList;
             if (bl != null) bl.ListChanged += listChanged;
@@ -285,7 +281,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var g = Grid;
             if (g == null || sorting) return;
-            ApplySort();
             Sync(() => { if (g.RowCount != RowCount) g.RowCount = RowCount; });
             g.Invalidate();
             if (focused >= RowCount) SetFocus(RowCount - 1);
@@ -307,18 +302,19 @@ namespace DevExpress.XtraGrid.Views.Base
                 .Where(s => s.SortOrder != DevExpress.Data.ColumnSortOrder.None && props.Find(s.Column.FieldName, true) != null)
                 .GroupBy(s => s.Column).Select(x => x.First()).ToList();
             string sort = string.Join(", ", order.Select(s => "[" + props.Find(s.Column.FieldName, true).Name + "]" + (s.SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? " DESC" : " ASC")));
-            list = bound;
+            var dv = list as DataView;
             var bs = list as BindingSource;
-            if (bs != null && bs.SupportsSorting) bs.Sort = sort;
-            else if ((list is DataView || !(list is IBindingList)) && order.Count > 0)
+            if (dv != null) dv.Sort = sort;
+            else if (bs != null && bs.SupportsSorting) bs.Sort = sort;
+            else if (!(list is IBindingList) && order.Count > 0)
             {
-                // A plain list or a DataView is shown as a sorted copy (stable, by the same keys, nulls first).
+                // A plain list is shown as a sorted copy (stable, by the same keys).
                 IEnumerable<object> items = list.Cast<object>().ToList();
                 IOrderedEnumerable<object> sorted = null;
                 foreach (var s in order)
                 {
                     var p = props.Find(s.Column.FieldName, true);
-                    Func<object, object> key = o => { object v = p.GetValue(o); return v == DBNull.Value ? null : v; };
+                    Func<object, object> key = o => p.GetValue(o);
                     bool desc = s.SortOrder == DevExpress.Data.ColumnSortOrder.Descending;
                     sorted = sorted == null ? (desc ? items.OrderByDescending(key, Comparer<object>.Default) : items.OrderBy(key, Comparer<object>.Default))
                                             : (desc ? sorted.ThenByDescending(key, Comparer<object>.Default) : sorted.ThenBy(key, Comparer<object>.Default));
@@ -348,7 +344,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     col.Name = c.Name ?? c.FieldName;
                     col.Tag = c;
                     col.ReadOnly = !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || props.Find(c.FieldName, true) == null || props.Find(c.FieldName, true).IsReadOnly;
-                    col.SortMode = c.OptionsColumn.AllowSort && bound is DataView ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
+                    col.SortMode = c.OptionsColumn.AllowSort && list is DataView ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
                     if (c.Width > 0) col.Width = c.Width;
                     c.Shown = col;
                     g.Columns.Add(col);
@@ -373,10 +369,10 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellValuePushed += (s, e) => SetRowCellValue(e.RowIndex, g.Columns[e.ColumnIndex].Tag as GridColumn, e.Value);
             g.CellFormatting += cellFormatting;
             g.CellPainting += cellPainting;
-            // The user moves the focus with the mouse or the keys; the grid's own moves of its
-            // current cell (on showing, on reloading) are put back to the view's focus.
             // The rows the user selects, with the mouse or the keys, are the view's selection.
             Action takeSelection = () => { selected.Clear(); foreach (DataGridViewRow r in g.SelectedRows) selected.Add(r.Index); };
+            // The user moves the focus with the mouse or the keys; the grid's own moves of its
+            // current cell (on showing, on reloading) are put back to the view's focus.
             g.CellMouseDown += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex != focused) SetFocus(e.RowIndex, focused, false, false); };
             g.CellMouseUp += (s, e) => { if (e.RowIndex >= 0) takeSelection(); };
             g.KeyUp += (s, e) => { if (g.CurrentCell != null && g.CurrentCell.RowIndex != focused) SetFocus(g.CurrentCell.RowIndex, focused, false, false); takeSelection(); };
@@ -511,7 +507,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void AddNewRow()
         {
-            var bl = bound as IBindingList;
+            var bl = list as IBindingList;
             if (bl == null || !bl.AllowNew) return;
             if (!UpdateCurrentRow()) return;
             object item = bl.AddNew();
@@ -535,7 +531,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (GridControl == null || list == null) { if (GridControl != null) GridControl.Rebind(); return; }
             int keep = focused;
             object before = GetRow(keep);
-            if (!(bound is IBindingList)) Resolve();
+            if (!(list is IBindingList)) Resolve();
             ApplySort();
             int handle = RowCount == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(keep, RowCount - 1));
             // A focused row that moved away (by sorting or reloading) counts as a focus change.

@@ -404,9 +404,7 @@ namespace Safeguard
 						}
 						catalog.NewSchedulesTableAdapter().Update(table);
 						catalog.Commit();
-						// Unlike deletion from the calendar, this path does not call
-						// SendSchedules, so agents keep the old list until schedules are sent
-						// again.
+						SelectedTarget.SendSchedules();
 						Requery();
 					} ;
 				ExceptionManager.Try(method);

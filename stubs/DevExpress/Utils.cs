@@ -47,6 +47,25 @@ namespace DevExpress.Utils
         }
     }
 
+    /// <summary>
+    /// A ListView whose KeyDown also fires for the keys of the inner control Mono draws its items on:
+    /// after a modal dialog closes, Mono can leave the keyboard focus on that control, whose keys
+    /// would reach no handler of the ListView (a ListView's own keys go to its parent's preview, not here).
+    /// </summary>
+    internal class KeyListView : ListView
+    {
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            if (m.Msg == 0x100)
+            {
+                var e = new KeyEventArgs((Keys)(int)(long)m.WParam | ModifierKeys);
+                OnKeyDown(e);
+                if (e.Handled) return true;
+            }
+            return base.ProcessKeyPreview(ref m);
+        }
+    }
+
     public class ToolTipItem { public string Text { get; set; } public int LeftIndent { get; set; } }
     public class ToolTipTitleItem : ToolTipItem { }
     public class ToolTipSeparatorItem : ToolTipItem { }

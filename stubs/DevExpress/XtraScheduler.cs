@@ -210,7 +210,7 @@ namespace DevExpress.XtraScheduler
     /// <summary>Lists the storage's appointments by start time; the first one from Start on is brought into view.</summary>
     public class SchedulerControl : UserControl, ISupportInitialize
     {
-        readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = true };
+        readonly ListView list = new DevExpress.Utils.KeyListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = true };
         SchedulerStorage storage;
         DateTime start = DateTime.Today;
 

@@ -34,7 +34,7 @@ namespace DevExpress.XtraTreeList
 
     public class TreeList : UserControl, ISupportInitialize
     {
-        internal readonly ListView List = new ListView
+        internal readonly ListView List = new DevExpress.Utils.KeyListView
         {
             Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false,
             HeaderStyle = ColumnHeaderStyle.Nonclickable

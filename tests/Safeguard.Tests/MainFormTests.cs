@@ -129,20 +129,39 @@ namespace Safeguard.Tests
             Assert.Equal(10, field<ChartControl>("targetTimeChart").Series[0].Points.Single().Values[0]);
         }
 
-        [Fact]
-        public void ScheduleIsShownAndDeletedFromTheTree()
+        /// <summary>
+        /// Selects the first row of the ListView inside owner and presses Delete on the inner control
+        /// it draws its items on, where Mono can leave the keyboard focus after a modal dialog.
+        /// </summary>
+        static void pressDelete(Control owner)
+        {
+            ListView list = owner.Controls.OfType<ListView>().Single();
+            Control items = (Control)typeof(ListView).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).First(f => f.FieldType.Name == "ItemControl").GetValue(list);
+            Message key = Message.Create(items.Handle, 0x100, (IntPtr)Keys.Delete, IntPtr.Zero);
+            // Mono's ListView keeps a selection only once its handle is made.
+            if (list.Handle != IntPtr.Zero) list.Items[0].Selected = true;
+            typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(items, new object[] { key });
+        }
+
+        [Theory]
+        [InlineData("schedulesTree")]
+        [InlineData("scheduler")]
+        public void ScheduleIsShownAndDeletedWithTheDeleteKeyFromTheTreeOrTheCalendar(string view)
         {
             TreeList tree = field<TreeList>("schedulesTree");
             Assert.Equal("Backup", tree.Nodes.Single().GetValue(0));
             SchedulerStorage storage = field<SchedulerStorage>("schedulerStorage");
             Assert.Equal("Data and logs", storage.Appointments.Items.First().Subject);
-            tree.Selection.Add(tree.Nodes.Single());
+            call("scheduleJobsItem_ItemClick", null, null);
+            string scheduled = Path.Combine(folder, "agent", "scheduled");
+            Assert.Single(Directory.GetFiles(scheduled));
             dialogs.Answer = DialogResult.Yes;
-            call("deleteTreeViewSchedules");
+            pressDelete(field<Control>(view));
 
             Assert.Empty(form.Catalog.NewSchedulesTableAdapter().GetDatabaseSchedules(uid));
             Assert.Empty(tree.Nodes);
             Assert.Empty(storage.Appointments.Items);
+            Assert.Empty(Directory.GetFiles(scheduled));
         }
 
         [Fact]

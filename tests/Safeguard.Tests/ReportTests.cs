@@ -66,14 +66,13 @@ namespace Safeguard.Tests
         }
 
         [Fact]
-        public void UptimeReportCountsEachDatabasesOperationsAndSuccesses()
+        public void UptimeReportShowsWhetherEachDatabaseAndItsAgentAnswer()
         {
             UptimeReport report = new UptimeReport();
             report.ReportOn(catalog);
             string[] text = Text(report);
-            Assert.Matches(@"^IDLE +localhost +0 +0$", Line(text, "IDLE"));
-            Assert.Matches(@"^ORCL +localhost +2 +2 +100%$", Line(text, "ORCL"));
-            Assert.Matches(@"^SALES +localhost +1 +0 +0%$", Line(text, "SALES"));
+            Assert.Matches(@"^ORCL +localhost +Up +Up$", Line(text, "ORCL"));
+            Assert.Matches(@"^SALES +localhost +Down +Up$", Line(text, "SALES"));
         }
 
         [Fact]

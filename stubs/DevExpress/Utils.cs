@@ -48,21 +48,16 @@ namespace DevExpress.Utils
     }
 
     /// <summary>
-    /// A ListView whose KeyDown also fires for the keys of the inner control Mono draws its items on:
-    /// after a modal dialog closes, Mono can leave the keyboard focus on that control, whose keys
-    /// would reach no handler of the ListView (a ListView's own keys go to its parent's preview, not here).
+    /// A ListView that takes the keyboard focus when it is clicked: after a modal dialog closes, Mono
+    /// leaves no window with the focus and a click on the items does not give it back, so keys such as
+    /// Delete would reach no KeyDown handler.
     /// </summary>
     internal class KeyListView : ListView
     {
-        protected override bool ProcessKeyPreview(ref Message m)
+        protected override void OnMouseDown(MouseEventArgs e)
         {
-            if (m.Msg == 0x100)
-            {
-                var e = new KeyEventArgs((Keys)(int)(long)m.WParam | ModifierKeys);
-                OnKeyDown(e);
-                if (e.Handled) return true;
-            }
-            return base.ProcessKeyPreview(ref m);
+            if (!Focused) Focus();
+            base.OnMouseDown(e);
         }
     }
 

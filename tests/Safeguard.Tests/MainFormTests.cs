@@ -130,17 +130,20 @@ namespace Safeguard.Tests
         }
 
         /// <summary>
-        /// Selects the first row of the ListView inside owner and presses Delete on the inner control
-        /// it draws its items on, where Mono can leave the keyboard focus after a modal dialog.
+        /// Shows the detail page, clicks the first row of the ListView inside owner on the inner
+        /// control Mono draws the items on, and presses Delete where the click put the keyboard focus.
         /// </summary>
-        static void pressDelete(Control owner)
+        void pressDelete(Control owner)
         {
+            form.Show();
+            field<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl").SelectedPage = field<DevExpress.XtraBars.Ribbon.RibbonPage>("detailRibbonPage");
             ListView list = owner.Controls.OfType<ListView>().Single();
+            list.Items[0].Selected = true;
             Control items = (Control)typeof(ListView).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).First(f => f.FieldType.Name == "ItemControl").GetValue(list);
-            Message key = Message.Create(items.Handle, 0x100, (IntPtr)Keys.Delete, IntPtr.Zero);
-            // Mono's ListView keeps a selection only once its handle is made.
-            if (list.Handle != IntPtr.Zero) list.Items[0].Selected = true;
-            typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(items, new object[] { key });
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(items, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            Assert.True(list.Focused);
+            Message key = Message.Create(list.Handle, 0x100, (IntPtr)Keys.Delete, IntPtr.Zero);
+            typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { key });
         }
 
         [Theory]

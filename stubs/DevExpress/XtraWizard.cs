@@ -84,8 +84,6 @@ namespace DevExpress.XtraWizard
         public event WizardPageChangingEventHandler SelectedPageChanging;
         public event CancelEventHandler FinishClick, CancelClick;
         public BaseWizardPage SelectedPage { get { return selected; } }
-        /// <summary>The error text of the page that refused Next (empty when none).</summary>
-        public string ErrorMessage { get { return error.Text; } }
 
         internal void Adopt(BaseWizardPage page)
         {

@@ -41,7 +41,7 @@ namespace Safeguard.Tests
         internal static WizardControl next(object form, int times)
         {
             WizardControl wizard = control<WizardControl>(form, "wizardControl");
-            for (int i = 0; i < times; i++) Assert.True(wizard.ClickNext(), wizard.ErrorMessage);
+            for (int i = 0; i < times; i++) Assert.True(wizard.ClickNext());
             return wizard;
         }
 

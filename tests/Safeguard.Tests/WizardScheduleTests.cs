@@ -28,7 +28,7 @@ namespace Safeguard.Tests
         /// <summary>Clicks Next until the wizard shows the named page.</summary>
         static void NextTo(WizardControl control, string page)
         {
-            while (control.SelectedPage.Name != page) Assert.True(control.ClickNext(), control.ErrorMessage);
+            while (control.SelectedPage.Name != page) Assert.True(control.ClickNext());
         }
 
         [Fact]

@@ -90,7 +90,8 @@ namespace Safeguard.Tests
             browser.Path = folder;
             browser.Show();
             TreeList tree = field<TreeList>(browser, "treeList");
-            Assert.Equal(new[] { "CATALOG.db", "home" }, names(tree).OrderBy(n => n, StringComparer.Ordinal));
+            // An agent of an earlier test may make its state folder ("agent") here at any time.
+            Assert.Equal(new[] { "CATALOG.db", "home" }, names(tree).Where(n => n != "agent").OrderBy(n => n, StringComparer.Ordinal));
 
             answer("backups");
             click(browser, "newFolderItem");

@@ -524,10 +524,20 @@ namespace Safeguard
 
 		private void usersPage_PageValidating(object sender, WizardPageValidatingEventArgs e)
 		{
+			if (importMappings.Count == 0)
+			{
+				e.Valid		= false;
+				e.ErrorText	= "Please add at least one user mapping";
+			}
 		}
 
 		private void tablesPage_PageValidating(object sender, WizardPageValidatingEventArgs e)
 		{
+			if (Array.TrueForAll(tables.Lines, Utilities.IsNull))
+			{
+				e.Valid		= false;
+				e.ErrorText	= "Please enter at least one table to import";
+			}
 		}
 
 		private void optionsPage_PageValidating(object sender, WizardPageValidatingEventArgs e)

@@ -134,6 +134,8 @@ namespace Safeguard.Tests
                 WizardControl control = Open(wizard, target);
                 Find<CheckEdit>(wizard, "tablesImport").Checked = true;
                 control.ClickNext();
+                Assert.False(control.ClickNext());
+                Assert.Equal("usersPage", control.SelectedPage.Name);
                 Find<ComboBoxEdit>(wizard, "fromUser").Text = "SCOTT";
                 Find<ComboBoxEdit>(wizard, "toUser").Text = "HR";
                 Find<SimpleButton>(wizard, "addMappingButton").PerformClick();

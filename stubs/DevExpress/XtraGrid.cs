@@ -206,7 +206,7 @@ namespace DevExpress.XtraGrid.Views.Base
         PropertyDescriptorCollection props = new PropertyDescriptorCollection(null);
         int focused = GridControl.InvalidRowHandle;
         readonly SortedSet<int> selected = new SortedSet<int>();
-        bool syncing, sorting;
+        bool sorting;
         DataGridView hooked;
 
         protected ColumnView()
@@ -444,7 +444,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         // The DataGridView only mirrors the view's state, so a mirror it cannot take yet (no handle, no layout) is skipped.
-        void Sync(Action a) { bool was = syncing; syncing = true; try { a(); } catch (Exception) { } finally { syncing = was; } }
+        void Sync(Action a) { try { a(); } catch (Exception) { } }
 
         // ---- focus and selection ----
         public int FocusedRowHandle { get { return focused; } set { SetFocus(value); } }

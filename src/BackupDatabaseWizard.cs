@@ -497,7 +497,7 @@ namespace Safeguard
             this.wizardControl.Controls.Add(this.diskDestinationPage);
             this.wizardControl.Controls.Add(this.tapeDestinationPage);
             this.wizardControl.Name = "wizardControl";
-            this.wizardControl.NavigationMode = DevExpress.XtraWizard.NavigationMode.Sequential;
+            this.wizardControl.NavigationMode = DevExpress.XtraWizard.NavigationMode.Stacked;
             this.wizardControl.Pages.AddRange(new DevExpress.XtraWizard.BaseWizardPage[] {
             this.welcomePage,
             this.backupObjectsPage,

@@ -189,6 +189,7 @@ namespace Safeguard
 			{
 				ExceptionManager.Try (delegate()
 				{
+					DataRow copy = null;
 					try
 					{
 						Utilities.EncryptPasswords (row);
@@ -197,7 +198,7 @@ namespace Safeguard
 						row.SEPARATOR = target.Agent.GetSeparator();
 						target.Connect (true, true);
 						row.ORACLE_VERSION = target.DataDictionary.Version;
-						catalog.DATABASES.Rows.Add (row.ItemArray);
+						copy = catalog.DATABASES.Rows.Add (row.ItemArray);
 						catalog.Commit();
 						// Delete runs only after Commit returns, so a row whose commit throws
 						// stays in the grid.
@@ -206,7 +207,8 @@ namespace Safeguard
 					catch (Exception)
 					{
 						// Undoes the encrypted passwords and the looked-up fields, leaving the
-						// failed row as it was entered.
+						// failed row as it was entered, and drops its copy from the target catalog.
+						if (copy != null) copy.RejectChanges();
 						row.RejectChanges();
 					}
 				});

@@ -9,9 +9,9 @@ namespace Safeguard
 
         public override string ToString()
         {
-            // Files and BackupSets are not passed to the template, so the rendered text does not
-            // depend on them.
             StringTemplate template = newTemplate(Templates.RMAN.Delete);
+            template.SetAttribute("files", Files);
+            template.SetAttribute("backupsets", BackupSets);
 
             return template.ToString();
         }

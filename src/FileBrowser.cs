@@ -259,10 +259,11 @@ namespace Safeguard {
     /// </summary>
     public static string ChooseDirectory(Target target, string starting) {
       try {
-        FileBrowser fileBrowser = new FileBrowser();
-        fileBrowser.Target = target;
-        fileBrowser.Path = starting;
-        return (fileBrowser.ShowDialog() == DialogResult.OK) ? fileBrowser.Path : null;
+        using (FileBrowser fileBrowser = new FileBrowser()) {
+          fileBrowser.Target = target;
+          fileBrowser.Path = starting;
+          return (fileBrowser.ShowDialog() == DialogResult.OK) ? fileBrowser.Path : null;
+        }
       } catch (Exception e) {
         ExceptionManager.Manage(e);
       }
@@ -301,7 +302,7 @@ namespace Safeguard {
 
     private void treeList_KeyDown(object sender, KeyEventArgs e) {
       if (e.KeyCode == Keys.Delete) {
-        deleteSelection();
+        ExceptionManager.Try(deleteSelection);
       }
     }
 

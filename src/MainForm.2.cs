@@ -360,24 +360,26 @@ namespace Safeguard
 
 		private void uploadResultsFromAllAgentsItem_ItemClick(object sender,DevExpress.XtraBars.ItemClickEventArgs e) { 
 			ExceptionManager.Try(new ExceptionManager.ClientMethod(delegate() { 
+				StringList failed = new StringList();
 				foreach (Datasets.Catalog.DATABASESRow row in catalog.DATABASES) { 
 					try { 
 						catalog.GetTarget(row).UploadCompletedJobs() ; 
-					} catch (Exception) { }
+					} catch (Exception ex) { failed.Add(string.Format("{0} on {1}: {2}", row.SERVICE, row.AGENT_HOST_NAME, ex.Message)); }
 				}
 				RefreshSelection() ;
-				MessageBox.Show("Job results from all agents have been uploaded");
+				MessageBox.Show(failed.Count == 0 ? "Job results from all agents have been uploaded" : "Job results could not be uploaded from:\n" + string.Join("\n", failed));
 			})); 
 		}
 
 		private void resendAllJobsItem_ItemClick(object sender,DevExpress.XtraBars.ItemClickEventArgs e) { 
 			ExceptionManager.Try(new ExceptionManager.ClientMethod(delegate() { 
+				StringList failed = new StringList();
 				foreach (Datasets.Catalog.DATABASESRow row in catalog.DATABASES) { 
 					try { 
 						catalog.GetTarget(row).SendSchedules() ; 
-					} catch (Exception) { }
+					} catch (Exception ex) { failed.Add(string.Format("{0} on {1}: {2}", row.SERVICE, row.AGENT_HOST_NAME, ex.Message)); }
 				}
-				MessageBox.Show("All scheduled jobs have been sent to the agents");
+				MessageBox.Show(failed.Count == 0 ? "All scheduled jobs have been sent to the agents" : "Scheduled jobs could not be sent for:\n" + string.Join("\n", failed));
 			})); 
 		}
 

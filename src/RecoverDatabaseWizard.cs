@@ -1637,8 +1637,9 @@ namespace Safeguard
 
         protected void showTempFilesWarning(Target target)
         {
-            // The warning depends on the Oracle major version of the database the job acts on.
-            if (target.MajorOracleVersion > 8)
+            // The warning depends on the Oracle major version of the database the job acts on:
+            // before 10 its temp files are not relocated with it (GetRelocatableTempFiles).
+            if (target.MajorOracleVersion >= 8 && target.MajorOracleVersion < 10)
             {
                 MessageBox.Show("Please run the Temp Files Wizard after this operation completes.");
             }

@@ -238,6 +238,7 @@ namespace Safeguard
 				if (thin) {
 					connectionStringBuilder.Direct = true;
 					connectionStringBuilder.Server = host;
+					connectionStringBuilder.Port = (int)listenerPortNumber.Value;
 					connectionStringBuilder.Sid = SID;
 				} else {
 					connectionStringBuilder.Server = TNS;
@@ -253,9 +254,8 @@ namespace Safeguard
 				}
 				return null;
 			} catch {
-				Antlr.StringTemplate.StringTemplate template = new Antlr.StringTemplate.StringTemplate("Can't connect to $user$/$password$@$sid$");
+				Antlr.StringTemplate.StringTemplate template = new Antlr.StringTemplate.StringTemplate("Can't connect to $user$@$sid$");
 				template.SetAttribute("user", userName);
-				template.SetAttribute("password", password);
 				template.SetAttribute("sid", SID);
 				return template.ToString();
 			} finally {
@@ -305,10 +305,16 @@ namespace Safeguard
 				// commit is reported by ExceptionManager and the form stays open.
 				CurrentRecord.LAST_MODIFY_DT_TM = DateTime.Now;
 				// This must run before EndCurrentEdit so the committed row holds the encrypted
-				// passwords rather than the plain text loaded by edit.
+				// passwords rather than the plain text loaded by edit. A failed commit decrypts them
+				// again, so the next Finish does not encrypt them twice.
 				Utilities.EncryptPasswords(CurrentRecord);
-				currencyManager.EndCurrentEdit();
-				catalog.Commit();
+				try {
+					currencyManager.EndCurrentEdit();
+					catalog.Commit();
+				} catch {
+					Utilities.DecryptPasswords(CurrentRecord);
+					throw;
+				}
 				// Other windows are refreshed only after the commit succeeds.
 				MainForm.Instance.UpdateUIOptions();
 				Close();

@@ -139,8 +139,10 @@ namespace Safeguard
                 catch (Exception e)
                 {
                     logger.LogError(e);
-                    // Rethrowing after logging lets the hosting process see that startup failed;
-                    // serviceHost may already be set at this point.
+                    // A host opened or half opened is aborted, so a later Start can try again.
+                    // Rethrowing after logging lets the hosting process see that startup failed.
+                    if (serviceHost != null) serviceHost.Abort();
+                    serviceHost = null;
                     throw e;
                 }
                 finally
@@ -179,6 +181,18 @@ namespace Safeguard
                 catch (Exception e)
                 {
                     logger.LogError(e);
+                    // The host is still set only when Close threw: it is aborted, and the
+                    // scheduler is shut down all the same.
+                    if (serviceHost != null)
+                    {
+                        serviceHost.Abort();
+                        serviceHost = null;
+                        if (scheduler != null)
+                        {
+                            scheduler.Shutdown().Wait();
+                            scheduler = null;
+                        }
+                    }
                     throw e;
                 }
             }
@@ -215,8 +229,7 @@ namespace Safeguard
                 // Disconnect from the catalog
                 catalog.Disconnect();
 
-                // This is written at error level even though it records a successful upload.
-                logger.LogError(string.Format("Reporting upload for database {1} on {2} ({0})", databaseUID, target.Database.SERVICE, target.Database.AGENT_HOST_NAME));
+                logger.LogInfo(string.Format("Reporting upload for database {1} on {2} ({0})", databaseUID, target.Database.SERVICE, target.Database.AGENT_HOST_NAME));
             }
             catch (Exception e)
             {

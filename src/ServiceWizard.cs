@@ -188,7 +188,7 @@ namespace Safeguard
             this.portNumber.Properties.IsFloatValue = false;
             this.portNumber.Properties.Mask.EditMask = "N00";
             this.portNumber.Properties.MaxValue = new decimal(new int[] {
-            65536,
+            65535,
             0,
             0,
             0});
@@ -428,7 +428,7 @@ namespace Safeguard
             // port and login on every start, including a start without an install.
             ReportingServicePreferences prefs= ReportingServicePreferences.Load();
             prefs.HostName = hostName.Text;
-            // The spin editor holds a decimal limited to 1 to 65536 with no fraction;
+            // The spin editor holds a decimal limited to 1 to 65535 with no fraction;
             // Convert.ToInt32 turns it into a whole number.
             prefs.Port = Convert.ToInt32(portNumber.Value);
             prefs.Login = login;

@@ -248,14 +248,19 @@ namespace Safeguard
 
         /// <summary>
         /// Runs only when leaving the options page forward. The listener is tried first and its
-        /// outcome does not stop the database start; a nonzero ReturnCode counts as failure.
+        /// outcome, or its error, does not stop the database start; a nonzero ReturnCode counts as
+        /// failure. Both flags start false on every pass.
         /// </summary>
         protected void startDatabase()
         {
+            this.listenerStarted = this.databaseStarted = false;
             if (this.startListener.Checked)
             {
-                RemoteJob j = this.Target.StartListener();
-                this.listenerStarted = j.ReturnCode == 0;
+                global::Powder.Utilities.ExceptionManager.Try(delegate()
+                {
+                    RemoteJob j = this.Target.StartListener();
+                    this.listenerStarted = j.ReturnCode == 0;
+                });
             }
 
             // The three modes share RadioGroupIndex 0, so only one is checked; Open is the
@@ -299,8 +304,8 @@ namespace Safeguard
                 this.listenerLabel.Text = "The listener was not started";
             }
 
-            // If startDatabase threw before finishing, databaseStarted keeps its last value, which
-            // starts as false and so reports failure.
+            // If startDatabase threw before finishing, databaseStarted is still false and so
+            // reports failure.
             if (this.databaseStarted)
             {
                 this.databaseLabel.Appearance.Image = global::Safeguard.Properties.Resources.check22;

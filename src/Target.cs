@@ -255,16 +255,20 @@ namespace Safeguard
         /// </summary>
         public DataTable ExecuteSQL(string sql, bool query)
         {
-            OracleCommand command = new OracleCommand(sql, connection);
-            if (query)
+            using (OracleCommand command = new OracleCommand(sql, connection))
             {
-                OracleDataAdapter adapter = new OracleDataAdapter(command);
-                DataTable table = new DataTable();
-                adapter.Fill(table);
-                return table;
+                if (query)
+                {
+                    using (OracleDataAdapter adapter = new OracleDataAdapter(command))
+                    {
+                        DataTable table = new DataTable();
+                        adapter.Fill(table);
+                        return table;
+                    }
+                }
+                command.ExecuteNonQuery();
+                return null;
             }
-            command.ExecuteNonQuery();
-            return null;
         }
         /// <summary>
         /// Any agent failure counts as "does not exist", so callers cannot tell a missing file from

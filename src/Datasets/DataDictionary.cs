@@ -378,7 +378,7 @@ namespace Safeguard.Datasets {
             var result = LOG.AsEnumerable().Join(LOGFILE.AsEnumerable(), logGroup => logGroup.Field<decimal>("GROUP#"), logFile => logFile.Field<decimal>("GROUP#"),
                 (logGroup, logFile) => new LogFile() {
                     Group = (int)(logGroup.Field<decimal>("GROUP#")),
-                    Size = (int)(logGroup.Field<decimal>("BYTES")),
+                    Size = (long)(logGroup.Field<decimal>("BYTES")),
                     OldName = logFile.Field<string>("MEMBER"),
                     NewName = logFile.Field<string>("MEMBER"),
                 });
@@ -401,7 +401,7 @@ namespace Safeguard.Datasets {
 
     public class LogFile : OracleFile {
         public int Group { get; set; }
-        public int Size { get; set; }
+        public long Size { get; set; }
     }
 
     public class LogFiles : System.Collections.Generic.List<LogFile> { }

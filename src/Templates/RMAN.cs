@@ -108,8 +108,10 @@ run {
 ";
 
         public const string Delete = connectTarget + @"crosscheck backup;
-delete noprompt obsolete;
-";
+$if(files)$delete noprompt backuppiece $files:{f|'$f$'}; separator="", ""$;
+$endif$$if(backupsets)$delete noprompt backupset $backupsets; separator="", ""$;
+$endif$$if(!files)$$if(!backupsets)$delete noprompt obsolete;
+$endif$$endif$";
 
         public const string ChangeLogMode = connectSysdba + @"shutdown immediate
 startup mount

@@ -1,7 +1,7 @@
 // Stand-in for DevExpress on Windows Forms: DevExpress.XtraWizard. A WizardControl shows one page
 // at a time with a title band and Back / Next (Finish) / Cancel buttons. Next validates the page
 // (PageValidating), lets SelectedPageChanging redirect it, then shows the new page; Back returns
-// to the page shown before it.
+// to the page before it in Pages (Sequential) or to the page shown before it (Stacked).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -78,7 +78,6 @@ namespace DevExpress.XtraWizard
         }
 
         public WizardPageCollection Pages { get; }
-        /// <summary>Both modes go back through the pages shown before.</summary>
         public NavigationMode NavigationMode { get; set; }
         public WizardStyle WizardStyle { get; set; }
         public event WizardPageChangingEventHandler SelectedPageChanging;
@@ -107,12 +106,23 @@ namespace DevExpress.XtraWizard
             return Show(Pages[Pages.IndexOf(selected) + 1], Direction.Forward, true);
         }
 
-        /// <summary>What the Back button does: returns to the page shown before this one.</summary>
+        /// <summary>The page Back goes to, or null on the first page.</summary>
+        BaseWizardPage Previous
+        {
+            get
+            {
+                if (NavigationMode == NavigationMode.Stacked) return history.Count > 0 ? history.Peek() : null;
+                int index = Pages.IndexOf(selected);
+                return index > 0 ? Pages[index - 1] : null;
+            }
+        }
+
+        /// <summary>What the Back button does.</summary>
         void ClickBack()
         {
-            if (selected == null || history.Count == 0) return;
+            if (selected == null || Previous == null) return;
             error.Text = "";
-            Show(history.Peek(), Direction.Backward, true);
+            Show(Previous, Direction.Backward, true);
         }
 
         bool Show(BaseWizardPage page, Direction direction, bool raise)
@@ -137,7 +147,7 @@ namespace DevExpress.XtraWizard
         {
             if (selected == null) return;
             title.Text = selected.Text; description.Text = selected.Description;
-            back.Enabled = history.Count > 0;
+            back.Enabled = Previous != null;
             next.Text = IsLast(selected) ? "Finish" : "Next >";
             PerformLayout();
         }

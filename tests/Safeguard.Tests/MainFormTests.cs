@@ -192,6 +192,20 @@ namespace Safeguard.Tests
         }
 
         [Fact]
+        public void ResendingAndUploadingForAllAgentsNameTheDatabasesThatFailed()
+        {
+            // The agent can write no file for the schedule, and holds a completed job it cannot read.
+            string agent = Path.Combine(folder, "agent");
+            Directory.CreateDirectory(Path.Combine(agent, "scheduled", form.Catalog.NewSchedulesTableAdapter().GetDatabaseSchedules(uid)[0].SCHEDULE_UID + ".xml"));
+            Directory.CreateDirectory(Path.Combine(agent, "completed"));
+            File.WriteAllText(Path.Combine(agent, "completed", "broken.xml"), "");
+            call("resendAllJobsItem_ItemClick", null, null);
+            call("uploadResultsFromAllAgentsItem_ItemClick", null, null);
+
+            Assert.Equal(2, dialogs.Shown.Count(shown => shown.Contains(":\nORCL on localhost: ")));
+        }
+
+        [Fact]
         public void PingAgentReportsItsVersionAndDisconnectClosesTheDatabase()
         {
             call("pingAgentItem_ItemClick", null, null);
@@ -211,7 +225,16 @@ namespace Safeguard.Tests
     /// </summary>
     public class NewCatalogTests : CatalogFixture
     {
-        static void register(Form form, string service, bool direct)
+        void catalogSql(string sql)
+        {
+            using (Mono.Data.Sqlite.SqliteConnection connection = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(folder, "CATALOG.db")))
+            {
+                connection.Open();
+                new Mono.Data.Sqlite.SqliteCommand(sql, connection).ExecuteNonQuery();
+            }
+        }
+
+        void register(Form form, string service, bool direct)
         {
             WizardControl pages = RecoveryWizardsTests.next(form, 1);
             RecoveryWizardsTests.control<TextEdit>(form, "agentHostName").Text = "localhost";
@@ -227,9 +250,19 @@ namespace Safeguard.Tests
             RecoveryWizardsTests.control<TextEdit>(form, "systemPassword").Text = "system";
             Assert.False(pages.ClickNext());
             Assert.Equal("oraclePage", pages.SelectedPage.Name);
+            // Without a service the direct connection test fails: its message names no password.
+            ErrorProvider errors = (ErrorProvider)typeof(DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider).GetField("shown", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(RecoveryWizardsTests.control<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(form, "errorProvider"));
+            Assert.Equal(direct ? "Can't connect to sys@" : "", errors.GetError(RecoveryWizardsTests.control<TextEdit>(form, "sysPassword")));
             RecoveryWizardsTests.control<TextEdit>(form, "service").Text = service;
             RecoveryWizardsTests.next(form, 1);
             RecoveryWizardsTests.control<ComboBoxEdit>(form, "tagValue1").Text = "Production";
+            if (direct)
+            {
+                // The first Finish fails to commit; the wizard stays open and the second one saves.
+                catalogSql("create trigger refuse before insert on DATABASES begin select raise(abort, 'insert refused'); end");
+                pages.ClickNext();
+                catalogSql("drop trigger refuse");
+            }
             pages.ClickNext();
         }
 
@@ -251,8 +284,9 @@ namespace Safeguard.Tests
                 using (Dialogs adding = new Dialogs { Drive = wizard => register(wizard, "ORCL2", true) })
                 {
                     typeof(MainForm).GetMethod("addItem_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
-                    // Beside the wizard only the licence warning: no key, so one database is over the licensed count.
-                    Assert.Equal("RegisterDatabaseWizard: ", Assert.Single(adding.Shown, shown => !shown.Contains("you are licensed for 0 database(s)")));
+                    // Beside the wizard the refused commit and the licence warning: no key, so one database is over the licensed count.
+                    Assert.Equal("RegisterDatabaseWizard: ", Assert.Single(adding.Shown, shown => !shown.Contains("you are licensed for 0 database(s)") && !shown.Contains("insert refused")));
+                    Assert.Contains(adding.Shown, shown => shown.Contains("insert refused"));
                 }
                 Assert.Equal(new[] { "LoginManager: ", "RegisterDatabaseWizard: " }, opening.Shown);
                 Assert.Equal(2, ((GridView)typeof(MainForm).GetField("targetsGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).RowCount);
@@ -268,7 +302,7 @@ namespace Safeguard.Tests
             Assert.Equal(new[] { 1521m, 1522m }, rows.Select(row => row.LISTENER_PORT_NUMBER));
             Assert.Equal("10.2.0.4.0", rows[0].ORACLE_VERSION);
             Assert.Equal("/", rows[0].SEPARATOR);
-            Assert.Equal("sys", rows[0].SYS_PASSWORD.Decrypt());
+            Assert.Equal(new[] { "sys", "sys" }, rows.Select(row => row.SYS_PASSWORD.Decrypt()));
             Assert.Equal("Production", rows[1].TAG1);
         }
     }

@@ -5,6 +5,7 @@ using System.Reflection;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraWizard;
+using Mono.Data.Sqlite;
 using Powder.Utilities;
 using Safeguard;
 using Safeguard.Datasets;
@@ -93,6 +94,12 @@ namespace Safeguard.Tests
         [Fact]
         public void DuplicateIsScheduledOnTheSourceToTheChosenAuxiliary()
         {
+            // Redo log group 1 of 2 GB.
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, "ORCL.db")))
+            {
+                connection.Open();
+                new SqliteCommand("update \"V$LOG\" set BYTES = 2147483648 where \"GROUP#\" = 1", connection).ExecuteNonQuery();
+            }
             Target target = backedUp("ORCL");
             register("AUX");
             RecoverDatabaseWizard wizard = new RecoverDatabaseWizard();
@@ -102,13 +109,24 @@ namespace Safeguard.Tests
             next(wizard, 3);
             GridView auxiliaries = control<GridView>(wizard, "auxiliaryGridView");
             auxiliaries.FocusedRowHandle = Enumerable.Range(0, auxiliaries.RowCount).First(h => auxiliaries.GetDataRow(h) != null && (string)auxiliaries.GetDataRow(h)["SERVICE"] == "AUX");
-            next(wizard, 8);
+            next(wizard, 4);
+            Assert.Equal("datafilesPage", control<WizardControl>(wizard, "wizardControl").SelectedPage.Name);
+            // Only the second row is selected, and relocated to the folder the browser is left at.
+            GridView dataFiles = control<GridView>(wizard, "dataFilesGridView");
+            dataFiles.FocusedRowHandle = 1;
+            DataFile chosen = (DataFile)dataFiles.GetRow(1);
+            using (new Dialogs { Answer = System.Windows.Forms.DialogResult.OK })
+                control<SimpleButton>(wizard, "relocateDataFilesButton").PerformClick();
+            next(wizard, 4);
             Assert.Equal("completionPage", control<WizardControl>(wizard, "wizardControl").SelectedPage.Name);
             next(wizard, 1);
 
             string script = scheduledScript(target);
             Assert.Contains("connect auxiliary sys/sys@AUX;", script);
             Assert.Contains("duplicate target database to AUX", script);
+            Assert.Same(chosen, Assert.Single(control<DataFiles>(wizard, "dataFiles"), file => file.NewName != file.OldName));
+            Assert.Contains("set newname for datafile '" + chosen.OldName + "' to '/" + Path.GetFileName(chosen.OldName) + "';", script);
+            Assert.Contains(" size 2147483648", script);
         }
     }
 }

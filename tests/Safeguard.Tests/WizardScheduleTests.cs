@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
 using Mono.Data.Sqlite;
@@ -41,6 +42,10 @@ namespace Safeguard.Tests
                 NextTo(control, "diskDestinationPage");
                 Assert.False(control.ClickNext());
                 Find<TextEdit>(wizard, "backupDestination").Text = folder;
+                NextTo(control, "schedulePage");
+                // Back returns to the disk page it came from, not to the tape page before the schedule page.
+                control.Controls.OfType<System.Windows.Forms.Button>().Single(button => button.Text == "< Back").PerformClick();
+                Assert.Equal("diskDestinationPage", control.SelectedPage.Name);
                 NextTo(control, "schedulePage");
                 control.ClickNext();
                 string script = Assert.Single(Scripts("HISTORY"));

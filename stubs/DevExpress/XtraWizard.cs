@@ -120,7 +120,7 @@ namespace DevExpress.XtraWizard
         /// <summary>What the Back button does.</summary>
         void ClickBack()
         {
-            if (selected == null || Previous == null) return;
+            if (Previous == null) return;
             error.Text = "";
             Show(Previous, Direction.Backward, true);
         }

@@ -225,15 +225,6 @@ namespace Safeguard.Tests
     /// </summary>
     public class NewCatalogTests : CatalogFixture
     {
-        void catalogSql(string sql)
-        {
-            using (Mono.Data.Sqlite.SqliteConnection connection = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(folder, "CATALOG.db")))
-            {
-                connection.Open();
-                new Mono.Data.Sqlite.SqliteCommand(sql, connection).ExecuteNonQuery();
-            }
-        }
-
         void register(Form form, string service, bool direct)
         {
             WizardControl pages = RecoveryWizardsTests.next(form, 1);
@@ -259,9 +250,9 @@ namespace Safeguard.Tests
             if (direct)
             {
                 // The first Finish fails to commit; the wizard stays open and the second one saves.
-                catalogSql("create trigger refuse before insert on DATABASES begin select raise(abort, 'insert refused'); end");
+                ExecuteSql("CATALOG", "create trigger refuse before insert on DATABASES begin select raise(abort, 'insert refused'); end");
                 pages.ClickNext();
-                catalogSql("drop trigger refuse");
+                ExecuteSql("CATALOG", "drop trigger refuse");
             }
             pages.ClickNext();
         }

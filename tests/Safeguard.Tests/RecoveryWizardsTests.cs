@@ -5,7 +5,6 @@ using System.Reflection;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraWizard;
-using Mono.Data.Sqlite;
 using Powder.Utilities;
 using Safeguard;
 using Safeguard.Datasets;
@@ -95,11 +94,7 @@ namespace Safeguard.Tests
         public void DuplicateIsScheduledOnTheSourceToTheChosenAuxiliary()
         {
             // Redo log group 1 of 2 GB.
-            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, "ORCL.db")))
-            {
-                connection.Open();
-                new SqliteCommand("update \"V$LOG\" set BYTES = 2147483648 where \"GROUP#\" = 1", connection).ExecuteNonQuery();
-            }
+            ExecuteSql("ORCL", "update \"V$LOG\" set BYTES = 2147483648 where \"GROUP#\" = 1");
             Target target = backedUp("ORCL");
             register("AUX");
             RecoverDatabaseWizard wizard = new RecoverDatabaseWizard();

@@ -46,7 +46,12 @@ namespace Safeguard.Tests
         /// <summary>Makes the target database &lt;service&gt;.db from stubs/targetdb.sql, its /u01/ files under root.</summary>
         protected void CreateTargetDatabase(string service, string root = "")
         {
-            string sql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")).Replace("'/u01/", "'" + root + "/u01/");
+            ExecuteSql(service, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "targetdb.sql")).Replace("'/u01/", "'" + root + "/u01/"));
+        }
+
+        /// <summary>Runs sql on the stand-in database &lt;service&gt;.db.</summary>
+        protected void ExecuteSql(string service, string sql)
+        {
             using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, service + ".db")))
             {
                 connection.Open();

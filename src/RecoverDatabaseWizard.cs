@@ -1313,7 +1313,7 @@ namespace Safeguard
             ExceptionManager.Try(delegate {
                 // For a duplicate, the source host's TNS names must also know the auxiliary, since
                 // the job runs from the source. The auxiliary's own entry is always written.
-                if (this.RecoveryType == 3)
+                if (this.RecoveryType == DUPLICATION)
                 {
                     this.target.UpdateTNSNamesOra(this.auxiliary);
                 }
@@ -1328,7 +1328,7 @@ namespace Safeguard
         {
             // The job is sent to the agent on Finish, so the agent is checked before the user can
             // reach that point.
-            UIExtensions.ConfirmAgentIsAvailable(e, this.target);
+            e.ConfirmAgentIsAvailable(this.target);
         }
 
         private void databaseWizardButton_Click(object sender, EventArgs e)
@@ -1377,9 +1377,9 @@ namespace Safeguard
                 RelocatedLogFiles = this.logFiles
             };
             // Case 0 (complete) sets nothing, so the level stays at the script's own default.
-            switch (Extensions.GetSelection(this.recoveryLevel))
+            switch (this.recoveryLevel.GetSelection())
             {
-                case 1:
+                case POINT_IN_TIME:
                     script.RecoveryLevel = RecoveryLevel.PointInTime;
                     // Date and time are edited separately and joined here. For example, a date of
                     // 3 March at 10:00 in the date editor and 14:30 in the time editor gives a
@@ -1387,7 +1387,7 @@ namespace Safeguard
                     script.PointInTime = Utilities.Merge(this.dateEdit.DateTime, this.timeEdit.Time);
                     break;
 
-                case 2:
+                case SCN:
                     script.RecoveryLevel = RecoveryLevel.SCN;
                     script.SCN = (long) this.scnEdit.Value;
                     break;
@@ -1422,18 +1422,18 @@ namespace Safeguard
             // A whole-database restore, or an offline object restore, needs the instance started
             // and opened by the script. An online tablespace or data file restore leaves the
             // database running.
-            if ((Extensions.GetSelection(this.recoveryType) == 0) || !this.recoverOnline.Checked)
+            if ((this.recoveryType.GetSelection() == DATABASE) || !this.recoverOnline.Checked)
             {
                 script.Startup = true;
                 script.Open = true;
             }
             // A new location always starts and opens the database, whatever the object choice.
-            if (Extensions.GetSelection(this.recoveryLocation) != 0)
+            if (this.recoveryLocation.GetSelection() != RECOVER_TO_ORIGINAL_LOCATION)
             {
                 script.Startup = true;
                 script.Open = true;
             }
-            if (Extensions.GetSelection(this.recoveryLocation) == 1)
+            if (this.recoveryLocation.GetSelection() == RECOVER_TO_NEW_LOCATION)
             {
                 script.RelocatedDataFiles = this.dataFiles;
                 script.RelocatedTempFiles = this.tempFiles;
@@ -1442,16 +1442,16 @@ namespace Safeguard
             // The grid source is only assigned for tablespace or data file recovery. It is read
             // here but used only in cases 1 and 2.
             RecoverableObjects dataSource = (RecoverableObjects) this.recoverableObjectsGrid.DataSource;
-            switch (Extensions.GetSelection(this.recoveryType))
+            switch (this.recoveryType.GetSelection())
             {
-                case 0:
+                case DATABASE:
                     script.RecoveryType = Safeguard.RecoveryType.Full;
-                    switch (Extensions.GetSelection(this.recoveryLevel))
+                    switch (this.recoveryLevel.GetSelection())
                     {
-                        case 0:
+                        case COMPLETE:
                             break;
 
-                        case 1:
+                        case POINT_IN_TIME:
                             script.RecoveryLevel = Safeguard.RecoveryLevel.PointInTime;
                             script.PointInTime = Utilities.Merge(this.dateEdit.DateTime, this.timeEdit.Time);
                             // Incomplete recovery, to a time or to an SCN, ends with the logs
@@ -1459,7 +1459,7 @@ namespace Safeguard
                             script.ResetLogs = true;
                             break;
 
-                        case 2:
+                        case SCN:
                             script.RecoveryLevel = Safeguard.RecoveryLevel.SCN;
                             script.SCN = (long) this.scnEdit.Value;
                             script.ResetLogs = true;
@@ -1467,7 +1467,7 @@ namespace Safeguard
                     }
                     break;
 
-                case 1:
+                case TABLESPACES:
                     script.RecoveryType = Safeguard.RecoveryType.Tablespace;
                     // Tablespaces are passed by name. Data files below are passed by ID.
                     foreach (RecoverableObject o in dataSource)
@@ -1479,7 +1479,7 @@ namespace Safeguard
                     }
                     break;
 
-                case 2:
+                case DATA_FILES:
                     script.RecoveryType = Safeguard.RecoveryType.DataFile;
                     foreach (RecoverableObject o in dataSource)
                     {
@@ -1514,7 +1514,7 @@ namespace Safeguard
             // For a new location, the destination is aborted first and the folders for every
             // relocated file are checked. In place, the paths come from the data dictionary
             // instead.
-            if (Extensions.GetSelection(this.recoveryLocation) == 1)
+            if (this.recoveryLocation.GetSelection() == RECOVER_TO_NEW_LOCATION)
             {
                 actionableTarget.ShutdownDatabase(ShutdownForce.Abort);
                 actionableTarget.ConfirmAllPathsExist(this.dataFiles.ToArray());
@@ -1528,7 +1528,7 @@ namespace Safeguard
             MainForm.Instance.SubmitJob(actionableTarget, this.generateRecoveryJob());
             // The temp files warning is shown only for a whole-database restore or a relocation.
             // In place, tablespace and data file restores keep the existing temp files.
-            if ((Extensions.GetSelection(this.recoveryType) == 0) || (Extensions.GetSelection(this.recoveryLocation) == 1))
+            if ((this.recoveryType.GetSelection() == DATABASE) || (this.recoveryLocation.GetSelection() == RECOVER_TO_NEW_LOCATION))
             {
                 this.showTempFilesWarning(actionableTarget);
             }
@@ -1539,7 +1539,7 @@ namespace Safeguard
             RecoverableObjects source = (RecoverableObjects) this.recoverableObjectsGrid.DataSource;
             // At least one tablespace or data file must be ticked, otherwise the script would
             // restore nothing.
-            if (Enumerable.Count<RecoverableObject>(source, (Func<RecoverableObject, bool>) (o => o.Selected)) == 0)
+            if (source.Count(o => o.Selected) == 0)
             {
                 e.Valid = false;
                 e.ErrorText = "Please select at least one option";
@@ -1548,33 +1548,23 @@ namespace Safeguard
 
         private void recreatePasswordFileButton_Click(object sender, EventArgs e)
         {
-            ExceptionManager.ClientMethod method = null;
             if (Utilities.Confirm(string.Format("This command will recreate a password file for database {0}, are you sure?", this.ActionableTarget.Database.SERVICE)))
             {
-                if (method == null)
-                {
-                    method = delegate {
-                        this.ActionableTarget.OraPwd();
-                        MessageBox.Show("The Oracle password file has been created");
-                    };
-                }
-                ExceptionManager.Try(method);
+                ExceptionManager.Try(delegate {
+                    this.ActionableTarget.OraPwd();
+                    MessageBox.Show("The Oracle password file has been created");
+                });
             }
         }
 
         private void recreateServiceButton_Click(object sender, EventArgs e)
         {
-            ExceptionManager.ClientMethod method = null;
             if (Utilities.Confirm(string.Format("This command will recreate a service for database {0}, are you sure?", this.ActionableTarget.Database.SERVICE)))
             {
-                if (method == null)
-                {
-                    method = delegate {
-                        this.ActionableTarget.OraDim();
-                        MessageBox.Show(string.Format("The Oracle service {0} has been created", this.ActionableTarget.Database.SERVICE));
-                    };
-                }
-                ExceptionManager.Try(method);
+                ExceptionManager.Try(delegate {
+                    this.ActionableTarget.OraDim();
+                    MessageBox.Show(string.Format("The Oracle service {0} has been created", this.ActionableTarget.Database.SERVICE));
+                });
             }
         }
 
@@ -1594,12 +1584,12 @@ namespace Safeguard
             int[] selectedRows = gridView.GetSelectedRows();
             if (selectedRows.Length > 0)
             {
-                string str = FileBrowser.ChooseDirectory(actionableTarget, null);
-                if (str != null)
+                string directory = FileBrowser.ChooseDirectory(actionableTarget, null);
+                if (directory != null)
                 {
                     foreach (OracleFile file in selectedRows.Select(h => gridView.GetRow(h)).OfType<OracleFile>())
                     {
-                        file.NewName = actionableTarget.AddTrailingPathSeparator(str) + actionableTarget.Agent.GetFileName(file.OldName);
+                        file.NewName = actionableTarget.AddTrailingPathSeparator(directory) + actionableTarget.Agent.GetFileName(file.OldName);
                     }
                 }
                 gridView.GridControl.RefreshDataSource();
@@ -1647,7 +1637,7 @@ namespace Safeguard
 
         private void showScriptButton_Click(object sender, EventArgs e)
         {
-            if (Extensions.GetSelection(this.recoveryType) == 3)
+            if (this.recoveryType.GetSelection() == DUPLICATION)
             {
                 RemoteJobViewer.Show(this.generateDuplicationScript());
             }
@@ -1675,7 +1665,7 @@ namespace Safeguard
         private void wizardControl_FinishClick(object sender, CancelEventArgs e)
         {
             ExceptionManager.Try(delegate {
-                if (Extensions.GetSelection(this.recoveryType) == 3)
+                if (this.recoveryType.GetSelection() == DUPLICATION)
                 {
                     this.duplicate();
                 }
@@ -1703,19 +1693,19 @@ namespace Safeguard
                     // This is re-enabled on every pass, so a user who went back from duplication
                     // can choose the original location again.
                     this.restoreToOriginalLocation.Enabled = true;
-                    switch (Extensions.GetSelection(this.recoveryType))
+                    switch (this.recoveryType.GetSelection())
                     {
-                        case 1:
+                        case TABLESPACES:
                             this.recoverableObjectsGrid.DataSource = this.dictionary.RecoverableTablespaces;
                             e.Page = this.recoveryObjectsPage;
                             break;
 
-                        case 2:
+                        case DATA_FILES:
                             this.recoverableObjectsGrid.DataSource = this.dictionary.RecoverableDataFiles;
                             e.Page = this.recoveryObjectsPage;
                             break;
 
-                        case 3:
+                        case DUPLICATION:
                             // A duplicate always writes to another database, so the original
                             // location is forced off and locked.
                             this.restoreToNewLocation.Checked = true;
@@ -1725,13 +1715,13 @@ namespace Safeguard
                 }
                 else if (e.PrevPage == this.recoverDatabasePage)
                 {
-                    switch (Extensions.GetSelection(this.recoveryLocation))
+                    switch (this.recoveryLocation.GetSelection())
                     {
-                        case 0:
+                        case RECOVER_TO_ORIGINAL_LOCATION:
                             e.Page = this.mediaTypePage;
                             break;
 
-                        case 1:
+                        case RECOVER_TO_NEW_LOCATION:
                             e.Page = this.relocationPage;
                             break;
                     }
@@ -1748,12 +1738,12 @@ namespace Safeguard
                 {
                     // After networking, a new location continues to the parameter and file pages.
                     // Any other choice skips them and goes to media type.
-                    if (Extensions.GetSelection(this.recoveryLocation) != 1)
+                    if (this.recoveryLocation.GetSelection() != RECOVER_TO_NEW_LOCATION)
                     {
                         e.Page = this.mediaTypePage;
                     }
                 }
-                else if ((e.PrevPage == this.mediaTypePage) && (Extensions.GetSelection(this.mediaType) == 0))
+                else if ((e.PrevPage == this.mediaTypePage) && (this.mediaType.GetSelection() == DISK))
                 {
                     e.Page = this.completionPage;
                 }
@@ -1809,21 +1799,21 @@ namespace Safeguard
         /// </summary>
         protected void addChannels(Channels channels)
         {
-            Channel item = null;
-            if (Extensions.GetSelection(this.mediaType) == 0)
+            Channel channel = null;
+            if (this.mediaType.GetSelection() == DISK)
             {
-                item = new Channel(DeviceType.Disk);
-                channels.Add(item);
+                channel = new Channel(DeviceType.Disk);
+                channels.Add(channel);
             }
             else
             {
                 for (int i = 0; i < this.tapeChannel.Channels; i++)
                 {
-                    item = new Channel(DeviceType.Tape) {
+                    channel = new Channel(DeviceType.Tape) {
                         Path = this.tapeChannel.Path,
                         Parameters = this.tapeChannel.Parameters
                     };
-                    channels.Add(item);
+                    channels.Add(channel);
                 }
             }
         }
@@ -1835,7 +1825,7 @@ namespace Safeguard
                 // Duplication (3) and restoring to a new location (1) act on the auxiliary
                 // database chosen on the relocation page. Every other choice acts on the source
                 // target. Before that page is validated, auxiliary may still be null.
-                if ((this.RecoveryType == 3) || (Extensions.GetSelection(this.recoveryLocation) == 1))
+                if ((this.RecoveryType == DUPLICATION) || (this.recoveryLocation.GetSelection() == RECOVER_TO_NEW_LOCATION))
                 {
                     return this.auxiliary;
                 }
@@ -1847,11 +1837,11 @@ namespace Safeguard
         {
             get
             {
-                return Extensions.GetSelection(this.recoveryType);
+                return this.recoveryType.GetSelection();
             }
             set
             {
-                Extensions.SetSelection(this.recoveryType, value);
+                this.recoveryType.SetSelection(value);
             }
         }
 
@@ -1862,7 +1852,7 @@ namespace Safeguard
         {
             get
             {
-                return (Extensions.GetSelection(this.recoveryType) == 3);
+                return (this.recoveryType.GetSelection() == DUPLICATION);
             }
         }
 
@@ -1896,7 +1886,7 @@ namespace Safeguard
                     // A dictionary read from a backup has no target of its own. It is given this
                     // one, since the relocatable file lists and parameters below are built from
                     // it.
-                    Extensions.ReadXMLWithSchema(this.dictionary, Extensions.AsString(this.eligibleBackup.DATA_DICTIONARY));
+                    this.dictionary.ReadXMLWithSchema(this.eligibleBackup.DATA_DICTIONARY.AsString());
                     this.dictionary.Target = this.target;
                     this.dateEdit.DateTime = this.dictionary.MaxRecoverableTime;
                 }

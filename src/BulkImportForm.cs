@@ -142,7 +142,7 @@ namespace Safeguard
 			this.gridView.SetRowCellValue (e.RowHandle, tbl.LISTENER_PORT_NUMBERColumn.ColumnName, 1521);
 			this.gridView.SetRowCellValue (e.RowHandle, tbl.AGENT_PORT_NUMBERColumn.ColumnName, 40000);
 			this.gridView.SetRowCellValue (e.RowHandle, tbl.THIN_CLIENTColumn.ColumnName, 0);
-			this.gridView.SetRowCellValue (e.RowHandle, tbl.CONNECTION_METHODColumn.ColumnName, 0);
+			this.gridView.SetRowCellValue (e.RowHandle, tbl.CONNECTION_METHODColumn.ColumnName, XMLScript.BEQUEATH);
 			this.gridView.SetRowCellValue (e.RowHandle, tbl.OPERATING_SYSTEMColumn.ColumnName, "");
 			this.gridView.SetRowCellValue (e.RowHandle, tbl.SEPARATORColumn.ColumnName, "");
 			this.gridView.SetRowCellValue (e.RowHandle, tbl.LAST_MODIFY_DT_TMColumn.ColumnName, DateTime.Now);

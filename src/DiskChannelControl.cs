@@ -51,7 +51,7 @@ namespace Safeguard {
                 // Action 3 marks the entry SaveTo always writes first with the backup directory as
                 // source. It is not a move or copy choice, so it is skipped. If several other
                 // entries exist, the last one sets the controls.
-                if (ftc.TransferAction == 3)
+                if (ftc.TransferAction == FileTransferCommand.FILE_SIZE_REQUEST)
                     continue;
 
                 TransferAction = ftc.TransferAction;
@@ -69,13 +69,13 @@ namespace Safeguard {
             remoteJob.FileTransferCommands.Clear();
             FileTransferCommand ftc = new FileTransferCommand();
             ftc.SourceDirectory = this.backupDestination.Text;
-            ftc.TransferAction = 3;
+            ftc.TransferAction = FileTransferCommand.FILE_SIZE_REQUEST;
             remoteJob.FileTransferCommands.Add(ftc);
             // Only actions 1 and 2 add a second entry. With action 0 the path, server and login
             // are not stored.
             switch (TransferAction) {
-                case 1:
-                case 2:
+                case FileTransferCommand.MOVE_FILES:
+                case FileTransferCommand.COPY_FILES:
                     ftc = new FileTransferCommand();
                     ftc.TransferAction = TransferAction;
                     ftc.TransferMethod = TransferMethod;
@@ -83,8 +83,8 @@ namespace Safeguard {
                     ftc.DestinationDirectory = this.ftpPath.Text;
                     // With method 0 no host or login is saved, even if the fields are filled in.
                     switch (TransferMethod) {
-                        case 1:
-                        case 2:
+                        case FileTransferCommand.FTP:
+                        case FileTransferCommand.SFTP:
                             ftc.HostName = this.ftpServer.Text;
                             ftc.UserName = this.ftpUserName.Text;
                             ftc.Password = this.ftpPassword.Text;
@@ -103,22 +103,22 @@ namespace Safeguard {
         }
 
         protected void updateWidgetsEnabled() {
-            this.useFileSystem.Enabled = (TransferAction != 0);
-            this.useFTP.Enabled = (TransferAction != 0);
-            this.useSFTP.Enabled = (TransferAction != 0);
-            this.ftpPath.Enabled = (TransferAction != 0);
+            this.useFileSystem.Enabled = (TransferAction != FileTransferCommand.LEAVE_FILES);
+            this.useFTP.Enabled = (TransferAction != FileTransferCommand.LEAVE_FILES);
+            this.useSFTP.Enabled = (TransferAction != FileTransferCommand.LEAVE_FILES);
+            this.ftpPath.Enabled = (TransferAction != FileTransferCommand.LEAVE_FILES);
             // With action 0 the method is ignored. Otherwise the Choose button applies only to
             // method 0, and the login fields only to the other methods.
-            if (TransferAction == 0) {
+            if (TransferAction == FileTransferCommand.LEAVE_FILES) {
                 this.chooseBackupCopyPathButton.Enabled = false;
                 this.ftpUserName.Enabled = false;
                 this.ftpPassword.Enabled = false;
                 this.ftpServer.Enabled = false;
             } else {
-                this.chooseBackupCopyPathButton.Enabled = (TransferMethod == 0);
-                this.ftpUserName.Enabled = (TransferMethod != 0);
-                this.ftpPassword.Enabled = (TransferMethod != 0);
-                this.ftpServer.Enabled = (TransferMethod != 0);
+                this.chooseBackupCopyPathButton.Enabled = (TransferMethod == FileTransferCommand.FILE_SYSTEM);
+                this.ftpUserName.Enabled = (TransferMethod != FileTransferCommand.FILE_SYSTEM);
+                this.ftpPassword.Enabled = (TransferMethod != FileTransferCommand.FILE_SYSTEM);
+                this.ftpServer.Enabled = (TransferMethod != FileTransferCommand.FILE_SYSTEM);
             }
         }
 
@@ -140,11 +140,11 @@ namespace Safeguard {
                     errorProvider.SetError(backupDestination, "Please provide the destination for the backup");
                 // These checks use the same conditions as updateWidgetsEnabled, so a disabled
                 // field is never flagged.
-                if (TransferAction != 0) {
+                if (TransferAction != FileTransferCommand.LEAVE_FILES) {
                     if (Utilities.IsNull(ftpPath.Text))
                         errorProvider.SetError(ftpPath, "Please provide the copy destination");
 
-                    if (TransferMethod != 0) {
+                    if (TransferMethod != FileTransferCommand.FILE_SYSTEM) {
                         if (Utilities.IsNull(ftpUserName.Text))
                             errorProvider.SetError(ftpUserName, "Please provide your FTP/SFTP user name");
                         if (Utilities.IsNull(ftpPassword.Text))

@@ -123,7 +123,7 @@ namespace Safeguard
         {
             int start = 0;
             OracleConfigurationNode current;
-            if (tree.Type == 5)
+            if (tree.Type == OracleNetServicesV3Parser.PARAMETER)
             {
                 current = parent.Add(tree.GetChild(0).Text);
                 if (tree.GetChild(1).ChildCount == 0)

@@ -122,7 +122,7 @@ namespace Safeguard
 				// the "Bequeath" entry in connectionComboBox, and an unticked direct connection on
 				// Oracle's default listener port.
 				CurrentRecord.DATABASE_UID = Guid.NewGuid().ToString();
-				CurrentRecord.CONNECTION_METHOD = 0;
+				CurrentRecord.CONNECTION_METHOD = XMLScript.BEQUEATH;
 				CurrentRecord.THIN_CLIENT = 0;
 				CurrentRecord.LISTENER_PORT_NUMBER = 1521;
 			} else {

@@ -120,7 +120,7 @@ namespace Safeguard
             mail.TLS = useTLS.Checked;
             mail.AuthenticationRequired = useAuthentication.Checked;
             mail.UserName = smtpUserName.Text;
-            mail.Password = Extensions.Encrypt(smtpPassword.Text);
+            mail.Password = smtpPassword.Text.Encrypt();
         }
 
         // Test message

@@ -83,7 +83,7 @@ namespace Safeguard {
     private void selectedObjectsPage_PageValidating(object sender, DevExpress.XtraWizard.WizardPageValidatingEventArgs e) {
       // Any selection other than users is treated as tables here; this page is only reached for
       // those two choices.
-      ExportObjects exportObjects = exportObjectSelection.GetSelection() == SELECTED_USERS ? (ExportObjects)exportUsers : exportTables;
+      ExportObjects exportObjects = exportObjectSelection.GetSelection() == SELECTED_USERS ? exportUsers : exportTables;
 
       // An empty list counts as nothing selected, so the page stays invalid until at least one row
       // is ticked.
@@ -124,10 +124,8 @@ namespace Safeguard {
     }
 
     protected void transfer(ExportObjects exportObjects, StringList list) {
-      IEnumerable<ExportObject> exportObject = exportObjects.Where(o => o.Selected);
-      
-      foreach (ExportObject eo in exportObject) {
-        list.Add(eo.Name);
+      foreach (ExportObject exportObject in exportObjects.Where(o => o.Selected)) {
+        list.Add(exportObject.Name);
       }
     }
 
@@ -163,9 +161,8 @@ namespace Safeguard {
 
     public override void EditSchedule(Catalog.SCHEDULESRow schedule) {
       RemoteJob job = RemoteJob.FromXML(schedule.XML);
-      // The double cast goes through object because XMLScript's static type does not convert
-      // directly to ExportScript; a job of another kind fails here with InvalidCastException.
-      ExportScript exportScript = (ExportScript)(object)job.XMLScript;
+      // A job of another kind fails here with InvalidCastException.
+      ExportScript exportScript = (ExportScript)job.XMLScript;
       scheduleControl.EditSchedule(job, schedule.ENABLED.AsBoolean());
       includeData.Checked = exportScript.IncludeData;
       includeIndexes.Checked = exportScript.IncludeIndexes;

@@ -311,7 +311,7 @@ namespace Safeguard {
     }
 
     private void uncFileBrowser_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-      string unc = InputBox.Show("Browse UNC Share", "Please enter a UNC share to browse", (string)null);
+      string unc = InputBox.Show("Browse UNC Share", "Please enter a UNC share to browse", null);
       if (!Utilities.IsNull(unc)) {
         Path = unc;
       }

@@ -278,7 +278,7 @@ namespace Safeguard
 		private void scheduler_PreparePopupMenu(object sender,DevExpress.XtraScheduler.PreparePopupMenuEventArgs e) { 
 			switch (e.Menu.Id) {
 				case SchedulerMenuItemId.AppointmentMenu :
-					((DXMenuItem)e.Menu.GetMenuItemById(SchedulerMenuItemId.OpenAppointment)).Caption = "Edit" ;
+					e.Menu.GetMenuItemById(SchedulerMenuItemId.OpenAppointment).Caption = "Edit" ;
 					e.Menu.RemoveMenuItem(SchedulerMenuItemId.StatusSubMenu) ;
 					e.Menu.RemoveMenuItem(SchedulerMenuItemId.LabelSubMenu) ;
 					break;
@@ -391,25 +391,22 @@ namespace Safeguard
 		}
 
 		protected void deleteTreeViewSchedules() {
-			ExceptionManager.ClientMethod method = null;
 			// Nothing is deleted and no prompt appears when the tree has no selection.
 			if (schedulesTree.Selection.Count > 0 && Utilities.Confirm("Are you sure you want to delete these scheduled jobs?")) {
-				if (method == null)
-					method = delegate() {
-						Datasets.Catalog.SCHEDULESDataTable table = null;
-						foreach(TreeListNode node in schedulesTree.Selection) {
-							Datasets.Catalog.SCHEDULESRow schedule = (Datasets.Catalog.SCHEDULESRow)node.Tag;
-							// All selected rows are taken to belong to one table; the last row's
-							// table is sent to the adapter in a single update.
-							table = (Datasets.Catalog.SCHEDULESDataTable)schedule.Table;
-							schedule.Delete();
-						}
-						catalog.NewSchedulesTableAdapter().Update(table);
-						catalog.Commit();
-						SelectedTarget.SendSchedules();
-						Requery();
-					} ;
-				ExceptionManager.Try(method);
+				ExceptionManager.Try(delegate() {
+					Datasets.Catalog.SCHEDULESDataTable table = null;
+					foreach(TreeListNode node in schedulesTree.Selection) {
+						Datasets.Catalog.SCHEDULESRow schedule = (Datasets.Catalog.SCHEDULESRow)node.Tag;
+						// All selected rows are taken to belong to one table; the last row's
+						// table is sent to the adapter in a single update.
+						table = (Datasets.Catalog.SCHEDULESDataTable)schedule.Table;
+						schedule.Delete();
+					}
+					catalog.NewSchedulesTableAdapter().Update(table);
+					catalog.Commit();
+					SelectedTarget.SendSchedules();
+					Requery();
+				});
 			}
 		}
 

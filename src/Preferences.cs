@@ -12,7 +12,7 @@ namespace Safeguard
         {
             get
             {
-                return string.Format("{0}\\Safeguard", Environment.GetFolderPath(global::System.Environment.SpecialFolder.LocalApplicationData));
+                return string.Format("{0}\\Safeguard", Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
             }
         }
 
@@ -35,8 +35,7 @@ namespace Safeguard
                 try
                 {
                     string contents = File.ReadAllText(PreferencesFileName);
-                    Preferences result = (Preferences)contents.ToXMLType(typeof(Preferences));
-                    return result;
+                    return (Preferences)contents.ToXMLType(typeof(Preferences));
                 }
                 catch (Exception)
                 {
@@ -52,7 +51,7 @@ namespace Safeguard
         /// </summary>
         public void Save()
         {
-            global::Powder.Utilities.Utilities.ConfirmDirectoryExists(PreferencesDirectory);
+            Utilities.ConfirmDirectoryExists(PreferencesDirectory);
 
             File.WriteAllText(PreferencesFileName, this.ToXML());
         }

@@ -151,8 +151,7 @@ namespace Safeguard
                 string names = dataDictionary.getParameterValue("control_files");
                 if (names != null)
                 {
-                    string[] buffer = names.Split(',');
-                    foreach (string name in buffer)
+                    foreach (string name in names.Split(','))
                     {
                         list.Add(name.Trim());
                     }

@@ -31,16 +31,16 @@ namespace Safeguard
 
     public static AgentSmithWebService.AgentSmith NewAgent(string userName, string password, string hostName, int port)
     {
-      AgentSmith AgentSmithWebService = new AgentSmith();
-      updateURL(AgentSmithWebService, userName, password, "AgentSmith", hostName, port);
-      return AgentSmithWebService;
+      AgentSmith agent = new AgentSmith();
+      updateURL(agent, userName, password, "AgentSmith", hostName, port);
+      return agent;
     }
 
     public static AutoUpdateWebService.AutoUpdate NewAutoUpdate(string userName, string password, string hostName, int port)
     {
-      AutoUpdate AutoUpdateWebService = new AutoUpdate();
-      updateURL(AutoUpdateWebService, userName, password, "AutoUpdate", hostName, port);
-      return AutoUpdateWebService;
+      AutoUpdate autoUpdate = new AutoUpdate();
+      updateURL(autoUpdate, userName, password, "AutoUpdate", hostName, port);
+      return autoUpdate;
     }
   }
 }

@@ -48,7 +48,7 @@ namespace Safeguard
         private DevExpress.XtraReports.UI.XRLabel pieceEndTime;
         private DevExpress.XtraReports.UI.XRLabel pieceStartTime;
         private DevExpress.XtraReports.UI.XRLabel pieceName;
-        private DevExpress.XtraReports.UI.XRLabel pieceNumber;
+        private DevExpress.XtraReports.UI.XRLabel pieceDeviceType;
         private DevExpress.XtraReports.UI.XRLabel backupDataFileSCN;
         private DevExpress.XtraReports.UI.XRLabel backupDataFileTime;
         private DevExpress.XtraReports.UI.XRLabel backupDataFileNumber;
@@ -235,7 +235,7 @@ namespace Safeguard
             this.xrLabel49 = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel2 = new DevExpress.XtraReports.UI.XRLabel();
             this.backupPieceSize = new DevExpress.XtraReports.UI.XRLabel();
-            this.pieceNumber = new DevExpress.XtraReports.UI.XRLabel();
+            this.pieceDeviceType = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel48 = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel69 = new DevExpress.XtraReports.UI.XRLabel();
             this.pieceName = new DevExpress.XtraReports.UI.XRLabel();
@@ -425,7 +425,7 @@ namespace Safeguard
             this.xrLabel49,
             this.xrLabel2,
             this.backupPieceSize,
-            this.pieceNumber,
+            this.pieceDeviceType,
             this.xrLabel48,
             this.xrLabel69,
             this.pieceName,
@@ -490,17 +490,17 @@ namespace Safeguard
             this.backupPieceSize.Text = "pieceEndTime";
             this.backupPieceSize.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
-            // pieceNumber
+            // pieceDeviceType
             // 
-            this.pieceNumber.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            this.pieceDeviceType.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
             new DevExpress.XtraReports.UI.XRBinding("Text", null, "PIECES.DEVICE_TYPE", "")});
-            this.pieceNumber.Location = new System.Drawing.Point(117, 0);
-            this.pieceNumber.Name = "pieceNumber";
-            this.pieceNumber.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.pieceNumber.Size = new System.Drawing.Size(83, 25);
-            this.pieceNumber.StyleName = "fieldStyle";
-            this.pieceNumber.Text = "pieceNumber";
-            this.pieceNumber.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+            this.pieceDeviceType.Location = new System.Drawing.Point(117, 0);
+            this.pieceDeviceType.Name = "pieceDeviceType";
+            this.pieceDeviceType.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.pieceDeviceType.Size = new System.Drawing.Size(83, 25);
+            this.pieceDeviceType.StyleName = "fieldStyle";
+            this.pieceDeviceType.Text = "pieceDeviceType";
+            this.pieceDeviceType.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // xrLabel48
             // 

@@ -94,10 +94,10 @@ namespace Safeguard
 		{
 			ExceptionManager.Try (delegate()
 			{
-				string obj_path = Utilities.GetLoadAsPath ("Xml files (*.xml)|*.xml");
-				if(obj_path != null)
+				string path = Utilities.GetLoadAsPath ("Xml files (*.xml)|*.xml");
+				if(path != null)
 				{
-					string xmlScript = File.ReadAllText (obj_path);
+					string xmlScript = File.ReadAllText (path);
 					// Clearing first makes the file replace the grid's rows instead of merging
 					// with them.
 					this.dataEntryCatalog.Clear();
@@ -120,12 +120,12 @@ namespace Safeguard
 				// written.
 				if(gridView.PostEditor() && gridView.UpdateCurrentRow())
 				{
-					string obj_path = Utilities.GetSaveAsPath ("XML files (*.xml)|*.xml");
-					if(obj_path != null)
+					string path = Utilities.GetSaveAsPath ("XML files (*.xml)|*.xml");
+					if(path != null)
 					{
 						dataEntryCatalog.AcceptChanges();
 						string xmlScript = dataEntryCatalog.WriteXMLWithSchema();
-						File.WriteAllText (obj_path, xmlScript);
+						File.WriteAllText (path, xmlScript);
 					}
 				}
 			});
@@ -166,13 +166,13 @@ namespace Safeguard
 		{
 			ExceptionManager.Try (delegate()
 			{
-				Catalog.DATABASESRow parentRow = (Catalog.DATABASESRow)Utilities.GetSelectedRow (this.gridView);
-				Target target = this.dataEntryCatalog.GetTarget (parentRow);
-				string home = FileBrowser.ChooseDirectory (target, parentRow.ORACLE_HOME);
+				Catalog.DATABASESRow selectedRow = (Catalog.DATABASESRow)Utilities.GetSelectedRow (this.gridView);
+				Target target = this.dataEntryCatalog.GetTarget (selectedRow);
+				string home = FileBrowser.ChooseDirectory (target, selectedRow.ORACLE_HOME);
 				// A null result leaves the existing home unchanged.
 				if(Utilities.IsNotNull (home))
 				{
-					parentRow.ORACLE_HOME = home;
+					selectedRow.ORACLE_HOME = home;
 				}
 			});
 		}

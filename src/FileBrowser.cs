@@ -237,8 +237,8 @@ namespace Safeguard {
       // Nothing is deleted unless the user confirms.
       if (nodes.Count > 0 && Utilities.Confirm("Are you sure you want to delete these folders and files?  This operation cannot be undone")) {
         foreach (TreeListNode node in nodes) {
-          DirectoryEntry e = (DirectoryEntry)node.Tag;
-          target.Agent.Remove(e.AbsolutePath, true);
+          DirectoryEntry entry = (DirectoryEntry)node.Tag;
+          target.Agent.Remove(entry.AbsolutePath, true);
         }
         refreshPath();
       }

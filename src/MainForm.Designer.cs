@@ -681,7 +681,7 @@ namespace Safeguard
             superToolTip14.Items.Add(toolTipItem14);
             superToolTip14.OwnerAllowHtmlText = false;
             this.fileBrowserItem.SuperTip = superToolTip14;
-            this.fileBrowserItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.sftpBrowserItem_ItemClick);
+            this.fileBrowserItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.fileBrowserItem_ItemClick);
             // 
             // disconnectItem
             // 

@@ -501,7 +501,7 @@ namespace Safeguard
             ShowWizard(new ExportDatabaseWizard());
         }
 
-        private void sftpBrowserItem_ItemClick(object sender, ItemClickEventArgs e)
+        private void fileBrowserItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             FileBrowser fileBrowser = new FileBrowser();
             fileBrowser.DirectoriesOnly = false;

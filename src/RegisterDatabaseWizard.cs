@@ -291,7 +291,7 @@ namespace Safeguard
 			ExceptionManager.Try(delegate() {
 				try {
 					Target target = new Target();
-					target.Agent = AgentUtilities.NewAgent(agentUserName.Text, agentPassword.Text, agentHostName.Text, (int)agentPortNumber.Value); ;
+					target.Agent = AgentUtilities.NewAgent(agentUserName.Text, agentPassword.Text, agentHostName.Text, (int)agentPortNumber.Value);
 					MessageBox.Show(string.Format("Connected to Agent (Version: {0})", target.Agent.GetVersion()));
 				} catch (System.Net.WebException) {
 					MessageBox.Show("Can't connect to the agent");

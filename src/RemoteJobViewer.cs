@@ -286,8 +286,8 @@ namespace Safeguard
                 {
                     target.UploadCompletedJobs();
                     MainForm.Instance.Requery();
-                    var row = catalog.NewHistoryTableAdapter().GetExecution(remoteJob.ExecutionUID);
-                    remoteJob = RemoteJob.FromXML(row[0].XML);
+                    var executions = catalog.NewHistoryTableAdapter().GetExecution(remoteJob.ExecutionUID);
+                    remoteJob = RemoteJob.FromXML(executions[0].XML);
                     ShowRemoteJob(remoteJob);
                     this.Killable = false;
                 }

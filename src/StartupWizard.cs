@@ -258,8 +258,8 @@ namespace Safeguard
             {
                 global::Powder.Utilities.ExceptionManager.Try(delegate()
                 {
-                    RemoteJob j = this.Target.StartListener();
-                    this.listenerStarted = j.ReturnCode == 0;
+                    RemoteJob listenerJob = this.Target.StartListener();
+                    this.listenerStarted = listenerJob.ReturnCode == 0;
                 });
             }
 
@@ -275,8 +275,8 @@ namespace Safeguard
                 state = StartupState.NoMount;
             }
 
-            RemoteJob dj = this.Target.StartDatabase(state);
-            this.databaseStarted = dj.ReturnCode == 0;
+            RemoteJob databaseJob = this.Target.StartDatabase(state);
+            this.databaseStarted = databaseJob.ReturnCode == 0;
         }
 
         /// <summary>

@@ -433,9 +433,9 @@ namespace Safeguard
         }
         public RemoteJob StartDatabase(StartupState state)
         {
-            StartupScript template = new StartupScript();
-            template.StartupState = state;
-            return SQLPlus(template);
+            StartupScript script = new StartupScript();
+            script.StartupState = state;
+            return SQLPlus(script);
         }
         public RemoteJob ChangeArchiveLogMode(ArchiveLogMode archiveLogMode)
         {

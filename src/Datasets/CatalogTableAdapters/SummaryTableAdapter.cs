@@ -166,22 +166,22 @@ AND b.start_date BETWEEN :start_date AND :end_date
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             // Parameters are read back by position, so the order of these Add calls must match the
             // indexes used in the Fill and Get methods.
-            global::Devart.Data.Oracle.OracleParameter parameter_1;
-            parameter_1 = new global::Devart.Data.Oracle.OracleParameter();
-            parameter_1.ParameterName = "start_date";
-            parameter_1.DbType = global::System.Data.DbType.DateTime;
-            parameter_1.OracleDbType = global::Devart.Data.Oracle.OracleDbType.Date;
-            parameter_1.IsNullable = true;
-            parameter_1.SourceColumn = "start_date";
-            this._commandCollection[0].Parameters.Add(parameter_1);
-            global::Devart.Data.Oracle.OracleParameter parameter_2;
-            parameter_2 = new global::Devart.Data.Oracle.OracleParameter();
-            parameter_2.ParameterName = "end_date";
-            parameter_2.DbType = global::System.Data.DbType.DateTime;
-            parameter_2.OracleDbType = global::Devart.Data.Oracle.OracleDbType.Date;
-            parameter_2.IsNullable = true;
-            parameter_2.SourceColumn = "start_date";
-            this._commandCollection[0].Parameters.Add(parameter_2);
+            global::Devart.Data.Oracle.OracleParameter catalogStartDate;
+            catalogStartDate = new global::Devart.Data.Oracle.OracleParameter();
+            catalogStartDate.ParameterName = "start_date";
+            catalogStartDate.DbType = global::System.Data.DbType.DateTime;
+            catalogStartDate.OracleDbType = global::Devart.Data.Oracle.OracleDbType.Date;
+            catalogStartDate.IsNullable = true;
+            catalogStartDate.SourceColumn = "start_date";
+            this._commandCollection[0].Parameters.Add(catalogStartDate);
+            global::Devart.Data.Oracle.OracleParameter catalogEndDate;
+            catalogEndDate = new global::Devart.Data.Oracle.OracleParameter();
+            catalogEndDate.ParameterName = "end_date";
+            catalogEndDate.DbType = global::System.Data.DbType.DateTime;
+            catalogEndDate.OracleDbType = global::Devart.Data.Oracle.OracleDbType.Date;
+            catalogEndDate.IsNullable = true;
+            catalogEndDate.SourceColumn = "start_date";
+            this._commandCollection[0].Parameters.Add(catalogEndDate);
             this._commandCollection[1] = new global::Devart.Data.Oracle.OracleCommand();
             this._commandCollection[1].Connection = this.Connection;
             // This is the same query as index 0 with one added filter on database_uid. Both texts
@@ -208,30 +208,30 @@ WHERE  a.database_uid = b.database_uid
 AND b.start_date BETWEEN :start_date AND :end_date
 and a.database_uid = :database_uid";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
-            global::Devart.Data.Oracle.OracleParameter parameter_3;
-            parameter_3 = new global::Devart.Data.Oracle.OracleParameter();
-            parameter_3.ParameterName = "start_date";
-            parameter_3.DbType = global::System.Data.DbType.DateTime;
-            parameter_3.OracleDbType = global::Devart.Data.Oracle.OracleDbType.Date;
-            parameter_3.IsNullable = true;
-            parameter_3.SourceColumn = "start_date";
-            this._commandCollection[1].Parameters.Add(parameter_3);
-            global::Devart.Data.Oracle.OracleParameter parameter_4;
-            parameter_4 = new global::Devart.Data.Oracle.OracleParameter();
-            parameter_4.ParameterName = "end_date";
-            parameter_4.DbType = global::System.Data.DbType.DateTime;
-            parameter_4.OracleDbType = global::Devart.Data.Oracle.OracleDbType.Date;
-            parameter_4.IsNullable = true;
-            parameter_4.SourceColumn = "start_date";
-            this._commandCollection[1].Parameters.Add(parameter_4);
-            global::Devart.Data.Oracle.OracleParameter parameter_5;
-            parameter_5 = new global::Devart.Data.Oracle.OracleParameter();
-            parameter_5.ParameterName = "database_uid";
-            parameter_5.OracleDbType = global::Devart.Data.Oracle.OracleDbType.VarChar;
-            parameter_5.Size = 1024;
-            parameter_5.IsNullable = true;
-            parameter_5.SourceColumn = "DATABASE_UID";
-            this._commandCollection[1].Parameters.Add(parameter_5);
+            global::Devart.Data.Oracle.OracleParameter databaseStartDate;
+            databaseStartDate = new global::Devart.Data.Oracle.OracleParameter();
+            databaseStartDate.ParameterName = "start_date";
+            databaseStartDate.DbType = global::System.Data.DbType.DateTime;
+            databaseStartDate.OracleDbType = global::Devart.Data.Oracle.OracleDbType.Date;
+            databaseStartDate.IsNullable = true;
+            databaseStartDate.SourceColumn = "start_date";
+            this._commandCollection[1].Parameters.Add(databaseStartDate);
+            global::Devart.Data.Oracle.OracleParameter databaseEndDate;
+            databaseEndDate = new global::Devart.Data.Oracle.OracleParameter();
+            databaseEndDate.ParameterName = "end_date";
+            databaseEndDate.DbType = global::System.Data.DbType.DateTime;
+            databaseEndDate.OracleDbType = global::Devart.Data.Oracle.OracleDbType.Date;
+            databaseEndDate.IsNullable = true;
+            databaseEndDate.SourceColumn = "start_date";
+            this._commandCollection[1].Parameters.Add(databaseEndDate);
+            global::Devart.Data.Oracle.OracleParameter databaseUid;
+            databaseUid = new global::Devart.Data.Oracle.OracleParameter();
+            databaseUid.ParameterName = "database_uid";
+            databaseUid.OracleDbType = global::Devart.Data.Oracle.OracleDbType.VarChar;
+            databaseUid.Size = 1024;
+            databaseUid.IsNullable = true;
+            databaseUid.SourceColumn = "DATABASE_UID";
+            this._commandCollection[1].Parameters.Add(databaseUid);
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

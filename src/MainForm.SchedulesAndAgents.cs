@@ -360,12 +360,7 @@ namespace Safeguard
 
 		private void uploadResultsFromAllAgentsItem_ItemClick(object sender,DevExpress.XtraBars.ItemClickEventArgs e) { 
 			ExceptionManager.Try(new ExceptionManager.ClientMethod(delegate() { 
-				StringList failed = new StringList();
-				foreach (Datasets.Catalog.DATABASESRow row in catalog.DATABASES) { 
-					try { 
-						catalog.GetTarget(row).UploadCompletedJobs() ; 
-					} catch (Exception ex) { failed.Add(string.Format("{0} on {1}: {2}", row.SERVICE, row.AGENT_HOST_NAME, ex.Message)); }
-				}
+				StringList failed = forAllAgents(delegate(Target target) { target.UploadCompletedJobs() ; });
 				RefreshSelection() ;
 				MessageBox.Show(failed.Count == 0 ? "Job results from all agents have been uploaded" : "Job results could not be uploaded from:\n" + string.Join("\n", failed));
 			})); 
@@ -373,14 +368,22 @@ namespace Safeguard
 
 		private void resendAllJobsItem_ItemClick(object sender,DevExpress.XtraBars.ItemClickEventArgs e) { 
 			ExceptionManager.Try(new ExceptionManager.ClientMethod(delegate() { 
-				StringList failed = new StringList();
-				foreach (Datasets.Catalog.DATABASESRow row in catalog.DATABASES) { 
-					try { 
-						catalog.GetTarget(row).SendSchedules() ; 
-					} catch (Exception ex) { failed.Add(string.Format("{0} on {1}: {2}", row.SERVICE, row.AGENT_HOST_NAME, ex.Message)); }
-				}
+				StringList failed = forAllAgents(delegate(Target target) { target.SendSchedules() ; });
 				MessageBox.Show(failed.Count == 0 ? "All scheduled jobs have been sent to the agents" : "Scheduled jobs could not be sent for:\n" + string.Join("\n", failed));
 			})); 
+		}
+
+		/// <summary>
+		/// Runs action on every database's target; each database that fails is listed with its error.
+		/// </summary>
+		protected StringList forAllAgents(Action<Target> action) {
+			StringList failed = new StringList();
+			foreach (Datasets.Catalog.DATABASESRow row in catalog.DATABASES) {
+				try {
+					action(catalog.GetTarget(row)) ;
+				} catch (Exception ex) { failed.Add(string.Format("{0} on {1}: {2}", row.SERVICE, row.AGENT_HOST_NAME, ex.Message)); }
+			}
+return failed;
 		}
 
 		private void schedulesTree_MouseDoubleClick(object sender, MouseEventArgs e) {
